@@ -1,0 +1,62 @@
+using System.Drawing;
+using System.Windows.Forms;
+namespace PhotoSun_13.Forms
+{
+	public partial class Form_SelLan : global::System.Windows.Forms.Form
+	{
+		public Form_SelLan()
+		{
+			this.InitializeComponent();
+			// The material theme uses a blue backdrop, otherwise gray.
+			if (Preferences.Default.material)
+			{
+				this.BackColor = global::System.Drawing.Color.FromArgb(48, 63, 159);
+			}
+			else
+			{
+				this.BackColor = global::System.Drawing.Color.Gray;
+			}
+			// English is preselected, and select stays false until OK is pressed.
+			this.comboBox1.SelectedIndex = 0;
+			this.select = false;
+		}
+		private void buttonum_Revert_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		{
+			// Maps the shown name to a culture name. Any other text leaves Language as it was, but
+			// it is still saved.
+			if (this.comboBox1.Text == "English")
+			{
+				Preferences.Default.Language = "en-US";
+			}
+			else if (this.comboBox1.Text == "Türkçe")
+			{
+				Preferences.Default.Language = "tr-TR";
+			}
+			else if (this.comboBox1.Text == "Deutsch")
+			{
+				Preferences.Default.Language = "de-DE";
+			}
+			else if (this.comboBox1.Text == "Svenska")
+			{
+				Preferences.Default.Language = "sv-SE";
+			}
+			else if (this.comboBox1.Text == "Français")
+			{
+				Preferences.Default.Language = "fr-FR";
+			}
+			Preferences.Default.Save();
+			this.select = true;
+			base.Close();
+		}
+		private void Form_SelLan_FormClosing(object sender, global::System.Windows.Forms.FormClosingEventArgs e)
+		{
+			// Closing without OK resets the language to en-US.
+			if (!this.select)
+			{
+				Preferences.Default.Language = "en-US";
+				Preferences.Default.Save();
+			}
+		}
+		private bool select;
+	}
+}

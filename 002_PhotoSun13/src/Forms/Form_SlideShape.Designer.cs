@@ -1,0 +1,152 @@
+namespace PhotoSun_13.Forms
+{
+    partial class Form_SlideShape
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_SlideShape));
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.axWindowsMediaPlayer1 = new AxWMPLib.AxWindowsMediaPlayer();
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.pictureBox1 = new System.Windows.Forms.Panel();
+            this.toolBarButton3 = new ToolBarButton();
+            this.toolBarButton2 = new ToolBarButton();
+            this.toolBarButton1 = new ToolBarButton();
+            this.timer3 = new System.Windows.Forms.Timer(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.axWindowsMediaPlayer1)).BeginInit();
+            this.pictureBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // timer1
+            // 
+            this.timer1.Interval = 1;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // axWindowsMediaPlayer1
+            // 
+            this.axWindowsMediaPlayer1.Enabled = true;
+            this.axWindowsMediaPlayer1.Location = new System.Drawing.Point(3, 575);
+            this.axWindowsMediaPlayer1.Name = "axWindowsMediaPlayer1";
+            this.axWindowsMediaPlayer1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axWindowsMediaPlayer1.OcxState")));
+            this.axWindowsMediaPlayer1.Size = new System.Drawing.Size(25, 24);
+            this.axWindowsMediaPlayer1.TabIndex = 4;
+            this.axWindowsMediaPlayer1.Visible = false;
+            // 
+            // timer2
+            // 
+            this.timer2.Interval = 5000;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox1.BackgroundImage")));
+            this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.pictureBox1.Controls.Add(this.toolBarButton3);
+            this.pictureBox1.Controls.Add(this.toolBarButton2);
+            this.pictureBox1.Controls.Add(this.toolBarButton1);
+            this.pictureBox1.Location = new System.Drawing.Point(224, 495);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(257, 68);
+            this.pictureBox1.TabIndex = 5;
+            this.pictureBox1.Visible = false;
+            // 
+            // toolBarButton3
+            // 
+            this.toolBarButton3.BackColor = System.Drawing.Color.Transparent;
+            this.toolBarButton3.Enabled = false;
+            this.toolBarButton3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.toolBarButton3.ForeColor = System.Drawing.Color.Gray;
+            this.toolBarButton3.ImageS = ((System.Drawing.Image)(resources.GetObject("toolBarButton3.ImageS")));
+            this.toolBarButton3.Location = new System.Drawing.Point(181, 6);
+            this.toolBarButton3.Name = "toolBarButton3";
+            this.toolBarButton3.Selecto = false;
+            this.toolBarButton3.Size = new System.Drawing.Size(61, 58);
+            this.toolBarButton3.TabIndex = 2;
+            this.toolBarButton3.TextS = "OYNAT";
+            this.toolBarButton3.UseCompatibleTextRendering = true;
+            this.toolBarButton3.MouseClick += new System.Windows.Forms.MouseEventHandler(this.toolBarButton3_MouseClick);
+            // 
+            // toolBarButton2
+            // 
+            this.toolBarButton2.BackColor = System.Drawing.Color.Transparent;
+            this.toolBarButton2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.toolBarButton2.ForeColor = System.Drawing.Color.Gray;
+            this.toolBarButton2.ImageS = ((System.Drawing.Image)(resources.GetObject("toolBarButton2.ImageS")));
+            this.toolBarButton2.Location = new System.Drawing.Point(98, 6);
+            this.toolBarButton2.Name = "toolBarButton2";
+            this.toolBarButton2.Selecto = false;
+            this.toolBarButton2.Size = new System.Drawing.Size(61, 58);
+            this.toolBarButton2.TabIndex = 1;
+            this.toolBarButton2.TextS = "DURDUR";
+            this.toolBarButton2.UseCompatibleTextRendering = true;
+            this.toolBarButton2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.toolBarButton2_MouseClick);
+            // 
+            // toolBarButton1
+            // 
+            this.toolBarButton1.BackColor = System.Drawing.Color.Transparent;
+            this.toolBarButton1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.toolBarButton1.ForeColor = System.Drawing.Color.Gray;
+            this.toolBarButton1.ImageS = ((System.Drawing.Image)(resources.GetObject("toolBarButton1.ImageS")));
+            this.toolBarButton1.Location = new System.Drawing.Point(12, 6);
+            this.toolBarButton1.Name = "toolBarButton1";
+            this.toolBarButton1.Selecto = false;
+            this.toolBarButton1.Size = new System.Drawing.Size(61, 58);
+            this.toolBarButton1.TabIndex = 0;
+            this.toolBarButton1.TextS = "KAPAT";
+            this.toolBarButton1.UseCompatibleTextRendering = true;
+            this.toolBarButton1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.toolBarButton1_MouseClick);
+            // 
+            // timer3
+            // 
+            this.timer3.Interval = 50;
+            this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
+            // 
+            // Form_SlideShape
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Black;
+            this.ClientSize = new System.Drawing.Size(676, 611);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.axWindowsMediaPlayer1);
+            this.DoubleBuffered = true;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "Form_SlideShape";
+            this.ShowInTaskbar = false;
+            this.Text = "Form_SlideShape";
+            this.TopMost = true;
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.Form_SlideShape_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form_SlideShape_Paint);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Form_SlideShape_KeyUp);
+            this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Form_SlideShape_MouseClick);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form_SlideShape_MouseMove);
+            ((System.ComponentModel.ISupportInitialize)(this.axWindowsMediaPlayer1)).EndInit();
+            this.pictureBox1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.Timer timer1;
+        private AxWMPLib.AxWindowsMediaPlayer axWindowsMediaPlayer1;
+        private System.Windows.Forms.Timer timer2;
+        private System.Windows.Forms.Panel pictureBox1;
+        private ToolBarButton toolBarButton3;
+        private ToolBarButton toolBarButton2;
+        private ToolBarButton toolBarButton1;
+        private System.Windows.Forms.Timer timer3;
+    }
+}
