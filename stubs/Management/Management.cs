@@ -1,0 +1,72 @@
+// Stand-in for System.Management (WMI), which Mono does not implement: answers the one query that
+// JalreFen.BlackFilesFolders asks, "select * from Win32_LogicalDisk", from this machine's drives.
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+
+namespace System.Management
+{
+    public class ManagementObjectSearcher
+    {
+        private readonly string query;
+
+        public ManagementObjectSearcher(string queryString)
+        {
+            query = queryString;
+        }
+
+        public ManagementObjectCollection Get()
+        {
+            if (query.IndexOf("Win32_LogicalDisk", StringComparison.OrdinalIgnoreCase) < 0)
+                throw new NotSupportedException(query);
+            List<ManagementObject> disks = new List<ManagementObject>();
+            foreach (DriveInfo drive in DriveInfo.GetDrives())
+                disks.Add(new ManagementObject(drive));
+            return new ManagementObjectCollection(disks);
+        }
+    }
+
+    public class ManagementObjectCollection : IEnumerable
+    {
+        private readonly List<ManagementObject> items;
+
+        internal ManagementObjectCollection(List<ManagementObject> items)
+        {
+            this.items = items;
+        }
+
+        public int Count { get { return items.Count; } }
+
+        public IEnumerator GetEnumerator()
+        {
+            return items.GetEnumerator();
+        }
+    }
+
+    public class ManagementObject
+    {
+        private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+
+        internal ManagementObject(DriveInfo drive)
+        {
+            properties["Name"] = drive.Name;
+            properties["Description"] = drive.DriveType.ToString();
+            // Win32_LogicalDisk.DriveType: 2 removable, 3 local disk, 4 network, 5 CD, 6 RAM disk, 0 unknown.
+            int type = 0;
+            switch (drive.DriveType)
+            {
+                case DriveType.Removable: type = 2; break;
+                case DriveType.Fixed: type = 3; break;
+                case DriveType.Network: type = 4; break;
+                case DriveType.CDRom: type = 5; break;
+                case DriveType.Ram: type = 6; break;
+            }
+            properties["DriveType"] = type;
+        }
+
+        public object this[string propertyName]
+        {
+            get { return properties[propertyName]; }
+        }
+    }
+}
