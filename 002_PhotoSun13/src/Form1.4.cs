@@ -8,7 +8,6 @@ using System.IO;
 using System.Text;
 using System.Resources;
 using Facebook;
-using Facebook.Utility;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Timers;
@@ -17,7 +16,6 @@ using WMPLib;
 using System.Linq;
 using System.Xml.Linq;
 using System.Drawing.Text;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Microsoft.WindowsAPICodePack.Shell;
 
 namespace PhotoSun_13

@@ -11,8 +11,8 @@ using System.Drawing.Drawing2D;
 
 using Microsoft.WindowsAPICodePack.Shell;
 using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
-using Microsoft.WindowsAPICodePack.Controls.WindowsForms;
 using PhotoSun_13.Forms;
+using PhotoSun_13.Properties;
 
 namespace PhotoSun_13
 {

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 
-using CustomExtensions;
 using System.Text;
 using PhotoSun_13.Forms;
+using PhotoSun_13.Properties;
 using System.Globalization;
 using System.Resources;
 using Microsoft.Win32;
@@ -467,15 +467,6 @@ namespace PhotoSun_13
         }
 
       
-        private void toolBarButton5_MouseClick(object sender, MouseEventArgs e)
-        {
-            Form_Twitter frm_Tw = new Form_Twitter();
-           
-          
-            frm_Tw.ShowDialog();
-
-
-        }
 
 
         private void SelectMode()

@@ -21,6 +21,8 @@ using WMPLib;
 using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 using Microsoft.WindowsAPICodePack.Shell;
 using Microsoft.Win32;
+using PhotoSun_13.Forms;
+using PhotoSun_13.Properties;
 
 
 namespace PhotoSun_13
@@ -34,8 +36,6 @@ namespace PhotoSun_13
         public static extern bool SetProcessWorkingSetSize(System.IntPtr proc, int min, int max); //ガベージコレクション アンマネージリソース
 
         public float Zfactor = 1F;　//過去
-        public float MinZoom { get; set; }　//最小ズーム
-        public float MaxZoom { get; set; }　//最大ズーム
         private float MinZ = 0.05F;
         private float MaxZ = 20F;
         private float oldZfactor = 1F;
@@ -465,7 +465,7 @@ namespace PhotoSun_13
             sfd = new SaveFileDialog();
 
             ToolStripManager.Renderer = new Office2007Renderer();//メニュールック,
-            // These public zoom limits, 0.01 to 40, are separate from MinZ and MaxZ, 0.05 to 20.
+            // These set the zoom limits MinZ and MaxZ (declared 0.05 to 20) to 0.01 to 40.
             MinZoom = Convert.ToSingle(0.01);
             MaxZoom = 40F;
             move = true;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using PhotoSun_13.Class;
 using PhotoSun_13.Forms;
 
 namespace PhotoSun_13.Forms

@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Builds and starts the photo viewer under Mono with the desktop stand-ins in place: the
+# Control Panel\Desktop registry key that Windows has (stubs/user32/registry; the native user32
+# stand-in itself is mapped in by PhotoSun13.exe.config) and the browser opener (stubs/browser,
+# first on PATH). Arguments go to the program: a picture path opens that picture.
+set -e
+here="$(cd "$(dirname "$0")" && pwd)"
+dotnet build "$here/PhotoSun13.csproj" -nologo -v q
+reg="$HOME/.mono/registry/CurrentUser/control panel/desktop"
+if [ ! -e "$reg/values.xml" ]; then
+  mkdir -p "$reg"
+  cp "$here/../stubs/user32/registry/control panel/desktop/values.xml" "$reg/"
+fi
+export PATH="$here/../stubs/browser:$PATH"
+cmd=(mono "$here/bin/Debug/net48/PhotoSun13.exe" "$@")
+if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a "${cmd[@]}"; else exec "${cmd[@]}"; fi
