@@ -376,10 +376,11 @@ namespace JalreFen
 		/// <param name="e">Argumentos del evento</param>
 		protected override void OnClick(EventArgs e)
 		{
-			// Click is raised only while the state is Pushed, so PerformClick, which goes through
-			// here, fires nothing when the button is idle, hovered or disabled.
-			if(State==States.Pushed)
+			// A disabled button raises nothing; otherwise Click fires and, like a Button, the
+			// button's DialogResult is handed to its form.
+			if(State!=States.Disabled)
 			{
+				if(FindForm()!=null)FindForm().DialogResult=dialogResult;
 				base.OnClick (e);
 			}
 		}
@@ -429,7 +430,7 @@ namespace JalreFen
 		/// <param name="lineColor2">Color del segundo rectangulo exterior</param>
 		/// <param name="lineColor3">Color del interior del rectangulo</param>
 		/// <param name="textColor">Color del texto</param>
-		private void PaintControl(Graphics g, Color mainColor1, Color mainColor2, Color mainColor3, Color mainColor4, Color lineColor1, Color lineColor2, Color lineColor3, Color textColor)
+		protected virtual void PaintControl(Graphics g, Color mainColor1, Color mainColor2, Color mainColor3, Color mainColor4, Color lineColor1, Color lineColor2, Color lineColor3, Color textColor)
 		{
 			g.SmoothingMode=SmoothingMode.AntiAlias;
 			// The outer pen is one pixel wider than the middle pen so a thin ring of lineColor1

@@ -24,7 +24,7 @@ namespace JalreFen
         private bool mouseEffects = true;
         private int mouseWheelBarPartitions = 10;
         private bool mouseInThumbRegion = false;
-        private int thumbSize;
+        protected int thumbSize;
 
         #endregion
 
@@ -296,7 +296,7 @@ namespace JalreFen
         #region private functions
 
 
-        private void DrawTrack(Graphics g, int ThumbSizes)
+        protected void DrawTrack(Graphics g, int ThumbSizes)
         {
             try
             {

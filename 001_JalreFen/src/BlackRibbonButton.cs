@@ -227,8 +227,6 @@ namespace JalreFen
         // Performs the click event
         public void PerformClick()
         {
-            // This goes through the OnClick override, so it raises Click only when State is
-            // Pushed.
             this.OnClick(EventArgs.Empty);
         }
 
@@ -365,14 +363,14 @@ namespace JalreFen
         }
 
         /// <summary>
-        /// Click is raised only while State is Pushed, and that includes calls made through
-        /// PerformClick. A mouse click passes because OnMouseUp changes the state only after the
-        /// base class has raised the click.
+        /// A disabled button raises nothing; otherwise Click fires and, like a Button, the
+        /// button's DialogResult is handed to its form.
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
-            if (State == States.Pushed)
+            if (State != States.Disabled)
             {
+                if (FindForm() != null) FindForm().DialogResult = dialogResult;
                 base.OnClick(e);
             }
         }

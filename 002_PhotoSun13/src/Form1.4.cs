@@ -693,7 +693,7 @@ namespace PhotoSun_13
 					lat = prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default).Substring(0, prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default).IndexOf(";", 0));
 					lat1 = prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default).Remove(0, prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default).IndexOf(";", 0) + 2);
 					lat2 = Math.Ceiling(Convert.ToDouble(lat1.Substring(0, lat1.IndexOf(";", 0)))).ToString();
-					lat3 = Math.Round(Convert.ToDouble(lat1.Remove(0, lat1.IndexOf(";", 0) + 2).Replace(".", ","))).ToString();
+					lat3 = Math.Round(Convert.ToDouble(lat1.Remove(0, lat1.IndexOf(";", 0) + 2))).ToString();
 
 					prop = ShellObject.FromParsingName(fli.FullName).Properties.System.GPS.Longitude;
 					longitude = prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default);

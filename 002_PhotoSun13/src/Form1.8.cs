@@ -172,12 +172,13 @@ namespace PhotoSun_13
         private void Updates()
         {
             // The menu command goes through the same checks, so the update dialog appears only
-            // when automatic checking is on and update is set. Any exception from the dialog is
+            // when automatic checking is on and update is set. Any exception from the check or the dialog is
             // ignored.
             if (Preferences.Default.AutomaticlyCheckUpdate)
             {
                 try
                 {
+                    update = new Version(Form_Update.ReadUpdate()[0]) > typeof(Form1).Assembly.GetName().Version;
                     if (update)
                     {
                         Form_Update frm_Up = new Form_Update();

@@ -319,7 +319,7 @@ namespace PhotoSun_13
             this.Effect_Antique.Name = "Effect_Antique";
             this.Effect_Antique.Size = new System.Drawing.Size(100, 100);
             this.Effect_Antique.TabIndex = 11;
-            this.Effect_Antique.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.Effect_Antique_MouseClick);
+            this.Effect_Antique.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Effect_Antique_MouseClick);
             // 
             // Effect_Sepia
             // 

@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
+using PhotoSun_13.Properties;
 
 namespace PhotoSun_13
 {
@@ -1149,7 +1150,7 @@ namespace PhotoSun_13
             Bitmap btmT = new Bitmap(btm, Properties.Resources.Nature.Width, Properties.Resources.Nature.Height);
             using (Graphics G = Graphics.FromImage(btmT))
             {
-                G.DrawImage(btmT, 51, 93, 1183, 745);
+                G.DrawImage(btm, 51, 93, 1183, 745);
                 // The template is drawn last and covers the whole bitmap, so only its transparent
                 // areas let the picture show through.
                 G.DrawImage(Properties.Resources.Nature, 0, 0, Properties.Resources.Nature.Width, Properties.Resources.Nature.Height);
@@ -1165,7 +1166,7 @@ namespace PhotoSun_13
             Bitmap btmT = new Bitmap(btm, Properties.Resources.dvdbox.Width, Properties.Resources.dvdbox.Height);
             using (Graphics G = Graphics.FromImage(btmT))
             {
-                G.DrawImage(btmT, 123, 64, 460, 665);
+                G.DrawImage(btm, 123, 64, 460, 665);
                 G.DrawImage(Properties.Resources.dvdbox, 0, 0, Properties.Resources.dvdbox.Width, Properties.Resources.dvdbox.Height);
                 G.Dispose();
                 return btmT;
@@ -1179,7 +1180,7 @@ namespace PhotoSun_13
             Bitmap btmT = new Bitmap(btm, Properties.Resources.elephant.Width, Properties.Resources.elephant.Height);
             using (Graphics G = Graphics.FromImage(btmT))
             {
-                G.DrawImage(btmT, 181, 110, 1437, 1057);
+                G.DrawImage(btm, 181, 110, 1437, 1057);
                 G.DrawImage(Properties.Resources.elephant, 0, 0, Properties.Resources.elephant.Width, Properties.Resources.elephant.Height);
                 G.Dispose();
                 return btmT;
@@ -1193,7 +1194,7 @@ namespace PhotoSun_13
             Bitmap btmT = new Bitmap(btm, Properties.Resources.hand.Width, Properties.Resources.hand.Height);
             using (Graphics G = Graphics.FromImage(btmT))
             {
-                G.DrawImage(btmT, 541, 200, 929, 788);
+                G.DrawImage(btm, 541, 200, 929, 788);
                 G.DrawImage(Properties.Resources.hand, 0, 0, Properties.Resources.hand.Width, Properties.Resources.hand.Height);
                 G.Dispose();
                 return btmT;
@@ -1209,7 +1210,7 @@ namespace PhotoSun_13
             Bitmap btmT = new Bitmap(btm, Properties.Resources.Street.Width, Properties.Resources.Street.Height);
             using (Graphics G = Graphics.FromImage(btmT))
             {
-                G.DrawImage(btmT, 1225, 220, 199, 180);
+                G.DrawImage(btm, 1225, 220, 199, 180);
                 G.DrawImage(Properties.Resources.Street, 0, 0, Properties.Resources.Street.Width, Properties.Resources.Street.Height);
                 G.Dispose();
                 return btmT;
@@ -1224,7 +1225,7 @@ namespace PhotoSun_13
             Bitmap btmT = new Bitmap(btm, Properties.Resources.polaroid.Width, Properties.Resources.polaroid.Height);
             using (Graphics G = Graphics.FromImage(btmT))
             {
-                G.DrawImage(btmT, 22, 67, 608, 762);
+                G.DrawImage(btm, 22, 67, 608, 762);
                 G.DrawImage(Properties.Resources.polaroid, 0, 0, Properties.Resources.polaroid.Width, Properties.Resources.polaroid.Height);
                 G.Dispose();
                 return btmT;
@@ -1239,7 +1240,7 @@ namespace PhotoSun_13
             Bitmap btmT = new Bitmap(btm, Properties.Resources.romantic.Width, Properties.Resources.romantic.Height);
             using (Graphics G = Graphics.FromImage(btmT))
             {
-                G.DrawImage(btmT, 66, 110, 682, 812);
+                G.DrawImage(btm, 66, 110, 682, 812);
                 G.DrawImage(Properties.Resources.romantic, 0, 0, Properties.Resources.romantic.Width, Properties.Resources.romantic.Height);
                 G.Dispose();
                 return btmT;
@@ -1253,7 +1254,7 @@ namespace PhotoSun_13
             Bitmap btmT = new Bitmap(btm, Properties.Resources.Wall.Width, Properties.Resources.Wall.Height);
             using (Graphics G = Graphics.FromImage(btmT))
             {
-                G.DrawImage(btmT, 225, 170, 290, 460);
+                G.DrawImage(btm, 225, 170, 290, 460);
                 G.DrawImage(Properties.Resources.Wall, 0, 0, Properties.Resources.Wall.Width, Properties.Resources.Wall.Height);
                 G.Dispose();
                 return btmT;
@@ -1267,7 +1268,7 @@ namespace PhotoSun_13
             Bitmap btmT = new Bitmap(btm, Properties.Resources.Wedding.Width, Properties.Resources.Wedding.Height);
             using (Graphics G = Graphics.FromImage(btmT))
             {
-                G.DrawImage(btmT, 33, 35, 664, 1001);
+                G.DrawImage(btm, 33, 35, 664, 1001);
                 G.DrawImage(Properties.Resources.Wedding, 0, 0, Properties.Resources.Wedding.Width, Properties.Resources.Wedding.Height);
                 G.Dispose();
                 return btmT;

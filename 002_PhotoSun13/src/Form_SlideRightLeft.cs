@@ -7,6 +7,8 @@ using System.Resources;
 using System.Globalization;
 using System.Windows.Forms;
 using WMPLib;
+using PhotoSun_13.Forms;
+using PhotoSun_13.Properties;
 
 #endregion
 
@@ -59,7 +61,7 @@ namespace PhotoSun_13
                 fi = new FileInfo(axWindowsMediaPlayer1.URL);
             }
 
-            if (SlideShowSettings.Default.SetMusicDelay == false)
+            if (SlideShowSettings.Default.SetMusicDelay == false || fi == null)
             {
                 timer2.Interval = SlideShowSettings.Default.Delay;
             }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using PhotoSun_13.Properties;
 
 namespace PhotoSun_13
 {

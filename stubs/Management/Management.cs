@@ -3,6 +3,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 
 namespace System.Management
 {
@@ -47,9 +48,23 @@ namespace System.Management
     {
         private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
 
+        // The control makes a drive's folder as Name + "\". On Linux a backslash is part of a file name, so
+        // each mount point gets a link named "<Name>\" under a temp folder, and Name is that link less the "\".
+        private static readonly string LinkFolder = Path.Combine(Path.GetTempPath(), "drive");
+
+        [DllImport("libc")]
+        private static extern int symlink(string target, string linkPath);
+
         internal ManagementObject(DriveInfo drive)
         {
-            properties["Name"] = drive.Name;
+            string name = drive.Name;
+            if (Path.DirectorySeparatorChar == '/')
+            {
+                name = LinkFolder + name.TrimEnd('/');
+                Directory.CreateDirectory(Path.GetDirectoryName(name));
+                symlink(drive.Name, name + "\\");
+            }
+            properties["Name"] = name;
             properties["Description"] = drive.DriveType.ToString();
             // Win32_LogicalDisk.DriveType: 2 removable, 3 local disk, 4 network, 5 CD, 6 RAM disk, 0 unknown.
             int type = 0;

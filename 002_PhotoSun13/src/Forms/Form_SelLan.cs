@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using PhotoSun_13.Properties;
 namespace PhotoSun_13.Forms
 {
 	public partial class Form_SelLan : global::System.Windows.Forms.Form

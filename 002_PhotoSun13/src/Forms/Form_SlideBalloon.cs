@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using AxWMPLib;
 using PhotoSun_13;
+using PhotoSun_13.Properties;
 using System.Windows.Forms;
 namespace PhotoSun_13.Forms
 {
@@ -44,16 +45,16 @@ namespace PhotoSun_13.Forms
                 // Size of the music file in bytes, used for the music-timed interval below.
                 this.fi = new global::System.IO.FileInfo(this.axWindowsMediaPlayer1.URL);
 			}
-			if (!SlideShowSettings.Default.SetMusicDelay)
+			if (!SlideShowSettings.Default.SetMusicDelay || this.fi == null)
 			{
-				// For example, a Delay of 10000 gives a 2 ms tick.
-				this.timer1.Interval = SlideShowSettings.Default.Delay / 5000;
+				// For example, a Delay of 10000 gives a 2 ms tick; under 10000, 1 ms.
+				this.timer1.Interval = global::System.Math.Max(1, SlideShowSettings.Default.Delay / 5000);
 			}
 			else
 			{
 				// Spreads the file length over the photos. A 3,200,000-byte file with 10 photos
-				// gives 3,200,000 / 160 = 20,000 ms per tick.
-				this.timer1.Interval = (int)this.fi.Length / (this.frm1.listB.Count * 16);
+				// gives 3,200,000 / 160 = 20,000 ms per photo, scaled like Delay to a 4 ms tick.
+				this.timer1.Interval = global::System.Math.Max(1, (int)this.fi.Length / (this.frm1.listB.Count * 16) / 5000);
 			}
 			if (SlideShowSettings.Default.FullScreen)
 			{

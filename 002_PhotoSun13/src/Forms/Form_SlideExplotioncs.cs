@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Resources;
+using PhotoSun_13.Properties;
 
 namespace PhotoSun_13.Forms
 {

@@ -10,6 +10,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using PhotoSun_13.Properties;
 
 
 namespace PhotoSun_13.Forms

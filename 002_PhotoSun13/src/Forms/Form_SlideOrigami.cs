@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
 using System.Drawing.Imaging;
+using PhotoSun_13.Properties;
 
 namespace PhotoSun_13.Forms {
     public partial class Form_SlideOrigami : Form {
@@ -49,7 +50,7 @@ namespace PhotoSun_13.Forms {
                 fi = new System.IO.FileInfo(this.axWindowsMediaPlayer1.URL);
                 //music end
             }
-            if (!SlideShowSettings.Default.SetMusicDelay) {
+            if (!SlideShowSettings.Default.SetMusicDelay || fi == null) {
                 this.timer2.Interval = SlideShowSettings.Default.Delay;
                 // Default pace is 40 px of movement and 5 alpha steps per timer1 tick. The fade to
                 // full black takes 255 / 5 = 51 ticks, and by then the offset has reached 51 × 40

@@ -36,9 +36,9 @@ namespace PhotoSun_13.Forms
             this.timer3 = new System.Windows.Forms.Timer(this.components);
             this.pictureBox1 = new System.Windows.Forms.Panel();
             this.timer4 = new System.Windows.Forms.Timer(this.components);
-            this.toolBarButton3 = new PhotoSun_13.Forms.ToolBarButton();
-            this.toolBarButton2 = new PhotoSun_13.Forms.ToolBarButton();
-            this.toolBarButton1 = new PhotoSun_13.Forms.ToolBarButton();
+            this.toolBarButton3 = new PhotoSun_13.ToolBarButton();
+            this.toolBarButton2 = new PhotoSun_13.ToolBarButton();
+            this.toolBarButton1 = new PhotoSun_13.ToolBarButton();
             ((System.ComponentModel.ISupportInitialize)(this.axWindowsMediaPlayer1)).BeginInit();
             this.pictureBox1.SuspendLayout();
             this.SuspendLayout();

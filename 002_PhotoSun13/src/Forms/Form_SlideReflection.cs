@@ -10,6 +10,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Threading;
 using WMPLib;
+using PhotoSun_13.Properties;
 
 namespace PhotoSun_13.Forms
 {
@@ -57,7 +58,7 @@ namespace PhotoSun_13.Forms
                 fi = new FileInfo(axWindowsMediaPlayer1.URL);
             }
 
-            if (!SlideShowSettings.Default.SetMusicDelay)
+            if (!SlideShowSettings.Default.SetMusicDelay || fi == null)
             {
                 timer2.Interval = SlideShowSettings.Default.Delay;
             }

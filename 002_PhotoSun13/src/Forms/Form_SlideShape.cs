@@ -9,6 +9,7 @@ using System.Resources;
 using System.Globalization;
 using System.IO;
 using AxWMPLib;
+using PhotoSun_13.Properties;
 
 namespace PhotoSun_13.Forms
 {
