@@ -348,14 +348,14 @@ namespace JalreFen
                     //draw body
                     g.DrawRectangle(Pens.Gray, ThumbRect.X + 2, ThumbRect.Y, ThumbRect.Width - 6, ThumbRect.Height);
                     g.FillRectangle(Brushes.DimGray, r);
-                    g.DrawLine(System.Drawing.Pens.Gray, thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 - 3, thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 - 3);
-                    g.DrawLine(System.Drawing.Pens.LightGray, thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 - 2, thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 - 2);
+                    g.DrawLine(System.Drawing.Pens.Gray, thumbRect.X + thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 - 3, thumbRect.X + thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 - 3);
+                    g.DrawLine(System.Drawing.Pens.LightGray, thumbRect.X + thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 - 2, thumbRect.X + thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 - 2);
 
-                    g.DrawLine(System.Drawing.Pens.Gray, thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2, thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2);
-                    g.DrawLine(System.Drawing.Pens.LightGray, thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 + 1, thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 + 1);
+                    g.DrawLine(System.Drawing.Pens.Gray, thumbRect.X + thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2, thumbRect.X + thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2);
+                    g.DrawLine(System.Drawing.Pens.LightGray, thumbRect.X + thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 + 1, thumbRect.X + thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 + 1);
 
-                    g.DrawLine(System.Drawing.Pens.Gray, thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 + 3, thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 + 3);
-                    g.DrawLine(System.Drawing.Pens.LightGray, thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 + 4, thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 + 4);
+                    g.DrawLine(System.Drawing.Pens.Gray, thumbRect.X + thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 + 3, thumbRect.X + thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 + 3);
+                    g.DrawLine(System.Drawing.Pens.LightGray, thumbRect.X + thumbRect.Width / 2 - 2, thumbRect.Y + thumbRect.Height / 2 + 4, thumbRect.X + thumbRect.Width / 2 + 2, thumbRect.Y + thumbRect.Height / 2 + 4);
                 }
             }
             catch (Exception err)

@@ -93,8 +93,6 @@ namespace PhotoSun_13
                     previewPicture1.Picture.Dispose();
                 }
 
-                previewPicture1.ScrollPictureEvent +=
-                    new PreviewPicture.ScrollPictureEventHandler(OnScrollPictureEvent);
 
                 previewPicture1.Invalidate();
                 pictureBox3.Invalidate();
@@ -103,9 +101,6 @@ namespace PhotoSun_13
                 historyIndex = 0;
                 history_Count = 0;
 
-
-
-                History_BackSystem(Res_manager.GetString("openimage", Res_Lang));
                 // Thumbnails are rearranged only when there are some. An empty panel is left
                 // alone.
                 if (flowLayoutPanelMain.Controls.Count != 0)
@@ -117,6 +112,8 @@ namespace PhotoSun_13
                 // msay has to index into srt_List. If the list is empty or msay is too large, this
                 // throws, and the catch below ends the method before the buttons are enabled.
                 srcBitmap = (Bitmap)Image.FromFile(this.srt_List[this.msay]);
+                fli = new FileInfo(this.srt_List[this.msay]);
+                History_BackSystem(Res_manager.GetString("openimage", Res_Lang));
                 SelectMode();
 
                 previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
@@ -224,6 +221,7 @@ namespace PhotoSun_13
                         // directory listing.
                         m_Controller.AddFolder(fld.SelectedPath);
 
+                        this.srt_List.Clear();
                         foreach (FileInfo picture in dri.GetFiles())
                         {
 
@@ -347,9 +345,6 @@ namespace PhotoSun_13
                 {
                 }
 
-                // Subscribes OnScrollPictureEvent each time a picture is opened.
-                previewPicture1.ScrollPictureEvent +=
-                     new PreviewPicture.ScrollPictureEventHandler(OnScrollPictureEvent);
 
                 if (ımageFilePanelToolStripMenuItem.Checked)
                 {
@@ -533,8 +528,6 @@ namespace PhotoSun_13
                         {
                         }
                         #endregion
-                        previewPicture1.ScrollPictureEvent +=
-                            new PreviewPicture.ScrollPictureEventHandler(OnScrollPictureEvent);
 
                         if (ımageFilePanelToolStripMenuItem.Checked)
                         {
@@ -700,8 +693,6 @@ namespace PhotoSun_13
 
                     }
 
-                    previewPicture1.ScrollPictureEvent +=
-                        new PreviewPicture.ScrollPictureEventHandler(OnScrollPictureEvent);
 
                     if (ımageFilePanelToolStripMenuItem.Checked)
                     {

@@ -558,11 +558,12 @@ namespace PhotoSun_13
 				{
 				}
 
-				// This read has no try of its own. When the file carries no camera model, the
-				// exception goes to the outer handler, which shows its message, and the dialog is
-				// not opened.
+				try
+				{
 				prop = ShellObject.FromParsingName(fli.FullName).Properties.System.Photo.CameraModel;
 				frm_Met.textBox7.Text = ShellObject.FromParsingName(fli.FullName).Properties.System.Photo.CameraModel.ValueAsObject.ToString();
+				}
+				catch { }
 
 				try
 				{

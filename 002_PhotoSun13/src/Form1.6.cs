@@ -525,6 +525,7 @@ namespace PhotoSun_13
                 // list.
                 historyListBox1.Items.Insert(0, text);
                 historyListBox1.SelectedIndex = 0;
+                undoToolStripMenuItem.Enabled = historyListBox1.Items.Count > 1;
                 btm_Back.Dispose();
             }
             catch (Exception ex)
@@ -621,9 +622,9 @@ namespace PhotoSun_13
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {                         
                     if (sfd.Filter != "*.jpeg" || sfd.Filter != "*.exif")
-                        this.jpegEncoder = GetImageEncoder(sfd.Filter.Substring(sfd.Filter.LastIndexOf(".") + 1, 3));
+                        this.jpegEncoder = GetImageEncoder(sfd.FileName.Substring(sfd.FileName.LastIndexOf(".") + 1, 3));
                     else
-                        this.jpegEncoder = GetImageEncoder(sfd.Filter.Substring(sfd.Filter.LastIndexOf(".") + 1, 4));
+                        this.jpegEncoder = GetImageEncoder(sfd.FileName.Substring(sfd.FileName.LastIndexOf(".") + 1, 4));
                     // The second save path below uses these parameters.
                     EncoderParameters myEncoderParameters = new EncoderParameters(1);
                     myEncoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, 0L);

@@ -484,6 +484,7 @@ namespace PhotoSun_13
             pictureBox3.MouseWheel += new MouseEventHandler(pictureBox3_MouseWheel);
 
             SetMouseMove += new SetMouseMoveDelegate(Form1_SetMouseMove);
+            previewPicture1.ScrollPictureEvent += new PreviewPicture.ScrollPictureEventHandler(OnScrollPictureEvent);
 
             trackBarS1.ThumbSize = 16;
 

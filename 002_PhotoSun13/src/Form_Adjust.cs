@@ -39,7 +39,6 @@ namespace PhotoSun_13
                 table[i] = (byte)Math.Max(0, Math.Min(255, Math.Round((i - 128) * (100 + contrast) / 100.0 + 128 + brightness)));
             Rectangle rect = new Rectangle(0, 0, source.Width, source.Height);
             Bitmap result = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
-            result.SetResolution(source.HorizontalResolution, source.VerticalResolution);
             BitmapData src = source.LockBits(rect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
             BitmapData dst = result.LockBits(rect, ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
             byte[] pixels = new byte[src.Stride * source.Height];
@@ -77,6 +76,9 @@ namespace PhotoSun_13
                 keep = true;
                 frmS.changeAlert = true;
                 frmS.History_BackSystem(history_text);
+                // As after a resize: the new step is the current one and can be undone.
+                frmS.historyIndex = 0;
+                frmS.undoToolStripMenuItem.Enabled = true;
                 Close();
             }
         }

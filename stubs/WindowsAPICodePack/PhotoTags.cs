@@ -249,6 +249,9 @@ namespace Microsoft.WindowsAPICodePack.Shell.PropertySystem
                     return;
                 try
                 {
+                    // TagLib writes an EXIF block with no entries that it then reads back as corrupt.
+                    if (f.ImageTag.Exif.Structure.Directories.All(d => d.Count == 0))
+                        f.RemoveTags(TagLib.TagTypes.TiffIFD);
                     f.Save();
                 }
                 finally

@@ -1,12 +1,9 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO;
-using System.Reflection;
+using System.Linq;
 using System.Windows.Forms;
 using PhotoSun_13;
 using PhotoSun_13.Forms;
-using PhotoSun_13.Properties;
 using Xunit;
 
 namespace Tests.AddText
@@ -14,13 +11,6 @@ namespace Tests.AddText
     // The Add Text dialog with AddText.TextOverlay, and QuadDistort over FastBitmap.
     public class AddTextTests
     {
-        // Buttonum and ToolBarButton handlers listen to MouseClick, which PerformClick does not raise.
-        private static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-        }
-
         // Counts pixels of the rectangle that are clearly the colour c.
         private static int Count(Bitmap b, Rectangle r, Color c)
         {
@@ -34,46 +24,27 @@ namespace Tests.AddText
             return n;
         }
 
-        // Adds text from the toolbar's Add Text button through the dialog, or just closes it.
+        // Adds text through the toolbar's Add Text dialog (empty text only closes it).
         private static void Add(Form1 form, string text, AnchorEdges anchor)
         {
-            using (Timer t = new Timer { Interval = 100 })
+            Gui.Answer<Form_AddText>(dlg =>
             {
-                t.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        Form_AddText dlg = f as Form_AddText;
-                        if (dlg == null || !dlg.Visible) continue;
-                        t.Stop();
-                        dlg.textBox1.Text = text;
-                        dlg.comboBox2.Text = "20";
-                        dlg.label1.BackColor = Color.Red;
-                        dlg.textLocationSelect1.AnchorEdges = anchor;
-                        Click(dlg.buttonum_AddText);
-                        return;
-                    }
-                };
-                t.Start();
-                Click(form.Controls.Find("toolBarButton5", true)[0]);
-            }
+                dlg.textBox1.Text = text;
+                dlg.comboBox2.Text = "20";
+                dlg.label1.BackColor = Color.Red;
+                dlg.textLocationSelect1.AnchorEdges = anchor;
+                Gui.Click(dlg.buttonum_AddText);
+            }, () => Gui.Click(form.toolBarButton5));
         }
 
         [Fact]
         public void TextLandsAtTheChosenAnchorInItsColourAndUndoRemovesIt()
         {
-            Preferences.Default.Language = "en-US";
-            string file = Path.Combine(Path.GetTempPath(), "addtext-" + Guid.NewGuid().ToString("N") + ".png");
-            using (Bitmap b = new Bitmap(200, 100))
-            {
-                using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.White);
-                b.Save(file, ImageFormat.Png);
-            }
+            string file = Gui.Picture(Gui.NewFolder(), "t.png", 200, 100, Color.White);
             Rectangle topLeft = new Rectangle(0, 0, 100, 50), bottomRight = new Rectangle(100, 50, 100, 50);
-            using (Form1 form = new Form1())
+            using (Form1 form = Gui.NewForm1())
             {
-                form.Show();
-                typeof(Form1).GetMethod("OpenImage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { file });
+                Gui.Call(form, "OpenImage", file);
                 ListBox history = form.historyListBox1;
 
                 Add(form, "WWW", AnchorEdges.Top | AnchorEdges.Left);
@@ -88,9 +59,11 @@ namespace Tests.AddText
 
                 Add(form, "", AnchorEdges.None);
                 Assert.Equal(3, history.Items.Count);
-                Assert.DoesNotContain(Application.OpenForms, f => f is Form_AddText);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Form_AddText);
 
-                form.undoToolStripMenuItem.PerformClick();
+                // Undo from the history panel: with the mouse over it, the first Add Text entry is picked.
+                Gui.Call(form, "historyListBox1_MouseEnter", history, EventArgs.Empty);
+                history.SelectedIndex = 1;
                 Assert.Equal(0, Count(form.srcBitmap, bottomRight, Color.Red));
                 Assert.True(Count(form.srcBitmap, topLeft, Color.Red) > 20);
             }

@@ -1,11 +1,7 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using PhotoSun_13;
-using PhotoSun_13.Properties;
 using Xunit;
 
 namespace Tests.Adjust
@@ -13,18 +9,6 @@ namespace Tests.Adjust
     // The Adjust dialog (Form_Adjust, HistogramBitmap) and its brightness/contrast rule.
     public class AdjustTests
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        // Buttonum and ToolBarButton handlers listen to MouseClick, which PerformClick does not raise.
-        private static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-        }
-
         // The x of the histogram's tallest bar, read from the drawn control.
         private static int Peak(HistogramBitmap h)
         {
@@ -37,45 +21,23 @@ namespace Tests.Adjust
             return -1;
         }
 
-        // Opens the adjust dialog from the toolbar and runs act on it while it is shown.
-        private static void WithDialog(Form1 form, Action<Form_Adjust> act)
-        {
-            using (Timer t = new Timer { Interval = 100 })
-            {
-                t.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f is Form_Adjust && f.Visible) { t.Stop(); act((Form_Adjust)f); return; }
-                };
-                t.Start();
-                Click(Find<Control>(form, "toolBarButton7"));
-            }
-        }
-
         [Fact]
         public void BrighteningRaisesThePixelsShiftsTheHistogramUndoAndCancelRestore()
         {
-            Preferences.Default.Language = "en-US";
-            string file = Path.Combine(Path.GetTempPath(), "adjust-" + Guid.NewGuid().ToString("N") + ".png");
-            using (Bitmap b = new Bitmap(40, 20))
+            string file = Gui.Picture(Gui.NewFolder(), "a.png", 40, 20, Color.FromArgb(100, 100, 100));
+            using (Form1 form = Gui.NewForm1())
             {
-                using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.FromArgb(100, 100, 100));
-                b.Save(file, ImageFormat.Png);
-            }
-            using (Form1 form = new Form1())
-            {
-                form.Show();
-                typeof(Form1).GetMethod("OpenImage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { file });
+                Gui.Call(form, "OpenImage", file);
                 ListBox history = form.historyListBox1;
                 int before = 0, after = 0, dialogValue = 0;
-                WithDialog(form, dlg =>
+                Gui.Answer<Form_Adjust>(dlg =>
                 {
                     before = Peak(dlg.histogramBitmap1);
-                    Find<JalreFen.BlackHScrollBar>(dlg, "scrollBar_Brightness").Value = 50;
+                    Gui.Find<JalreFen.BlackHScrollBar>(dlg, "scrollBar_Brightness").Value = 50;
                     dialogValue = form.srcBitmap.GetPixel(5, 5).R;
                     after = Peak(dlg.histogramBitmap1);
-                    Click(Find<Control>(dlg, "buttonum_OK"));
-                });
+                    Gui.Click(Gui.Find<Control>(dlg, "buttonum_OK"));
+                }, () => Gui.Click(form.toolBarButton7));
                 Assert.Equal(150, dialogValue);
                 Assert.True(after > before, "histogram peak " + before + " -> " + after);
                 Assert.Equal(150, form.srcBitmap.GetPixel(5, 5).R);
@@ -83,11 +45,11 @@ namespace Tests.Adjust
                 Assert.Equal("Adjust", (string)history.Items[0]);
                 Assert.True(form.changeAlert);
 
-                WithDialog(form, dlg =>
+                Gui.Answer<Form_Adjust>(dlg =>
                 {
-                    Find<JalreFen.BlackHScrollBar>(dlg, "scrollBar_Contrast").Value = 80;
-                    Click(Find<Control>(dlg, "buttonum_Cancel"));
-                });
+                    Gui.Find<JalreFen.BlackHScrollBar>(dlg, "scrollBar_Contrast").Value = 80;
+                    Gui.Click(Gui.Find<Control>(dlg, "buttonum_Cancel"));
+                }, () => Gui.Menu(form, "adjustToolStripMenuItem").PerformClick());
                 Assert.Equal(150, form.srcBitmap.GetPixel(5, 5).R);
                 Assert.Equal(2, history.Items.Count);
 

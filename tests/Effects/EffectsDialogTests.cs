@@ -2,11 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using PhotoSun_13;
-using PhotoSun_13.Properties;
 using Xunit;
 
 namespace Tests.Effects
@@ -18,23 +16,16 @@ namespace Tests.Effects
         private static readonly Color Orange = Color.FromArgb(200, 100, 50);
         private static readonly Color FrameColour = Color.FromArgb(120, 80, 40); // Resources/Effect/*.png border
 
-        private static T Find<T>(Control c, string name) where T : Control
-        {
-            return (T)c.Controls.Find(name, true)[0];
-        }
-
-        // The tiles and buttons listen to MouseClick/MouseDoubleClick, which PerformClick does not raise.
+        // The tiles listen to MouseClick/MouseDoubleClick, which PerformClick does not raise.
         private static void Click(Control c, MouseButtons b = MouseButtons.Left, string what = "OnMouseClick")
         {
-            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new MouseEventArgs(b, 1, 5, 5, 0) });
+            Gui.Call(c, what, new MouseEventArgs(b, 1, 5, 5, 0));
         }
 
         // Form1 showing a 64x48 picture: orange, with black stripes 4 px wide every 8 px (x = 0-3, 8-11, ...).
         private static Form1 Open()
         {
-            Preferences.Default.Language = "en-US";
-            string file = Path.Combine(Path.GetTempPath(), "effects-" + Guid.NewGuid().ToString("N") + ".png");
+            string file = Path.Combine(Gui.NewFolder(), "stripes.png");
             using (Bitmap b = new Bitmap(64, 48))
             {
                 using (Graphics g = Graphics.FromImage(b))
@@ -44,9 +35,8 @@ namespace Tests.Effects
                 }
                 b.Save(file, ImageFormat.Png);
             }
-            Form1 form = new Form1();
-            form.Show();
-            typeof(Form1).GetMethod("OpenImage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { file });
+            Form1 form = Gui.NewForm1();
+            Gui.Call(form, "OpenImage", file);
             return form;
         }
 
@@ -54,24 +44,28 @@ namespace Tests.Effects
         private static void WithDialog(Form1 form, Action<Form_Effect> act, bool fromMenu = false)
         {
             Exception error = null;
-            using (Timer t = new Timer { Interval = 100 })
+            Gui.Answer<Form_Effect>(dlg =>
             {
-                t.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f is Form_Effect && f.Visible)
-                        {
-                            t.Stop();
-                            try { act((Form_Effect)f); } catch (Exception e) { error = e; }
-                            if (f.Visible) f.Close();
-                            return;
-                        }
-                };
-                t.Start();
-                if (fromMenu) form.menuStrip1.Items.Find("effectToolStripMenuItem", true)[0].PerformClick();
-                else Click(form.toolBarButton11);
-            }
+                try { act(dlg); } catch (Exception e) { error = e; }
+                if (dlg.Visible) dlg.Close();
+            }, () =>
+            {
+                if (fromMenu) Gui.Menu(form, "effectToolStripMenuItem").PerformClick();
+                else Gui.Click(form.toolBarButton11);
+            });
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        // The preview keeps its own scaled copy: the colour it shows where the picture's pixel (x, y) is.
+        private static Color Preview(Form1 form, int x, int y)
+        {
+            Bitmap p = (Bitmap)form.previewPicture1.Picture;
+            return p.GetPixel((int)((x + 0.5) * p.Width / 64), (int)((y + 0.5) * p.Height / 48));
+        }
+
+        private static bool Near(Color a, Color b)
+        {
+            return Math.Abs(a.R - b.R) < 16 && Math.Abs(a.G - b.G) < 16 && Math.Abs(a.B - b.B) < 16;
         }
 
         private static string Top(Form1 form)
@@ -88,17 +82,18 @@ namespace Tests.Effects
                 {
                     foreach (string n in new[] { "Effect_BW", "Effect_Sepia", "Effect_Antique", "Effect_Fade", "Effect_Boost", "Effect_Vignette", "Effect_Matte", "Effect_ReColor" })
                     {
-                        Button_Effect tile = Find<Button_Effect>(dlg, n);
+                        Button_Effect tile = Gui.Find<Button_Effect>(dlg, n);
+                        // Antique is clicked on the tile itself, which its designer line hooks.
                         Click(n == "Effect_Antique" ? (Control)tile : tile.pictureBox1);
                         Assert.NotEqual(Orange, form.srcBitmap.GetPixel(5, 24));
-                        Assert.Equal(form.srcBitmap.GetPixel(5, 24), ((Bitmap)form.previewPicture1.Picture).GetPixel(5, 24));
+                        Assert.True(Near(form.srcBitmap.GetPixel(6, 24), Preview(form, 6, 24)), n);
                         Assert.Equal(tile.label1.Text + (tile.say > 0 ? ": 1" : ": On"), Top(form));
                         if (tile.say > 0) Click(tile.pictureBox1, MouseButtons.Right, "OnMouseDoubleClick");
                         else Click(tile.pictureBox1);
                         Assert.Equal(Orange, form.srcBitmap.GetPixel(5, 24));
                         Assert.Equal(tile.label1.Text + ": -", Top(form));
                     }
-                    Click(Find<Button_Effect>(dlg, "Effect_ReColor").pictureBox1);
+                    Click(Gui.Find<Button_Effect>(dlg, "Effect_ReColor").pictureBox1);
                 });
                 Assert.Equal(18, form.historyListBox1.Items.Count);
                 form.undoToolStripMenuItem.PerformClick();
@@ -114,10 +109,10 @@ namespace Tests.Effects
                 Color once = Color.Empty, twice = Color.Empty;
                 WithDialog(form, dlg =>
                 {
-                    Click(Find<Button_Effect>(dlg, "Effect_BW").pictureBox1);
-                    Click(Find<Button_Effect>(dlg, "Effect_Fade").pictureBox1);
+                    Click(Gui.Find<Button_Effect>(dlg, "Effect_BW").pictureBox1);
+                    Click(Gui.Find<Button_Effect>(dlg, "Effect_Fade").pictureBox1);
                     once = form.srcBitmap.GetPixel(5, 24);
-                    Click(Find<Button_Effect>(dlg, "Effect_Fade").pictureBox1);
+                    Click(Gui.Find<Button_Effect>(dlg, "Effect_Fade").pictureBox1);
                     twice = form.srcBitmap.GetPixel(5, 24);
                     Assert.Equal("Fade: 2", Top(form));
                 });
@@ -135,12 +130,12 @@ namespace Tests.Effects
             {
                 WithDialog(form, dlg =>
                 {
-                    Click(Find<Label_Menu>(dlg, "label_Menu_Frames"));
-                    Click(Find<mailpreview>(dlg, "Frame_Wood").pictureBox1);
+                    Click(Gui.Find<Label_Menu>(dlg, "label_Menu_Frames"));
+                    Click(Gui.Find<mailpreview>(dlg, "Frame_Wood").pictureBox1);
                     Assert.Equal(new Size(64, 48), form.srcBitmap.Size);
                     Assert.Equal(FrameColour, form.srcBitmap.GetPixel(61, 2));
                     Assert.Equal("Wood: On", Top(form));
-                    Click(Find<mailpreview>(dlg, "Frame_Golden"), MouseButtons.Right);
+                    Click(Gui.Find<mailpreview>(dlg, "Frame_Golden"), MouseButtons.Right);
                     Assert.Equal(Orange, form.srcBitmap.GetPixel(61, 2));
                     Assert.Equal("Frames: -", Top(form));
                 });
@@ -157,8 +152,8 @@ namespace Tests.Effects
             {
                 WithDialog(form, dlg =>
                 {
-                    Click(Find<Label_Menu>(dlg, "label_Menu_Collage"));
-                    Click(Find<mailpreview>(dlg, "Effects_Nature").pictureBox1);
+                    Click(Gui.Find<Label_Menu>(dlg, "label_Menu_Collage"));
+                    Click(Gui.Find<mailpreview>(dlg, "Effects_Nature").pictureBox1);
                     Assert.Equal(new Size(1285, 931), form.srcBitmap.Size);
                     Assert.Equal("Nature: On", Top(form));
                 });
@@ -181,13 +176,13 @@ namespace Tests.Effects
             {
                 WithDialog(form, dlg =>
                 {
-                    Click(Find<Button_Effect>(dlg, "Effect_BW").pictureBox1);
-                    Click(Find<mailpreview>(dlg, "Frame_Wood").pictureBox1);
-                    Click(Find<Control>(dlg, "buttonum_Revert"));
+                    Click(Gui.Find<Button_Effect>(dlg, "Effect_BW").pictureBox1);
+                    Click(Gui.Find<mailpreview>(dlg, "Frame_Wood").pictureBox1);
+                    Click(Gui.Find<Control>(dlg, "buttonum_Revert"));
                     Assert.Equal(Orange, form.srcBitmap.GetPixel(61, 2));
                     Assert.Equal(Orange, form.srcBitmap.GetPixel(5, 24));
                     Assert.Equal("Original", Top(form));
-                    Click(Find<Button_Effect>(dlg, "Effect_Sepia").pictureBox1);
+                    Click(Gui.Find<Button_Effect>(dlg, "Effect_Sepia").pictureBox1);
                     Color c = form.srcBitmap.GetPixel(5, 24);
                     Assert.True(c.R > c.G && c.G > c.B && c.R - c.B > 40, "sepia only: " + c);
                 });
@@ -204,11 +199,11 @@ namespace Tests.Effects
                 bool open = true;
                 WithDialog(form, dlg =>
                 {
-                    Click(Find<Control>(dlg, "Buttonum_Close"));
+                    Click(Gui.Find<Control>(dlg, "Buttonum_Close"));
                     open = dlg.Visible;
                 }, true);
                 Assert.False(open);
-                Assert.Equal(1, form.historyListBox1.Items.Count);
+                Assert.Single(form.historyListBox1.Items);
                 Assert.Equal(Orange, form.srcBitmap.GetPixel(5, 24));
             }
         }

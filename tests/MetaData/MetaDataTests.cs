@@ -1,12 +1,9 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PhotoSun_13;
-using PhotoSun_13.Properties;
 using TagLib.IFD.Entries;
 using Xunit;
 
@@ -16,22 +13,10 @@ namespace Tests.MetaData
     // keeping the properties, on a JPEG whose tags the test writes with TagLib.
     public class MetaDataTests
     {
-        // Buttonum handlers listen to MouseClick, which PerformClick does not raise.
-        private static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-        }
-
-        // A 40x30 JPEG (or PNG) in a temp folder; the JPEG carries camera, exposure, GPS and text tags.
+        // A 40x30 JPEG carrying camera, exposure, GPS and text tags, or a plain PNG.
         private static string Picture(string ext = ".jpg")
         {
-            string file = Path.Combine(Path.GetTempPath(), "metadata-" + Guid.NewGuid().ToString("N") + ext);
-            using (Bitmap b = new Bitmap(40, 30))
-            {
-                using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.SeaGreen);
-                b.Save(file, ext == ".jpg" ? ImageFormat.Jpeg : ImageFormat.Png);
-            }
+            string file = Gui.Picture(Gui.NewFolder(), "photo" + ext, 40, 30, Color.SeaGreen, ext == ".jpg" ? ImageFormat.Jpeg : ImageFormat.Png);
             if (ext != ".jpg") return file;
             using (TagLib.Image.File f = (TagLib.Image.File)TagLib.File.Create(file))
             {
@@ -57,51 +42,17 @@ namespace Tests.MetaData
 
         private static Form1 Open(string file)
         {
-            Preferences.Default.Language = "en-US";
-            Form1 form = new Form1();
-            form.Show();
-            typeof(Form1).GetMethod("OpenImage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { file });
+            Form1 form = Gui.NewForm1();
+            Gui.Call(form, "OpenImage", file);
             return form;
         }
 
-        // Clicks the metadata button; the first time the dialog shows, act runs on it and then it closes.
-        // Message boxes that a dialog button opens are closed too.
+        // Clicks the metadata button and runs act on the dialog, then closes it.
         private static void WithDialog(Form1 form, Action<Form_MetaData> act)
         {
-            bool done = false;
-            using (Timer t = new Timer { Interval = 100 })
-            {
-                t.Tick += delegate
-                {
-                    Form_MetaData dlg = Application.OpenForms.OfType<Form_MetaData>().FirstOrDefault(f => f.Visible);
-                    if (dlg == null || done) return;
-                    done = true;
-                    act(dlg);
-                    dlg.Close();
-                };
-                t.Start();
-                Click(form.Controls.Find("buttonum1", true)[0]);
-            }
-            Assert.True(done, "the metadata dialog did not open");
-        }
-
-        // Starts a timer that hands the first visible form of type T (not the main window or the
-        // metadata dialog) to read and closes it.
-        private static Timer Answer<T>(Action<T> read) where T : Form
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.Visible && f is T && !(f is Form1) && !(f is Form_MetaData))
-                    {
-                        t.Stop();
-                        read((T)f);
-                        f.Close();
-                    }
-            };
-            t.Start();
-            return t;
+            bool seen = false;
+            Gui.Answer<Form_MetaData>(dlg => { seen = true; act(dlg); dlg.Close(); }, () => Gui.Click(Gui.Find<Control>(form, "buttonum1")));
+            Assert.True(seen, "the metadata dialog did not open");
         }
 
         private static TagLib.Image.CombinedImageTag Tags(string file)
@@ -115,7 +66,7 @@ namespace Tests.MetaData
         {
             using (Form1 form = Open(Picture()))
             {
-                Assert.Equal("EOS 5D", typeof(Form1).GetField("cameraMod", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                Assert.Equal("EOS 5D", Gui.Field(form, "cameraMod"));
                 WithDialog(form, dlg =>
                 {
                     Assert.Equal("Canon", dlg.textBox6.Text);
@@ -142,8 +93,7 @@ namespace Tests.MetaData
                     dlg.textBox4.Text = "Ann";
                     dlg.textBox5.Text = "Calm morning";
                     dlg.ratingStar1.m_selectedStar = 5;
-                    using (Answer<Form>(box => { }))
-                        Click(dlg.specialButton3);
+                    Gui.Answer(f => f.GetType().Name.Contains("MessageBox"), f => f.Close(), () => Gui.Click(dlg.specialButton3));
                 });
             TagLib.Image.CombinedImageTag t = Tags(file);
             Assert.Equal("Old harbour", t.Title);
@@ -160,8 +110,7 @@ namespace Tests.MetaData
             using (Form1 form = Open(Picture()))
                 WithDialog(form, dlg =>
                 {
-                    using (Answer<Form_GPSInfo>(g => { lat = g.label1.Text; position = g.label13.Text; }))
-                        Click(dlg.specialButton2);
+                    Gui.Answer<Form_GPSInfo>(g => { lat = g.label1.Text; position = g.label13.Text; g.Close(); }, () => Gui.Click(dlg.specialButton2));
                 });
             Assert.Equal("47; 36; 12.5 N", lat);
             Assert.Equal("+47 36 12,-122 19 5", position);
@@ -174,8 +123,7 @@ namespace Tests.MetaData
             using (Form1 form = Open(Picture()))
                 WithDialog(form, dlg =>
                 {
-                    using (Answer<Form_AllMetaData>(a => rows = a.listView1.Items.Cast<ListViewItem>().ToArray()))
-                        Click(dlg.specialButton4);
+                    Gui.Answer<Form_AllMetaData>(a => { rows = a.listView1.Items.Cast<ListViewItem>().ToArray(); a.Close(); }, () => Gui.Click(dlg.specialButton4));
                 });
             Assert.Equal(171, rows.Length);
             Func<string, string> value = name => rows.Single(r => r.Text == name).SubItems[1].Text;
@@ -191,7 +139,7 @@ namespace Tests.MetaData
         {
             string file = Picture();
             using (Form1 form = Open(file))
-                ((ToolStripMenuItem)form.MainMenuStrip.Items.Find("saveToolStripMenuItem1", true)[0]).PerformClick();
+                Gui.Menu(form, "saveToolStripMenuItem1").PerformClick();
             TagLib.Image.CombinedImageTag t = Tags(file);
             Assert.Equal("Canon", t.Make);
             Assert.Equal("EOS 5D", t.Model);
@@ -204,7 +152,7 @@ namespace Tests.MetaData
         public void NonJpegKeepsTheMetadataButtonDisabled()
         {
             using (Form1 form = Open(Picture(".png")))
-                Assert.False(form.Controls.Find("buttonum1", true)[0].Enabled);
+                Assert.False(Gui.Find<Control>(form, "buttonum1").Enabled);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using PhotoSun_13;
 using PhotoSun_13.Forms;
@@ -16,37 +15,23 @@ namespace Tests.Settings
             Preferences.Default.Save();
         }
 
-        // Creates Form1 with no language stored while a timer answers the language dialog: picks
-        // choice and presses OK, or closes the dialog when choice is null. Returns the stored
-        // language as a fresh settings instance reads it back.
-        private static string FirstStart(string choice, out bool mainWindowOpen)
+        // Creates Form1 with no language stored while the language dialog is answered: choice is
+        // picked and OK pressed, or the dialog is closed when choice is null. Returns the language
+        // a fresh settings instance reads back.
+        private static string FirstStart(string choice, out bool mainWindowVisible)
         {
             StoreLanguage("");
             bool seen = false, main = false;
-            using (Timer t = new Timer { Interval = 100 })
+            Gui.Answer<Form_SelLan>(dlg =>
             {
-                t.Tick += (s, e) =>
-                {
-                    Form dlg = null;
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f is Form_SelLan) dlg = f;
-                        if (f is Form1 && f.Visible) main = true;
-                    }
-                    if (dlg == null) return;
-                    t.Stop();
-                    seen = true;
-                    if (choice == null) { dlg.Close(); return; }
-                    ((ComboBox)dlg.Controls.Find("comboBox1", true)[0]).SelectedItem = choice;
-                    // The OK button listens to MouseClick, which PerformClick does not raise.
-                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(dlg.Controls.Find("buttonum_Revert", true)[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-                };
-                t.Start();
-                new Form1().Dispose();
-            }
+                seen = true;
+                foreach (Form f in Application.OpenForms) main |= f is Form1 && f.Visible;
+                if (choice == null) { dlg.Close(); return; }
+                Gui.Find<ComboBox>(dlg, "comboBox1").SelectedItem = choice;
+                Gui.Click(Gui.Find<Control>(dlg, "buttonum_Revert"));
+            }, () => new Form1().Dispose());
             Assert.True(seen, "the language dialog did not open");
-            mainWindowOpen = main;
+            mainWindowVisible = main;
             return new Preferences().Language;
         }
 
@@ -55,10 +40,10 @@ namespace Tests.Settings
         {
             try
             {
-                bool mainOpen;
-                Assert.Equal("de-DE", FirstStart("Deutsch", out mainOpen));
-                Assert.False(mainOpen);
-                Assert.Equal("en-US", FirstStart(null, out mainOpen));
+                bool mainVisible;
+                Assert.Equal("de-DE", FirstStart("Deutsch", out mainVisible));
+                Assert.False(mainVisible);
+                Assert.Equal("en-US", FirstStart(null, out mainVisible));
             }
             finally
             {
@@ -74,11 +59,11 @@ namespace Tests.Settings
             {
                 using (Form1 form = new Form1())
                 {
-                    form.Show(); // Load localizes the captions
-                    Assert.Equal("Öffnen", ((ToolBarButton)form.Controls.Find("toolBarButton1", true)[0]).TextS);
-                    MenuStrip menu = (MenuStrip)form.Controls.Find("menuStrip1", true)[0];
-                    Assert.Equal("Datei", menu.Items.Find("fileToolStripMenuItem", true)[0].Text);
-                    Assert.Equal("Bild öffnen", menu.Items.Find("openImageToolStripMenuItem", true)[0].Text);
+                    // Load localizes the captions (and shows a message box for the test host's own argument).
+                    Gui.Answer(f => f.GetType().Name.Contains("MessageBox"), f => f.Close(), () => form.Show());
+                    Assert.Equal("Öffnen", form.toolBarButton1.TextS);
+                    Assert.Equal("Datei", Gui.Menu(form, "fileToolStripMenuItem").Text);
+                    Assert.Equal("Bild öffnen", Gui.Menu(form, "openImageToolStripMenuItem").Text);
                 }
             }
             finally

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -12,7 +11,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using PhotoSun_13;
-using PhotoSun_13.Properties;
 using Xunit;
 
 namespace Tests.Share
@@ -20,105 +18,186 @@ namespace Tests.Share
     // Print (Form_Print), e-mail (Form_Mail) and Facebook (Form_FaceBookLogin) dialogs.
     public class ShareTests
     {
-        private static string NewDir()
+        private static void Raise(object target, string method, EventArgs e)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "share-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
         }
 
-        private static string Picture(string dir, string name, Color color)
+        // Mono's PrintDocument.Print (and so the preview) needs an installed printer: the pages are
+        // asked for the way Print asks, each drawn into a Letter-sized bitmap (1/100 inch a pixel).
+        private static List<Bitmap> PrintPages(PrintDocument doc)
         {
-            string file = Path.Combine(dir, name);
-            using (Bitmap b = new Bitmap(40, 20))
+            List<Bitmap> pages = new List<Bitmap>();
+            Raise(doc, "OnBeginPrint", new PrintEventArgs());
+            PrintPageEventArgs e;
+            do
             {
-                using (Graphics g = Graphics.FromImage(b)) g.Clear(color);
-                b.Save(file, ImageFormat.Png);
-            }
-            return file;
-        }
-
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        // Buttonum's handlers listen to MouseClick, which PerformClick does not raise; a left click
-        // on an enabled button does.
-        private static void Click(Control form, string name)
-        {
-            Control b = Find<Control>(form, name);
-            if (b.Enabled)
-                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(b, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-        }
-
-        // Runs act while a timer closes every modal dialog it opens; returns their captions.
-        private static List<string> AnswerDialogs(Action act)
-        {
-            List<string> seen = new List<string>();
-            using (Timer t = new Timer { Interval = 100 })
-            {
-                t.Tick += delegate
+                pages.Add(new Bitmap(850, 1100));
+                using (Graphics g = Graphics.FromImage(pages.Last()))
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        seen.Add(f.Text);
-                        f.Close();
-                    }
-                };
-                t.Start();
-                act();
-            }
-            return seen;
-        }
-
-        private static Form_Print PrintForm(Bitmap picture, PreviewPrintController pc)
-        {
-            Form_Print f = new Form_Print();
-            f.pictureBox1.Image = picture;
-            f.printDocument1.PrintController = pc;
-            return f;
+                    g.Clear(Color.White);
+                    e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), new PageSettings());
+                    Raise(doc, "OnPrintPage", e);
+                }
+            } while (e.HasMorePages);
+            return pages;
         }
 
         [Fact]
         public void Print_DrawsThePictureFittedAndCentredOnThePage()
         {
-            string dir = NewDir();
-            using (Bitmap pic = (Bitmap)Image.FromFile(Picture(dir, "red.png", Color.Red)))
+            using (Bitmap pic = new Bitmap(Gui.Picture(Gui.NewFolder(), "red.png", 40, 20, Color.Red)))
+            using (Form_Print f = new Form_Print())
             {
-                PreviewPrintController pc = new PreviewPrintController();
-                using (Form_Print f = PrintForm(pic, pc))
-                {
-                    Click(f, "buttonum_Print");
-                    PreviewPageInfo[] pages = pc.GetPreviewPageInfo();
-                    Assert.Single(pages);
-                    Bitmap page = new Bitmap(pages[0].Image);
-                    Rectangle m = f.printDocument1.DefaultPageSettings.Bounds;
-                    Assert.Equal(Color.Red.ToArgb(), page.GetPixel(page.Width / 2, page.Height / 2).ToArgb());
-                    // A 2:1 picture fitted to the margins' width leaves the top of the page blank.
-                    Assert.NotEqual(Color.Red.ToArgb(), page.GetPixel(page.Width / 2, page.Height / 8).ToArgb());
-                    Assert.Equal(Color.Red.ToArgb(), page.GetPixel(page.Width / 2 - page.Width / 3, page.Height / 2).ToArgb());
-                }
+                f.pictureBox1.Image = pic;
+                Bitmap page = Assert.Single(PrintPages(f.printDocument1));
+                // 40x20 fitted to the 650x900 margins: 650x325, centred at (425, 550).
+                Assert.Equal(Color.Red.ToArgb(), page.GetPixel(150, 550).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), page.GetPixel(425, 400).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), page.GetPixel(425, 375).ToArgb());
             }
         }
 
         [Fact]
         public void Print_AllPicturesOfTheFolder_OnePagePerPicture()
         {
-            string dir = NewDir();
-            PreviewPrintController pc = new PreviewPrintController();
-            using (Bitmap pic = new Bitmap(10, 10))
-            using (Form_Print f = PrintForm(pic, pc))
+            string dir = Gui.NewFolder();
+            using (Form_Print f = new Form_Print())
             {
-                f.btm_List.AddRange(new[] { Picture(dir, "a.png", Color.Red), Picture(dir, "b.png", Color.Blue) });
-                Find<CheckBox>(f, "checkBox1").Checked = true;
-                Click(f, "buttonum_Print");
-                PreviewPageInfo[] pages = pc.GetPreviewPageInfo();
-                Assert.Equal(2, pages.Length);
-                Bitmap second = new Bitmap(pages[1].Image);
-                Assert.Equal(Color.Blue.ToArgb(), second.GetPixel(second.Width / 2, second.Height / 2).ToArgb());
+                f.btm_List.AddRange(new[] { Gui.Picture(dir, "a.png", 40, 20, Color.Red), Gui.Picture(dir, "b.png", 40, 20, Color.Blue) });
+                Gui.Find<CheckBox>(f, "checkBox1").Checked = true;
+                List<Bitmap> pages = PrintPages(f.printDocument1);
+                Assert.Equal(2, pages.Count);
+                Assert.Equal(Color.Blue.ToArgb(), pages[1].GetPixel(425, 550).ToArgb());
             }
+        }
+
+        // A one-message SMTP sink on 127.0.0.1: answers just enough for SmtpClient, returns the DATA text.
+        private static Task<string> SmtpSink(TcpListener listener)
+        {
+            return Task.Run(() =>
+            {
+                using (TcpClient c = listener.AcceptTcpClient())
+                using (StreamReader r = new StreamReader(c.GetStream()))
+                using (StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    StringBuilder data = new StringBuilder();
+                    w.WriteLine("220 sink");
+                    for (string line; (line = r.ReadLine()) != null; )
+                    {
+                        if (line.StartsWith("DATA"))
+                        {
+                            w.WriteLine("354 go on");
+                            while ((line = r.ReadLine()) != ".") data.AppendLine(line);
+                        }
+                        if (line.StartsWith("QUIT")) break;
+                        w.WriteLine("250 OK");
+                    }
+                    w.WriteLine("221 bye");
+                    return data.ToString();
+                }
+            });
+        }
+
+        // Fills Form_Mail for Form1 showing a red 40x20 picture, server 127.0.0.1:port, and clicks
+        // Send; true if it showed a message box.
+        private static bool SendMail(string to, int port)
+        {
+            using (Form1 main = Gui.NewForm1())
+            {
+                main.fli = new FileInfo(Gui.Picture(Gui.NewFolder(), "red.png", 40, 20, Color.Red));
+                main.srcBitmap = new Bitmap(main.fli.FullName);
+                using (Form_Mail f = new Form_Mail(main))
+                {
+                    Gui.Find<TextBox>(f, "textBox1").Text = to;
+                    Gui.Find<TextBox>(f, "textBox4").Text = "me@example.org";
+                    Gui.Find<TextBox>(f, "textBox5").Text = "127.0.0.1";
+                    Gui.Find<NumericUpDown>(f, "numericUpDown1").Value = port;
+                    bool shown = false;
+                    Gui.Answer(m => m.GetType().Name.Contains("MessageBox"), m => { shown = true; m.Close(); },
+                        () => Gui.Click(Gui.Find<Control>(f, "buttonum_Send")));
+                    return shown;
+                }
+            }
+        }
+
+        [Fact]
+        public void Mail_ThePictureReachesTheSmtpServerAsAJpegAttachment()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Task<string> sink = SmtpSink(listener);
+                Assert.True(SendMail("friend@example.org", ((IPEndPoint)listener.LocalEndpoint).Port));
+                Assert.True(sink.Wait(10000));
+                string part = sink.Result.Substring(sink.Result.IndexOf("image/jpeg", StringComparison.OrdinalIgnoreCase));
+                part = part.Substring(part.IndexOf("\n\n"));
+                part = part.Substring(0, part.IndexOf("--"));
+                using (Bitmap b = new Bitmap(new MemoryStream(Convert.FromBase64String(part))))
+                {
+                    Assert.Equal(new Size(40, 20), b.Size);
+                    Assert.True(b.GetPixel(20, 10).R > 200 && b.GetPixel(20, 10).G < 60);
+                }
+            }
+            finally { listener.Stop(); }
+        }
+
+        [Fact]
+        public void Mail_EmptyRecipient_IsRefusedWithAMessage()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                Assert.True(SendMail(" ", ((IPEndPoint)listener.LocalEndpoint).Port));
+                Assert.False(listener.Pending());
+            }
+            finally { listener.Stop(); }
+        }
+
+        // Signs in with login/password and shares a red picture captioned "Red square"; the stand-in
+        // stores posts in the folder named by PHOTOSUN_FACEBOOK_DIR. Returns that folder.
+        private static string PostToFacebook(string login, string password, out bool shareEnabled)
+        {
+            string dir = Gui.NewFolder(), posted = Path.Combine(dir, "posted");
+            Environment.SetEnvironmentVariable("PHOTOSUN_FACEBOOK_DIR", posted);
+            try
+            {
+                using (Form_FaceBookLogin f = new Form_FaceBookLogin("app-id", "publish_actions"))
+                {
+                    f.label10.Text = Gui.Picture(dir, "red.png", 40, 20, Color.Red);
+                    Gui.Find<TextBox>(f, "textBox1").Text = login;
+                    Gui.Find<TextBox>(f, "textBox2").Text = password;
+                    Gui.Find<TextBox>(f, "textBox3").Text = "Red square";
+                    Gui.Click(Gui.Find<Control>(f, "buttonum_Login"));
+                    Control share = Gui.Find<Control>(f, "buttonum_Share");
+                    shareEnabled = share.Enabled;
+                    if (share.Enabled) Gui.Click(share);
+                }
+            }
+            finally { Environment.SetEnvironmentVariable("PHOTOSUN_FACEBOOK_DIR", null); }
+            return posted;
+        }
+
+        [Fact]
+        public void Facebook_ThePicturePostedThroughTheStandInLandsWithItsCaption()
+        {
+            bool shareEnabled;
+            string posted = PostToFacebook("me@example.org", "secret", out shareEnabled);
+            Assert.True(File.Exists(Path.Combine(Path.GetTempPath() + "\\PhotoSun 14Face", "red.png")));
+            string png = Assert.Single(Directory.GetFiles(posted, "*.png"));
+            Assert.Equal("Red square", File.ReadAllText(Path.ChangeExtension(png, ".txt")));
+            using (Bitmap b = new Bitmap(png))
+                Assert.Equal(Color.Red.ToArgb(), b.GetPixel(20, 10).ToArgb());
+        }
+
+        [Fact]
+        public void Facebook_EmptyLogin_IsRefusedAndNothingIsPosted()
+        {
+            bool shareEnabled;
+            Assert.False(Directory.Exists(PostToFacebook("", "", out shareEnabled)));
+            Assert.False(shareEnabled);
         }
     }
 }

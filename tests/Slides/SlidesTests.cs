@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AxWMPLib;
 using PhotoSun_13;
@@ -20,45 +21,37 @@ namespace Tests.Slides
     public class SlidesTests
     {
         // What a show did: the colours it showed in turn, whether it closed without the test closing it,
-        // its window state, and its music player's state.
+        // its border (none when full screen), and its music player's state.
         private class Seen
         {
             public string Colours = "";
             public bool ClosedItself = true;
-            public FormWindowState Window;
+            public FormBorderStyle Border;
             public WMPPlayState Music;
         }
 
-        private static T Find<T>(Control c, string name) where T : Control
+        private static void KeyUp(Control c, Keys key)
         {
-            return (T)c.Controls.Find(name, true)[0];
-        }
-
-        private static void Raise(Control c, string what, EventArgs e)
-        {
-            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
-        }
-
-        private static void Click(Control c)
-        {
-            Raise(c, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(key) });
         }
 
         // R, G or B when that colour covers most of what the show draws; ' ' when none does (black).
         private static char Colour(Form show)
         {
-            using (Bitmap b = new Bitmap(show.ClientSize.Width, show.ClientSize.Height))
+            using (Bitmap b = new Bitmap(show.ClientSize.Width, show.ClientSize.Height, PixelFormat.Format32bppArgb))
             {
                 show.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size));
+                BitmapData d = b.LockBits(new Rectangle(Point.Empty, b.Size), ImageLockMode.ReadOnly, b.PixelFormat);
+                int[] pixels = new int[b.Width * b.Height];
+                Marshal.Copy(d.Scan0, pixels, 0, pixels.Length);
+                b.UnlockBits(d);
                 int[] n = new int[3];
-                for (int x = 0; x < b.Width; x += 6)
-                    for (int y = 0; y < b.Height; y += 6)
-                    {
-                        Color c = b.GetPixel(x, y);
-                        int[] v = { c.R, c.G, c.B };
-                        for (int i = 0; i < 3; i++)
-                            if (v[i] > 100 && v[(i + 1) % 3] < v[i] / 2 && v[(i + 2) % 3] < v[i] / 2) n[i]++;
-                    }
+                for (int p = 0; p < pixels.Length; p += 7)
+                {
+                    int[] v = { (pixels[p] >> 16) & 255, (pixels[p] >> 8) & 255, pixels[p] & 255 };
+                    for (int i = 0; i < 3; i++)
+                        if (v[i] > 100 && v[(i + 1) % 3] < v[i] / 2 && v[(i + 2) % 3] < v[i] / 2) n[i]++;
+                }
                 int m = n[0] >= n[1] && n[0] >= n[2] ? 0 : n[1] >= n[2] ? 1 : 2;
                 return n[m] < 3 ? ' ' : "RGB"[m];
             }
@@ -69,30 +62,16 @@ namespace Tests.Slides
         // every look at the running show.
         private static Seen Run(string transition, bool replay, bool fullScreen, bool music, Action<Form, Seen> during = null)
         {
-            Preferences.Default.Language = "en-US";
-            string dir = Path.Combine(Path.GetTempPath(), "slides-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            Color[] colours = { Color.Red, Color.Lime, Color.Blue };
-            string[] files = new string[3];
-            for (int i = 0; i < 3; i++)
-            {
-                files[i] = Path.Combine(dir, i + ".png");
-                using (Bitmap b = new Bitmap(50, 50))
-                {
-                    using (Graphics g = Graphics.FromImage(b)) g.Clear(colours[i]);
-                    b.Save(files[i], ImageFormat.Png);
-                }
-            }
+            string dir = Gui.NewFolder();
+            string[] files = { Gui.Picture(dir, "1.png", 160, 120, Color.Red), Gui.Picture(dir, "2.png", 160, 120, Color.Lime), Gui.Picture(dir, "3.png", 160, 120, Color.Blue) };
             Seen seen = new Seen();
             Exception error = null;
             bool started = false;
             Stopwatch clock = Stopwatch.StartNew();
-            using (Form1 form = new Form1())
-            using (Timer t = new Timer { Interval = 10 })
+            using (Form1 form = Gui.NewForm1())
+            using (Timer t = new Timer { Interval = 50 })
             {
-                form.Show();
-                typeof(Form1).GetMethod("OpenImage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { files[0] });
-                form.srt_List.AddRange(new[] { files[1], files[2] }); // as an opened folder leaves it
+                form.srt_List.AddRange(files); // as an opened folder leaves it
                 t.Tick += delegate
                 {
                     Form sel = null, show = null;
@@ -104,22 +83,22 @@ namespace Tests.Slides
                         if (sel != null && !started)
                         {
                             started = true;
-                            Find<ListBox>(sel, "listBox1").SelectedItem = transition;
-                            Find<NumericUpDown>(sel, "numericUpDownDelay").Value = 0.3m;
-                            Find<CheckBox>(sel, "checkBoxReplay").Checked = replay;
-                            Find<CheckBox>(sel, "checkBoxFullScreen").Checked = fullScreen;
-                            Find<CheckBox>(sel, "checkBoxMusic").Checked = music;
-                            Find<CheckBox>(sel, "checkBoxMusicDelay").Checked = false;
+                            Gui.Find<ListBox>(sel, "listBox1").SelectedItem = transition;
+                            Gui.Find<NumericUpDown>(sel, "numericUpDownDelay").Value = 0.4m;
+                            Gui.Find<CheckBox>(sel, "checkBoxReplay").Checked = replay;
+                            Gui.Find<CheckBox>(sel, "checkBoxFullScreen").Checked = fullScreen;
+                            Gui.Find<CheckBox>(sel, "checkBoxMusic").Checked = music;
+                            Gui.Find<CheckBox>(sel, "checkBoxMusicDelay").Checked = !music; // without music: the fixed delay
                             sel.BeginInvoke((MethodInvoker)delegate
                             {
-                                Find<Button>(sel, "buttonStart").PerformClick();
+                                Gui.Find<Button>(sel, "buttonStart").PerformClick();
                                 sel.Close();
                             });
                         }
                         else if (show != null)
                         {
-                            seen.Window = show.WindowState;
-                            seen.Music = Find<AxWindowsMediaPlayer>(show, "axWindowsMediaPlayer1").playState;
+                            seen.Border = show.FormBorderStyle;
+                            seen.Music = Gui.Find<AxWindowsMediaPlayer>(show, "axWindowsMediaPlayer1").playState;
                             char c = Colour(show);
                             if (c != ' ' && !seen.Colours.EndsWith(c.ToString())) seen.Colours += c;
                             during?.Invoke(show, seen);
@@ -137,13 +116,15 @@ namespace Tests.Slides
                     }
                 };
                 t.Start();
-                Click(form.toolBarButton16);
+                Gui.Click(form.toolBarButton16);
             }
             Directory.Delete(dir, true);
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
             return seen;
         }
 
+        // Replay, full screen and music alternate over the transitions; without music the music-timed
+        // delay is on too, and the fixed delay stands in for it.
         [Theory]
         [InlineData("Classic", false, false, false)]
         [InlineData("RightLeft", true, true, true)]
@@ -158,9 +139,9 @@ namespace Tests.Slides
             Seen seen = Run(transition, replay, fullScreen, music);
             Assert.Equal(replay ? "RGBR" : "RGB", seen.Colours);
             Assert.Equal(!replay, seen.ClosedItself);
-            Assert.Equal(fullScreen ? FormWindowState.Maximized : FormWindowState.Normal, seen.Window);
+            Assert.Equal(fullScreen ? FormBorderStyle.None : FormBorderStyle.Sizable, seen.Border);
             Assert.Equal(music ? WMPPlayState.wmppsPlaying : WMPPlayState.wmppsUndefined, seen.Music);
-            Assert.Equal(300, SlideShowSettings.Default.Delay);
+            Assert.Equal(400, SlideShowSettings.Default.Delay);
         }
 
         // A click on the show brings up the bar: Pause holds the picture and the music, Play goes on,
@@ -177,9 +158,9 @@ namespace Tests.Slides
             {
                 if (stage == 0 && s.Colours == "R")
                 {
-                    Click(show);
-                    barShown = Find<Panel>(show, "pictureBox1").Visible;
-                    Click(Find<Control>(show, "toolBarButton2"));
+                    Gui.Click(show);
+                    barShown = Gui.Find<Panel>(show, "pictureBox1").Visible;
+                    Gui.Click(Gui.Find<Control>(show, "toolBarButton2"));
                     paused.Start();
                     stage = 1;
                 }
@@ -187,12 +168,12 @@ namespace Tests.Slides
                 {
                     pausedColours = s.Colours;
                     pausedMusic = s.Music;
-                    Click(Find<Control>(show, "toolBarButton3"));
+                    Gui.Click(Gui.Find<Control>(show, "toolBarButton3"));
                     stage = 2;
                 }
                 else if (stage == 2 && s.Colours == "RG")
                 {
-                    Raise(show, "OnKeyUp", new KeyEventArgs(Keys.Escape));
+                    KeyUp(show, Keys.Escape);
                 }
             });
             Assert.True(barShown);

@@ -21,7 +21,7 @@ namespace PhotoSun_13
             buttonum1 = new Buttonum();
             label1.Location = new System.Drawing.Point(12, 12);
             label1.Size = new System.Drawing.Size(276, 40);
-            label1.Text = "PhotoSun 14\r\nVersion " + Application.ProductVersion;
+            label1.Text = "PhotoSun 14\r\nVersion " + typeof(Form_About).Assembly.GetName().Version;
             buttonum1.DialogResult = DialogResult.OK;
             buttonum1.Location = new System.Drawing.Point(196, 60);
             buttonum1.Models = Model.Blue;

@@ -8,6 +8,7 @@ namespace PhotoSun_13.Forms
     public class Form_Help : Form
     {
         private TextBox textBox1;
+        private Buttonum buttonum1;
 
         public Form_Help()
         {
@@ -17,10 +18,13 @@ namespace PhotoSun_13.Forms
         private void InitializeComponent()
         {
             textBox1 = new TextBox();
-            textBox1.Dock = DockStyle.Fill;
+            buttonum1 = new Buttonum();
+            textBox1.Location = new System.Drawing.Point(12, 12);
+            textBox1.Size = new System.Drawing.Size(536, 336);
             textBox1.Multiline = true;
             textBox1.ReadOnly = true;
             textBox1.ScrollBars = ScrollBars.Vertical;
+            textBox1.TabStop = false;
             textBox1.Text = string.Join("\r\n", new string[] {
                 "Open: choose a folder; its pictures fill the thumbnail strip and the first one is shown. Click a thumbnail to show it.",
                 "Image: open one picture. You can also drop a picture or a folder onto the picture area, or give a picture on the command line.",
@@ -39,8 +43,19 @@ namespace PhotoSun_13.Forms
                 "Mail, Facebook: send the picture.",
                 "Window menu: show or hide the menu, toolbar and panels; screen modes (Esc leaves full screen)."
             });
+            buttonum1.DialogResult = DialogResult.OK;
+            buttonum1.Location = new System.Drawing.Point(456, 360);
+            buttonum1.Models = Model.Blue;
+            buttonum1.Size = new System.Drawing.Size(92, 23);
+            buttonum1.Text = "OK";
             Controls.Add(textBox1);
-            ClientSize = new System.Drawing.Size(560, 360);
+            Controls.Add(buttonum1);
+            AcceptButton = buttonum1;
+            CancelButton = buttonum1;
+            ClientSize = new System.Drawing.Size(560, 395);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
             ShowIcon = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;

@@ -76,7 +76,22 @@ namespace PhotoSun_13
                 MessageBox.Show("The e-mail was sent.", "PhotoSun 14");
                 Close();
             }
-            catch (Exception w) { MessageBox.Show(w.Message, "PhotoSun 14"); }
+            catch (Exception w)
+            {
+                // SmtpException's own text is general; the cause (refused, unknown host) is inside.
+                MessageBox.Show(w.Message + (w.InnerException != null ? "\n" + w.InnerException.Message : ""), "PhotoSun 14");
+            }
+        }
+
+        /// <summary>
+        /// Mono makes every message box and dialog shown from here an owned form of this dialog
+        /// and never disposes it; finalized together with this dialog, it crashes the program.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Form f in OwnedForms)
+                f.Dispose();
+            base.OnFormClosed(e);
         }
 
         private void buttonum_Close_MouseClick(object sender, MouseEventArgs e)

@@ -58,8 +58,11 @@ namespace PhotoSun_13
 
         private void buttonum_Preview_MouseClick(object sender, MouseEventArgs e)
         {
+            // Mono's preview leaves its own PrintController on the document; Print needs the old one.
+            PrintController controller = printDocument1.PrintController;
             try { printPreviewDialog1.ShowDialog(this); }
             catch (Exception w) { MessageBox.Show(w.Message, "PhotoSun 14"); }
+            printDocument1.PrintController = controller;
         }
 
         private void buttonum_Print_MouseClick(object sender, MouseEventArgs e)
@@ -71,6 +74,17 @@ namespace PhotoSun_13
         private void buttonum_Close_MouseClick(object sender, MouseEventArgs e)
         {
             Close();
+        }
+
+        /// <summary>
+        /// Mono makes every message box and dialog shown from here an owned form of this dialog
+        /// and never disposes it; finalized together with this dialog, it crashes the program.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Form f in OwnedForms)
+                f.Dispose();
+            base.OnFormClosed(e);
         }
 
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)

@@ -237,6 +237,8 @@ namespace PhotoSun_13.Forms
         /// </summary>
         private void timer2_Tick(object sender, EventArgs e)
         {
+            // Waits for timer3 to restart it, so a delay shorter than the explosion cannot cut it off.
+            timer2.Stop();
             i = 0;
             expo = false;
             hide = true;

@@ -173,11 +173,11 @@ namespace PhotoSun_13.Forms
                 //fast cleanup  
                 temp.Dispose();
 
-                var bits = bmp.LockBits(rect, System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-                // At 32 bits per pixel each row is exactly Width * 4 bytes, so the block has no
-                // row padding. An 800 x 600 picture with divider 1 gives 800 * 600 * 4 = 1,920,000
-                // bytes.
-                var size = m_store.Width * m_heightflip * 4;
+                // The whole bitmap is locked, as Mono's GDI+ writes a part-locked block back over
+                // the wrong rows; the reflection (rect) starts rect.Y rows down. At 32 bits per
+                // pixel each row is exactly Width * 4 bytes, so the block has no row padding.
+                var bits = bmp.LockBits(new Rectangle(0, 0, m_store.Width, m_height), System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                var size = m_store.Width * m_height * 4;
                 var bytes = new Byte[size];
                 var gradbytes = GradientRectangle(m_heightflip);
                 var scan0 = bits.Scan0;
@@ -186,7 +186,7 @@ namespace PhotoSun_13.Forms
                 // A) that is the alpha, so the reflection keeps its flipped colours and just
                 // fades.
                 for (var i = 3; i < gradbytes.Length; i += 4)
-                    bytes[i] = gradbytes[i];
+                    bytes[rect.Y * m_store.Width * 4 + i] = gradbytes[i];
                 Marshal.Copy(bytes, 0, scan0, size);
                 bmp.UnlockBits(bits);
             }

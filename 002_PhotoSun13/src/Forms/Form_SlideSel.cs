@@ -14,7 +14,7 @@ namespace PhotoSun_13.Forms
     public partial class Form_SlideSel : Form
     {
         public List<Bitmap> listB = new List<Bitmap>();
-        public string musicD = Path.Combine(Path.GetDirectoryName(typeof(Form_SlideSel).Assembly.Location), "music");
+        public string musicD = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "music");
 
         public Form_SlideSel(Form1 frm)
         {

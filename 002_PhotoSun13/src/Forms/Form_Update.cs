@@ -27,19 +27,36 @@ namespace PhotoSun_13
         }
 
         /// <summary>
-        /// The lines of the file at the update address, trimmed.
+        /// The non-empty lines of the file at the update address.
         /// </summary>
         public static string[] ReadUpdate()
         {
             using (WebClient client = new WebClient())
             {
-                return client.DownloadString(Preferences.Default.UpdateAddress).Trim().Split('\n');
+                return client.DownloadString(Preferences.Default.UpdateAddress).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            }
+        }
+
+        /// <summary>
+        /// Opens an address in the desktop's web browser. Mono 6 no longer hands addresses to
+        /// xdg-open itself (Process.Start throws Win32Exception, mono/mono#19836), so there the
+        /// opener is started by name.
+        /// </summary>
+        public static void Browse(string address)
+        {
+            try
+            {
+                Process.Start(address);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                Process.Start("xdg-open", "\"" + address + "\"");
             }
         }
 
         private void buttonum_Download_MouseClick(object sender, MouseEventArgs e)
         {
-            Process.Start(page.Trim());
+            Browse(page);
             Close();
         }
 
