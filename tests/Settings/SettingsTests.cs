@@ -71,5 +71,22 @@ namespace Tests.Settings
                 StoreLanguage("en-US");
             }
         }
+
+        [Fact]
+        public void TheMaterialSettingSwitchesTheColours()
+        {
+            Preferences.Default.material = false;
+            try
+            {
+                using (Form1 form = Gui.NewForm1())
+                    Assert.Equal(System.Drawing.Color.Silver, form.panel2.BackColor);
+            }
+            finally
+            {
+                Preferences.Default.material = true;
+            }
+            using (Form1 form = Gui.NewForm1())
+                Assert.Equal(System.Drawing.Color.FromArgb(63, 81, 181), form.panel2.BackColor);
+        }
     }
 }
