@@ -104,6 +104,12 @@ namespace Tests
             while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
+        // Lets the message loop run until done says so, or ten seconds have passed.
+        public static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 1000 && !done(); i++) Pump(10);
+        }
+
         public static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "photosun-test-" + Guid.NewGuid().ToString("N"));

@@ -47,7 +47,7 @@ namespace Tests.Form1Jobs
             {
                 ((FolderBrowserDialog)Gui.Field(form, "fld")).SelectedPath = dir;
                 Gui.Answer(IsDialog, f => Gui.Press(f, "OK"), () => Gui.Click(form.toolBarButton1));
-                Gui.Pump(1500);
+                Gui.PumpUntil(() => form.label4.Text != "");
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
                 string first = form.flowLayoutPanelMain.PictureThumbs[0].ImageLocation;
                 Assert.Equal(Path.GetFileName(first), form.label4.Text);
@@ -77,7 +77,7 @@ namespace Tests.Form1Jobs
                     ((FolderBrowserDialog)Gui.Field(f, "owner")).SelectedPath = dir;
                     f.DialogResult = DialogResult.OK;
                 }, () => Gui.Menu(form, "openDirectoryToolStripMenuItem1").PerformClick());
-                Gui.Pump(1500);
+                Gui.PumpUntil(() => form.flowLayoutPanelMain.Controls.Count == 3);
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
                 Assert.NotNull(form.srcBitmap);
             }
@@ -115,7 +115,7 @@ namespace Tests.Form1Jobs
                 Assert.Equal("dropped.png", form.label4.Text);
 
                 Gui.Answer(IsDialog, f => f.Close(), () => Drop(form, dir));
-                Gui.Pump(1500);
+                Gui.PumpUntil(() => form.flowLayoutPanelMain.Controls.Count == 3);
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
             }
         }
@@ -129,7 +129,7 @@ namespace Tests.Form1Jobs
             {
                 ((FolderBrowserDialog)Gui.Field(form, "fld")).SelectedPath = dir;
                 Gui.Answer(IsDialog, f => Gui.Press(f, "OK"), () => Gui.Click(form.toolBarButton1));
-                Gui.Pump(1500);
+                Gui.PumpUntil(() => form.label4.Text != "");
                 PictureThumb last = form.flowLayoutPanelMain.PictureThumbs[2];
                 Gui.Call(last, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 3, 3, 0));
                 Gui.Pump(300);
