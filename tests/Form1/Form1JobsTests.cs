@@ -47,7 +47,7 @@ namespace Tests.Form1Jobs
             {
                 ((FolderBrowserDialog)Gui.Field(form, "fld")).SelectedPath = dir;
                 Gui.Answer(IsDialog, f => Gui.Press(f, "OK"), () => Gui.Click(form.toolBarButton1));
-                Gui.PumpUntil(() => form.label4.Text != "");
+                Gui.PumpUntil(() => form.label5.Text != "");
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
                 string first = form.flowLayoutPanelMain.PictureThumbs[0].ImageLocation;
                 Assert.Equal(Path.GetFileName(first), form.label4.Text);
@@ -129,7 +129,7 @@ namespace Tests.Form1Jobs
             {
                 ((FolderBrowserDialog)Gui.Field(form, "fld")).SelectedPath = dir;
                 Gui.Answer(IsDialog, f => Gui.Press(f, "OK"), () => Gui.Click(form.toolBarButton1));
-                Gui.PumpUntil(() => form.label4.Text != "");
+                Gui.PumpUntil(() => form.label5.Text != "");
                 PictureThumb last = form.flowLayoutPanelMain.PictureThumbs[2];
                 Gui.Call(last, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 3, 3, 0));
                 Gui.Pump(300);
