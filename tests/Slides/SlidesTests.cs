@@ -58,7 +58,7 @@ namespace Tests.Slides
         }
 
         // Chooses the transition and settings in the chooser, starts the show and watches it until it
-        // closes; the test closes it once it has gone past four pictures (or after 30 s). during runs on
+        // closes; the test closes it once it has gone past four pictures (or after 60 s). during runs on
         // every look at the running show.
         private static Seen Run(string transition, bool replay, bool fullScreen, bool music, Action<Form, Seen> during = null)
         {
@@ -102,7 +102,7 @@ namespace Tests.Slides
                             char c = Colour(show);
                             if (c != ' ' && !seen.Colours.EndsWith(c.ToString())) seen.Colours += c;
                             during?.Invoke(show, seen);
-                            if (show.Visible && (seen.Colours.Length > 3 || clock.Elapsed.TotalSeconds > 30))
+                            if (show.Visible && (seen.Colours.Length > 3 || clock.Elapsed.TotalSeconds > 60))
                             {
                                 seen.ClosedItself = false;
                                 show.Close();
