@@ -22,6 +22,13 @@ namespace Tests.Form1Jobs
             Gui.Pump(500);
         }
 
+        // Answers a folder dialog with dir, as picking it in the dialog's tree and OK would.
+        private static void Choose(Form dialog, string dir)
+        {
+            ((FolderBrowserDialog)Gui.Field(dialog, "owner")).SelectedPath = dir;
+            dialog.DialogResult = DialogResult.OK;
+        }
+
         private static void Mouse(Form1 form, string what, int x, int y, MouseButtons button = MouseButtons.Left, int delta = 0)
         {
             Gui.Call(form.pictureBox3, "On" + what, new MouseEventArgs(button, 1, x, y, delta));
@@ -45,8 +52,7 @@ namespace Tests.Form1Jobs
             string dir = Folder(out files);
             using (Form1 form = Gui.NewForm1())
             {
-                ((FolderBrowserDialog)Gui.Field(form, "fld")).SelectedPath = dir;
-                Gui.Answer(IsDialog, f => Gui.Press(f, "OK"), () => Gui.Click(form.toolBarButton1));
+                Gui.Answer(IsDialog, f => Choose(f, dir), () => Gui.Click(form.toolBarButton1));
                 Gui.PumpUntil(() => form.label5.Text != "");
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
                 string first = form.flowLayoutPanelMain.PictureThumbs[0].ImageLocation;
@@ -57,7 +63,7 @@ namespace Tests.Form1Jobs
                 Assert.Equal(3, form.srt_List.Count);
 
                 // A second folder replaces the first one's list.
-                Gui.Answer(IsDialog, f => Gui.Press(f, "OK"), () => Gui.Click(form.toolBarButton1));
+                Gui.Answer(IsDialog, f => Choose(f, dir), () => Gui.Click(form.toolBarButton1));
                 Gui.Pump(1500);
                 Assert.Equal(3, form.srt_List.Count);
             }
@@ -71,12 +77,7 @@ namespace Tests.Form1Jobs
             string dir = Folder(out files);
             using (Form1 form = Gui.NewForm1())
             {
-                Gui.Answer(IsDialog, f =>
-                {
-                    // The menu makes its own dialog, chosen here as a click in its tree would.
-                    ((FolderBrowserDialog)Gui.Field(f, "owner")).SelectedPath = dir;
-                    f.DialogResult = DialogResult.OK;
-                }, () => Gui.Menu(form, "openDirectoryToolStripMenuItem1").PerformClick());
+                Gui.Answer(IsDialog, f => Choose(f, dir), () => Gui.Menu(form, "openDirectoryToolStripMenuItem1").PerformClick());
                 Gui.PumpUntil(() => form.flowLayoutPanelMain.Controls.Count == 3);
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
                 Assert.NotNull(form.srcBitmap);
@@ -127,8 +128,7 @@ namespace Tests.Form1Jobs
             string dir = Folder(out files);
             using (Form1 form = Gui.NewForm1())
             {
-                ((FolderBrowserDialog)Gui.Field(form, "fld")).SelectedPath = dir;
-                Gui.Answer(IsDialog, f => Gui.Press(f, "OK"), () => Gui.Click(form.toolBarButton1));
+                Gui.Answer(IsDialog, f => Choose(f, dir), () => Gui.Click(form.toolBarButton1));
                 Gui.PumpUntil(() => form.label5.Text != "");
                 PictureThumb last = form.flowLayoutPanelMain.PictureThumbs[2];
                 Gui.Call(last, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 3, 3, 0));
