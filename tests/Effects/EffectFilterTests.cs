@@ -65,7 +65,6 @@ namespace Tests.Effects
         [InlineData(Button_Effect.Effects.Matte)]
         public void RepeatedClicksMakeAStrengthFilterStronger(Button_Effect.Effects effect)
         {
-            MethodInfo click = typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
             Color c = Color.FromArgb(200, 100, 50);
             Func<Button_Effect, int> shift = t =>
             {
@@ -77,10 +76,10 @@ namespace Tests.Effects
             };
             using (Button_Effect tile = new Button_Effect { Effect = effect })
             {
-                click.Invoke(tile.pictureBox1, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                Gui.Click(tile.pictureBox1);
                 int one = shift(tile);
-                click.Invoke(tile.pictureBox1, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-                click.Invoke(tile.pictureBox1, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+                Gui.Click(tile.pictureBox1);
+                Gui.Click(tile.pictureBox1, MouseButtons.Right);
                 Assert.True(tile.enter);
                 Assert.Equal(2, tile.say);
                 Assert.True(shift(tile) > one && one > 0, effect + ": " + one + " then " + shift(tile));

@@ -18,17 +18,12 @@ namespace Tests.Share
     // Print (Form_Print), e-mail (Form_Mail) and Facebook (Form_FaceBookLogin) dialogs.
     public class ShareTests
     {
-        private static void Raise(object target, string method, EventArgs e)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
-        }
-
         // Mono's PrintDocument.Print (and so the preview) needs an installed printer: the pages are
         // asked for the way Print asks, each drawn into a Letter-sized bitmap (1/100 inch a pixel).
         private static List<Bitmap> PrintPages(PrintDocument doc)
         {
             List<Bitmap> pages = new List<Bitmap>();
-            Raise(doc, "OnBeginPrint", new PrintEventArgs());
+            Gui.Call(doc, "OnBeginPrint", new PrintEventArgs());
             PrintPageEventArgs e;
             do
             {
@@ -37,7 +32,7 @@ namespace Tests.Share
                 {
                     g.Clear(Color.White);
                     e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), new PageSettings());
-                    Raise(doc, "OnPrintPage", e);
+                    Gui.Call(doc, "OnPrintPage", e);
                 }
             } while (e.HasMorePages);
             return pages;

@@ -30,11 +30,6 @@ namespace Tests.Slides
             public WMPPlayState Music;
         }
 
-        private static void KeyUp(Control c, Keys key)
-        {
-            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(key) });
-        }
-
         // R, G or B when that colour covers most of what the show draws; ' ' when none does (black).
         private static char Colour(Form show)
         {
@@ -173,7 +168,7 @@ namespace Tests.Slides
                 }
                 else if (stage == 2 && s.Colours == "RG")
                 {
-                    KeyUp(show, Keys.Escape);
+                    Gui.Call(show, "OnKeyUp", new KeyEventArgs(Keys.Escape));
                 }
             });
             Assert.True(barShown);
