@@ -177,7 +177,6 @@ namespace PhotoSun_13
                     Cancel_PanelCrop();
                 }
 
-                flowLayoutPanelMain.Enabled = false;
                 pictureBox3.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 ChangeAlert(false);
 
@@ -186,6 +185,7 @@ namespace PhotoSun_13
                 {
                     if (fld.ShowDialog() == DialogResult.OK)
                     {
+                        flowLayoutPanelMain.Enabled = false;
                         historyListBox1.Items.Clear();
 
                         try
@@ -573,6 +573,7 @@ namespace PhotoSun_13
                         srt_List.Add(opn.FileName);
 
                         SelectMode();
+                        pictureBox3.Invalidate();
 
                         toolBarButton3.Enabled = true;
                         toolBarButton4.Enabled = true;
@@ -785,8 +786,7 @@ namespace PhotoSun_13
                     openFolder = false;
                     this.InfoMetaData(fli.FullName);
                     pictureBox3.Cursor = System.Windows.Forms.Cursors.Default;
-                    // Repaints the main box here, which the other open paths leave to later
-                    // events.
+                    // Repaints the whole main box, so no part of it keeps the previous picture.
                     pictureBox3.Invalidate();
                 }
                 catch

@@ -525,6 +525,7 @@ namespace PhotoSun_13
                 // list.
                 historyListBox1.Items.Insert(0, text);
                 historyListBox1.SelectedIndex = 0;
+                historyIndex = 0;
                 undoToolStripMenuItem.Enabled = historyListBox1.Items.Count > 1;
                 btm_Back.Dispose();
             }
@@ -550,12 +551,14 @@ namespace PhotoSun_13
                     File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + dosyavarmi.ToString() + fli.Extension);
                 }
 
+                // The selected entry is file Count - 1 - SelectedIndex, so the next step takes the
+                // number after it. Counted before the removals, which under Mono leave
+                // SelectedIndex where it was instead of following the selected entry.
+                history_Count = historyListBox1.Items.Count - historyListBox1.SelectedIndex;
                 for (int i = historyListBox1.SelectedIndex - 1; i >= 0; i--)
                 {
                     historyListBox1.Items.RemoveAt(i);
                 }
-                // Recomputed after the removals, from the list as it now stands.
-                history_Count = historyListBox1.Items.Count - historyListBox1.SelectedIndex;
                 selectList = false;
             }
         }

@@ -30,7 +30,7 @@ namespace Tests.AddText
             Gui.Answer<Form_AddText>(dlg =>
             {
                 dlg.textBox1.Text = text;
-                dlg.comboBox2.Text = "20";
+                dlg.comboBox2.Text = "18";
                 dlg.label1.BackColor = Color.Red;
                 dlg.textLocationSelect1.AnchorEdges = anchor;
                 Gui.Click(dlg.buttonum_AddText);

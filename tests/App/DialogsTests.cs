@@ -34,7 +34,7 @@ namespace Tests.App
             return File.Exists(log) ? File.ReadAllText(log).Trim() : null;
         }
 
-        // Serves body as the update file on 127.0.0.1 while act runs, with UpdateAddress pointing at it; returns how often it was read.
+        // Serves body as the update file on 127.0.0.1 while act runs, with the default UpdateAddress moved to its port; returns how often it was read.
         private static int Serve(string body, Action<string> act)
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
@@ -61,10 +61,15 @@ namespace Tests.App
                     }
                     catch { }
                 }) { IsBackground = true }.Start();
+                // A save, as the first-run language choice makes, before anything read the address.
+                Preferences first = new Preferences();
+                first.Language = "en-US";
+                first.Save();
+                Preferences.Default.Reload();
                 string address = Preferences.Default.UpdateAddress;
-                Preferences.Default.UpdateAddress = root + "version.txt";
+                Preferences.Default["UpdateAddress"] = address.Replace("http://127.0.0.1:8000/", root);
                 try { act(root); }
-                finally { Preferences.Default.UpdateAddress = address; }
+                finally { Preferences.Default["UpdateAddress"] = address; }
             }
             return reads;
         }

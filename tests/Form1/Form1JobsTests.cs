@@ -62,6 +62,10 @@ namespace Tests.Form1Jobs
                 Assert.Contains(form.srcBitmap.Width + "x30", form.label5.Text);
                 Assert.Equal(3, form.srt_List.Count);
 
+                // Cancel leaves the strip as it was, clickable.
+                Gui.Answer(IsDialog, f => f.DialogResult = DialogResult.Cancel, () => Gui.Click(form.toolBarButton1));
+                Assert.True(form.flowLayoutPanelMain.Enabled);
+
                 // A second folder replaces the first one's list.
                 Gui.Answer(IsDialog, f => Choose(f, dir), () => Gui.Click(form.toolBarButton1));
                 Gui.Pump(1500);
@@ -90,6 +94,8 @@ namespace Tests.Form1Jobs
             string file = Gui.Picture(Gui.NewFolder(), "one.png", 70, 40, Color.Red);
             using (Form1 form = Gui.NewForm1())
             {
+                // Nothing open: the tools, the slideshow among them, wait for a picture.
+                Assert.False(form.toolBarButton16.Enabled);
                 Gui.Answer(IsDialog, f =>
                 {
                     foreach (Control c in f.Controls)
@@ -100,6 +106,7 @@ namespace Tests.Form1Jobs
                 Assert.Equal(new Size(70, 40), form.srcBitmap.Size);
                 Assert.Equal("one.png", form.label4.Text);
                 Assert.Single(form.historyListBox1.Items);
+                Assert.True(form.toolBarButton16.Enabled);
             }
         }
 
@@ -362,6 +369,15 @@ namespace Tests.Form1Jobs
                 form.historyListBox1.SelectedIndex = 1;
                 Gui.Call(form.historyListBox1, "OnMouseLeave", EventArgs.Empty);
                 Assert.Equal(new Size(60, 20), form.srcBitmap.Size);
+
+                // New edits from the picked row, then Undo, a new edit and Undo: each Undo one step back.
+                Gui.Click(form.toolBarButton10);
+                Gui.Click(form.toolBarButton10);
+                Gui.Menu(form, "undoToolStripMenuItem").PerformClick();
+                Assert.Equal(new Size(20, 60), form.srcBitmap.Size);
+                Gui.Click(form.toolBarButton10);
+                Gui.Menu(form, "undoToolStripMenuItem").PerformClick();
+                Assert.Equal(new Size(20, 60), form.srcBitmap.Size);
             }
         }
 

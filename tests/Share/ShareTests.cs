@@ -67,6 +67,32 @@ namespace Tests.Share
             }
         }
 
+        // File > Printer Settings stands for the printer's own settings: the copies chosen there are what Print prints.
+        [Fact]
+        public void PrinterSettingsFromTheMenuApplyToTheNextPrint()
+        {
+            short copies = 0;
+            try
+            {
+                using (Form1 form = Gui.NewForm1())
+                {
+                    Gui.Call(form, "OpenImage", Gui.Picture(Gui.NewFolder(), "p.png", 40, 20, Color.Red));
+                    Gui.Answer(f => f.GetType().Name == "DialogForm", f =>
+                    {
+                        f.Controls.OfType<GroupBox>().SelectMany(g => g.Controls.OfType<NumericUpDown>()).Single().Value = 3;
+                        Gui.Press(f, "OK");
+                    }, () => Gui.Menu(form, "printPreviewToolStripMenuItem1").PerformClick());
+                    Gui.Answer<Form_Print>(f => { copies = f.printDocument1.PrinterSettings.Copies; f.Close(); },
+                        () => Gui.Menu(form, "printToolStripMenuItem1").PerformClick());
+                }
+            }
+            finally
+            {
+                using (Form_Print f = new Form_Print()) f.printDocument1.PrinterSettings.Copies = 1;
+            }
+            Assert.Equal(3, copies);
+        }
+
         // A one-message SMTP sink on 127.0.0.1: answers just enough for SmtpClient, returns the DATA text.
         private static Task<string> SmtpSink(TcpListener listener)
         {

@@ -60,6 +60,7 @@ namespace PhotoSun_13.Forms
             // 
             // comboBox2
             // 
+            this.comboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox2.Items.AddRange(new object[] { "8", "10", "12", "14", "18", "24", "36", "48", "72" });
             this.comboBox2.Text = "24";
             this.comboBox2.Location = new System.Drawing.Point(268, 58);

@@ -17,12 +17,19 @@ namespace PhotoSun_13
         private int page;
 
         /// <summary>
-        /// Fills comboBox1 with the installed printers and selects the default one; Form1 reads
+        /// The printer's own settings, which outlive the dialog: every Form_Print prints with them,
+        /// so what File > Printer Settings sets applies to the next print.
+        /// </summary>
+        private static readonly PrinterSettings printer = new PrinterSettings();
+
+        /// <summary>
+        /// Fills comboBox1 with the installed printers and selects the shared settings' one; Form1 reads
         /// comboBox1.Text without showing the form.
         /// </summary>
         public Form_Print()
         {
             InitializeComponent();
+            printDocument1.PrinterSettings = printer;
             this.BackColor = Preferences.Default.material ? Color.FromArgb(48, 63, 159) : Color.Gray;
             foreach (string p in PrinterSettings.InstalledPrinters)
                 comboBox1.Items.Add(p);

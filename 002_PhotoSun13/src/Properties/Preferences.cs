@@ -37,8 +37,8 @@ namespace PhotoSun_13.Properties
         public bool ShowSplashScreen { get { return (bool)this["ShowSplashScreen"]; } set { this["ShowSplashScreen"] = value; } }
 
         // Where Updates() reads the newest version number (first line) and its download page (second line).
-        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8000/version.txt")]
-        public string UpdateAddress { get { return (string)this["UpdateAddress"]; } set { this["UpdateAddress"] = value; } }
+        [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8000/version.txt")]
+        public string UpdateAddress { get { return (string)this["UpdateAddress"]; } }
 
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool donate { get { return (bool)this["donate"]; } set { this["donate"] = value; } }
