@@ -76,9 +76,6 @@ namespace PhotoSun_13
                 keep = true;
                 frmS.changeAlert = true;
                 frmS.History_BackSystem(history_text);
-                // As after a resize: the new step is the current one and can be undone.
-                frmS.historyIndex = 0;
-                frmS.undoToolStripMenuItem.Enabled = true;
                 Close();
             }
         }
