@@ -96,6 +96,7 @@ namespace Tests.Form1Jobs
             {
                 // Nothing open: the tools, the slideshow among them, wait for a picture.
                 Assert.False(form.toolBarButton16.Enabled);
+                Assert.False(Gui.Menu(form, "fitOnScreenToolStripMenuItem").Enabled);
                 Gui.Answer(IsDialog, f =>
                 {
                     foreach (Control c in f.Controls)

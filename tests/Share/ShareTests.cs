@@ -67,11 +67,13 @@ namespace Tests.Share
             }
         }
 
-        // File > Printer Settings stands for the printer's own settings: the copies chosen there are what Print prints.
+        // File > Printer Settings stands for the printer's own settings: the printer and the copies chosen
+        // there are what Print prints. It needs two installed printers (.ci/run adds them), the chosen one not the default.
         [Fact]
         public void PrinterSettingsFromTheMenuApplyToTheNextPrint()
         {
             short copies = 0;
+            string chosen = null, printer = null;
             try
             {
                 using (Form1 form = Gui.NewForm1())
@@ -79,18 +81,28 @@ namespace Tests.Share
                     Gui.Call(form, "OpenImage", Gui.Picture(Gui.NewFolder(), "p.png", 40, 20, Color.Red));
                     Gui.Answer(f => f.GetType().Name == "DialogForm", f =>
                     {
-                        f.Controls.OfType<GroupBox>().SelectMany(g => g.Controls.OfType<NumericUpDown>()).Single().Value = 3;
+                        List<Control> boxes = f.Controls.OfType<GroupBox>().SelectMany(g => g.Controls.Cast<Control>()).ToList();
+                        ComboBox printers = boxes.OfType<ComboBox>().First();
+                        printers.SelectedIndex = printers.Items.Count - 1;
+                        chosen = printers.Text;
+                        boxes.OfType<NumericUpDown>().Single().Value = 3;
                         Gui.Press(f, "OK");
                     }, () => Gui.Menu(form, "printPreviewToolStripMenuItem1").PerformClick());
-                    Gui.Answer<Form_Print>(f => { copies = f.printDocument1.PrinterSettings.Copies; f.Close(); },
+                    Gui.Answer<Form_Print>(f => { copies = f.printDocument1.PrinterSettings.Copies; printer = f.comboBox1.Text; f.Close(); },
                         () => Gui.Menu(form, "printToolStripMenuItem1").PerformClick());
                 }
             }
             finally
             {
-                using (Form_Print f = new Form_Print()) f.printDocument1.PrinterSettings.Copies = 1;
+                using (Form_Print f = new Form_Print())
+                {
+                    f.printDocument1.PrinterSettings.Copies = 1;
+                    f.printDocument1.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+                }
             }
             Assert.Equal(3, copies);
+            Assert.NotEqual(new PrinterSettings().PrinterName, chosen);
+            Assert.Equal(chosen, printer);
         }
 
         // A one-message SMTP sink on 127.0.0.1: answers just enough for SmtpClient, returns the DATA text.

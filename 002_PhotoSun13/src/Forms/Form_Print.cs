@@ -36,13 +36,14 @@ namespace PhotoSun_13
             comboBox1.SelectedItem = printDocument1.PrinterSettings.PrinterName;
         }
 
-        /// <summary>Shows the settings of the printer in printerSettings, which it changes.</summary>
+        /// <summary>Shows the settings of the printer in printerSettings, which it changes; on OK comboBox1 selects the chosen printer.</summary>
         public void OpenPrinterPropertiesDialog(PrinterSettings printerSettings)
         {
             using (PrintDialog d = new PrintDialog())
             {
                 d.PrinterSettings = printerSettings;
-                d.ShowDialog();
+                if (d.ShowDialog() == DialogResult.OK)
+                    comboBox1.SelectedItem = printerSettings.PrinterName;
             }
         }
 
