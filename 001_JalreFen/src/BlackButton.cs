@@ -61,7 +61,7 @@ namespace JalreFen
 			SetStyle(ControlStyles.AllPaintingInWmPaint, true);
 			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
-			CreateGraphics().TextRenderingHint=TextRenderingHint.ClearTypeGridFit;
+			using(Graphics g=CreateGraphics())g.TextRenderingHint=TextRenderingHint.ClearTypeGridFit;
 			textFormat=new StringFormat();
 			textFormat.Alignment=StringAlignment.Center;
 			textFormat.LineAlignment=StringAlignment.Center;
@@ -320,6 +320,7 @@ namespace JalreFen
 		/// <param name="e">Argumentos del evento</param>
 		protected override void OnMouseLeave(EventArgs e)
 		{
+			base.OnMouseLeave (e);
 			if(State!=States.Disabled)
 				State=States.Normal;
 			PaintFocus=true;
@@ -403,6 +404,7 @@ namespace JalreFen
 		/// <param name="e">Argumentos del evento</param>
 		protected override void OnGotFocus(EventArgs e)
 		{
+			base.OnGotFocus (e);
 			// A repaint is needed so the focus drawing appears or disappears with focus.
 			if(paintFocus)
 				Invalidate();
@@ -414,6 +416,7 @@ namespace JalreFen
 		/// <param name="e">Argumentos del evento</param>
 		protected override void OnLostFocus(EventArgs e)
 		{
+			base.OnLostFocus (e);
 			if(paintFocus)
 				Invalidate();
 		}
@@ -549,6 +552,7 @@ namespace JalreFen
 				textFormat.LineAlignment=StringAlignment.Center;
 				g.DrawString(Text, this.Font, stringBrush, ClientRectangle.Right-textRegion.Length-8, this.ClientRectangle.Top+this.Font.Height, textFormat);
 			}
+			stringBrush.Dispose();
 		}
 
 		/// <summary>

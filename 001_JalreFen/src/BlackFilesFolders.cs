@@ -132,8 +132,9 @@ namespace JalreFen
             rootNode.SelectedImageIndex = 0;
             // Marker checked in OnBeforeExpand so that this node is never read as a path.
             rootNode.Tag = "root";
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_LogicalDisk");
-            foreach (ManagementObject obj in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_LogicalDisk"))
+            using (ManagementObjectCollection drives = searcher.Get())
+            foreach (ManagementObject obj in drives)
             {
                 string tmpName = obj["Name"].ToString();
                 string tmpDesc = obj["Description"].ToString();

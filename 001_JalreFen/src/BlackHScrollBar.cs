@@ -61,9 +61,9 @@ namespace JalreFen
         {
             base.OnPaint(pe);
 
-            // Thumb width is LargeChange as a share of Maximum, applied to the client width. With
-            // LargeChange 10, Maximum 100 and a 200 px width, the thumb is 20 px.
-            float ratio = ((float)LargeChange / Maximum) * ClientRectangle.Width;
+            // Thumb width is LargeChange as a share of the range, applied to the client width. With
+            // LargeChange 10, range 0..100 and a 200 px width, the thumb is 20 px.
+            float ratio = ((float)LargeChange / (Maximum - Minimum)) * ClientRectangle.Width;
             thumbSize = (int)ratio;
             DrawTrack(pe.Graphics, thumbSize);
         }

@@ -177,7 +177,10 @@ namespace JalreFen
                 format.Alignment = StringAlignment.Center;
                 format.LineAlignment = StringAlignment.Center;
                 Region[] rangex = g.MeasureCharacterRanges("%" + Value.ToString(), font, ClientRectangle, format);
-                g.DrawString("%" + Value.ToString(), font, new SolidBrush(textColor), ClientRectangle.Width / 2 - rangex.Length / 2, ClientRectangle.Height / 2 - Font.Height / 10, format);
+                SolidBrush textBrush = new SolidBrush(textColor);
+                g.DrawString("%" + Value.ToString(), font, textBrush, ClientRectangle.Width / 2 - rangex.Length / 2, ClientRectangle.Height / 2 - Font.Height / 10, format);
+                textBrush.Dispose();
+                format.Dispose();
             }
             brush2.Dispose();
             brush1.Dispose();

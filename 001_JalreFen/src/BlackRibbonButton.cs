@@ -76,7 +76,7 @@ namespace JalreFen
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
 
             //The text is write in ClearTypeGridFit
-            this.CreateGraphics().TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
+            using (Graphics g = this.CreateGraphics()) g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
 
             // We only have to set this properties once
             textFormat = new StringFormat();
@@ -314,6 +314,7 @@ namespace JalreFen
         // Leave from the control
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             // Change to normal when the mouse is out of the control
             if (State != States.Disabled) State = States.Normal;
             PaintFocus = true;
@@ -405,12 +406,14 @@ namespace JalreFen
         /// </summary>
         protected override void OnGotFocus(EventArgs e)
         {
+            base.OnGotFocus(e);
             if (paintFocus)
                 Invalidate();
         }
 
         protected override void OnLostFocus(EventArgs e)
         {
+            base.OnLostFocus(e);
             if (paintFocus)
                 Invalidate();
         }
@@ -652,6 +655,7 @@ namespace JalreFen
                 textFormat.LineAlignment = StringAlignment.Center;
                 g.DrawString(this.Text, this.Font, solidBrush, this.ClientRectangle.Right - (rgn.Length) - 8, (this.ClientRectangle.Top) + (this.Font.Height), textFormat);
             }
+            solidBrush.Dispose();
         }
 
         /// <summary>

@@ -60,7 +60,8 @@ namespace JalreFen
                 return;            
 
             // Covers the whole client area, including the strip beside and behind the tabs.
-            g.FillRectangle(new SolidBrush(Color.FromArgb(83, 83, 83)), ClientRectangle);
+            using (SolidBrush backBrush = new SolidBrush(Color.FromArgb(83, 83, 83)))
+                g.FillRectangle(backBrush, ClientRectangle);
 
             for (int index = 0; index < TabCount; ++index)
             {
@@ -80,8 +81,9 @@ namespace JalreFen
                 space.Width -= 2;
                 space.Height -= 2;
                 g.DrawRectangle(borderPen, space);
-                space.Width -= 1;
-                space.Height -= 1;
+                space.Offset(1, 1);
+                space.Width -= 2;
+                space.Height -= 2;
                 g.DrawRectangle(borderPen, space);
                 borderPen.Dispose();
             }
@@ -134,6 +136,8 @@ namespace JalreFen
 
                 b.Dispose();
             }
+            forebrush.Dispose();
+            sf.Dispose();
         }
 
     }

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string query;
 
@@ -25,9 +25,14 @@ namespace System.Management
                 disks.Add(new ManagementObject(drive));
             return new ManagementObjectCollection(disks);
         }
+
+        // Holds no WMI connection: nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> items;
 
@@ -41,6 +46,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return items.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 

@@ -171,6 +171,11 @@ namespace JalreFenTests
                 form.Show();
                 other.Focus();
                 Application.DoEvents();
+                // The overrides still raise the events that handlers listen to.
+                string events = "";
+                button.GotFocus += delegate { events += "got "; };
+                button.LostFocus += delegate { events += "lost "; };
+                button.MouseLeave += delegate { events += "leave "; };
                 button.Focus();
                 Application.DoEvents();
                 Assert.True(button.Focused);
@@ -182,6 +187,9 @@ namespace JalreFenTests
                 Assert.True((bool)Mouse.Get(button, "PaintFocus"));
                 Assert.NotEqual(over, focused);
                 Assert.Equal(focused, Face(button));
+                other.Focus();
+                Application.DoEvents();
+                Assert.Equal("got leave lost ", events);
             }
         }
     }

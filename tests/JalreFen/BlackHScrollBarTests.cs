@@ -104,6 +104,20 @@ namespace JalreFenTests
         }
 
         [Fact]
+        public void TheThumbIsLargeChangeAsAShareOfTheRange()
+        {
+            WithBar((bar, events) =>
+            {
+                bar.Minimum = -100;
+                bar.Maximum = 0;
+                bar.Value = -50;
+                bar.Refresh();
+                Assert.Equal(20, bar.ThumbRect.Width);
+                Assert.Equal(90, bar.ThumbRect.X);
+            });
+        }
+
+        [Fact]
         public void ValueStaysWithinMinimumAndMaximum()
         {
             WithBar((bar, events) =>
