@@ -16,6 +16,10 @@ namespace PhotoSun_13
                     // This runs the handler again on the UI thread, where InvokeRequired is false.
                     this.Invoke(new ThumbnailController.ThumbnailControllerEventHandler(m_Controller_OnEnd), new object[] { sender, e });
 
+                    // The picture is replaced on the UI thread as well, so no paint meets it half
+                    // replaced.
+                    this.Invoke((MethodInvoker)delegate
+                    {
                     // The first thumbnail in the panel becomes the current picture.
                     fli = new FileInfo(flowLayoutPanelMain.PictureThumbs[0].ImageLocation);
                     try
@@ -83,19 +87,31 @@ namespace PhotoSun_13
                     {
 
                     }
-                    // srcBitmap is loaded from history entry 0, not from the picked file.
-                    // Image.FromFile keeps the file it reads open until the image is disposed, so
-                    // that lock falls on the copy.
-                    srcBitmap = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + @"\PhotoSun 14\0" + fli.Extension) ;
+                    // srcBitmap is loaded from the history entry just saved, not from the picked
+                    // file, which is released once the copy is loaded. Image.FromFile keeps the
+                    // file it reads open until the image is disposed, so that lock falls on the copy.
+                    System.Drawing.Bitmap picked = srcBitmap;
+                    srcBitmap = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + @"\PhotoSun 14\" + (history_Count - 1) + fli.Extension) ;
+                    picked.Dispose();
 
                     previewPicture1.Picture = (System.Drawing.Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
                     SelectMode();
                     msay = 0;
+                    });
                 }
                 catch
                 {
 
                 }
+                // The view is then updated with the new picture, on the UI thread too.
+                try
+                {
+                    this.Invoke(new ThumbnailController.ThumbnailControllerEventHandler(m_Controller_OnEnd), new object[] { sender, e });
+                }
+                catch
+                {
+                }
+                return;
             }
 
             pictureBox3.Invalidate();
@@ -218,11 +234,11 @@ namespace PhotoSun_13
         {
             try
             {
-                // The bounds are inclusive, so Px equal to the bitmap width is still stored. The
-                // cast truncates toward zero.
+                // The bounds are inclusive, so Px equal to the bitmap width is still stored, as the
+                // last pixel column. The cast truncates toward zero.
                 if (Px >= 0 && Py >= 0 && Px <= srcBitmap.Width && Py <= srcBitmap.Height)
                 {
-                    pnt = new System.Drawing.Point((int)Px, (int)Py);
+                    pnt = new System.Drawing.Point(Math.Min((int)Px, srcBitmap.Width - 1), Math.Min((int)Py, srcBitmap.Height - 1));
                 }
             }
             catch

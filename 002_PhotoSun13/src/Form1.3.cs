@@ -86,12 +86,6 @@ namespace PhotoSun_13
                     }
                 }
 
-                // The old thumbnail is disposed here and replaced further down, once the new
-                // picture has loaded.
-                if (previewPicture1.Picture != null)
-                {
-                    previewPicture1.Picture.Dispose();
-                }
 
 
                 previewPicture1.Invalidate();
@@ -116,6 +110,12 @@ namespace PhotoSun_13
                 History_BackSystem(Res_manager.GetString("openimage", Res_Lang));
                 SelectMode();
 
+                // The old thumbnail is disposed only now that the new picture has loaded, so a
+                // folder with no picture to load leaves the preview as it was.
+                if (previewPicture1.Picture != null)
+                {
+                    previewPicture1.Picture.Dispose();
+                }
                 previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
 
                 toolBarButton3.Enabled = true;
@@ -951,7 +951,12 @@ namespace PhotoSun_13
         /// </summary>
         public Image ResizeImage(Image orginal)
         {
-            Bitmap bitmap = new Bitmap(System.Convert.ToInt32(rsz.textBox1.Text), System.Convert.ToInt32(rsz.textBox2.Text));
+            // The canvas and the drawn size are both clamped to the range 1 to 5000 on each side.
+            int ToWidth = Math.Max(1, Math.Min(
+                5000, int.Parse(rsz.textBox1.Text)));
+            int ToHeight = Math.Max(1, Math.Min(
+                5000, int.Parse(rsz.textBox2.Text)));
+            Bitmap bitmap = new Bitmap(ToWidth, ToHeight);
             Graphics Graph = Graphics.FromImage((Image)bitmap);
             // Modes are matched against the localized resource strings. If nothing matches, the
             // Graphics default mode stays in effect. A missing selection throws.
@@ -980,11 +985,6 @@ namespace PhotoSun_13
                 Graph.InterpolationMode =
                     System.Drawing.Drawing2D.InterpolationMode.Low;
             }
-            // The drawn size is clamped to the range 1 to 5000 on each side.
-            int ToWidth = Math.Max(1, Math.Min(
-                5000, int.Parse(rsz.textBox1.Text)));
-            int ToHeight = Math.Max(1, Math.Min(
-                5000, int.Parse(rsz.textBox2.Text)));
             Graph.DrawImage(orginal,
                 0, 0, System.Convert.ToInt32(ToWidth), System.Convert.ToInt32(ToHeight));
             Graph.Dispose();

@@ -439,7 +439,8 @@ namespace PhotoSun_13
                     // The list is newest-first, but the files are numbered oldest-first, so index
                     // i maps to file (Count - 1 - i). With 3 entries, index 0 loads "2" and index
                     // 2 loads "0".
-                    this.srcBitmap = new Bitmap(Image.FromFile(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + ((historyListBox1.Items.Count - 1) - historyListBox1.SelectedIndex).ToString() + fli.Extension));
+                    using (Image step = Image.FromFile(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + ((historyListBox1.Items.Count - 1) - historyListBox1.SelectedIndex).ToString() + fli.Extension))
+                        this.srcBitmap = new Bitmap(step);
                     this.fliW = new FileInfo(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + ((historyListBox1.Items.Count - 1) - historyListBox1.SelectedIndex).ToString() + fli.Extension);
                     this.pictureBox3.Invalidate();
                     previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, this.previewPicture1.Height);

@@ -674,8 +674,9 @@ namespace PhotoSun_13
                     m_ActiveImageViewer.IsActive = true;
 
                     // new Bitmap copies the pixels, so srcBitmap does not share the file-backed
-                    // Image returned by FromFile.
-                    srcBitmap = new Bitmap(Image.FromFile(m_ActiveImageViewer.ImageLocation));
+                    // Image returned by FromFile, which is released at once.
+                    using (Image picked = Image.FromFile(m_ActiveImageViewer.ImageLocation))
+                        srcBitmap = new Bitmap(picked);
                     GCFullCollect();
 
                     try
@@ -698,7 +699,9 @@ namespace PhotoSun_13
                     // the next selection runs. The file read is number history_Count - 1, the
                     // newest entry just added. For example, with history_Count at 1 it opens
                     // "PhotoSun 14\0" plus the original extension, such as 0.jpg.
+                    Bitmap copied = srcBitmap;
                     srcBitmap = (Bitmap)Image.FromFile(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + (history_Count - 1) + fli.Extension);
+                    copied.Dispose();
                     // The preview is rebuilt from the reloaded history copy, and its height is
                     // sized to the preview control. The old preview image was disposed earlier in
                     // this handler.

@@ -52,8 +52,13 @@ namespace Tests.Form1Jobs
             string dir = Folder(out files);
             using (Form1 form = Gui.NewForm1())
             {
+                // The loader lists the folder on its own thread; the view is updated on this one.
+                bool elsewhere = false;
+                form.label5.TextChanged += delegate { elsewhere |= form.InvokeRequired; };
                 Gui.Answer(IsDialog, f => Choose(f, dir), () => Gui.Click(form.toolBarButton1));
                 Gui.PumpUntil(() => form.label5.Text != "");
+                Gui.Pump(500);
+                Assert.False(elsewhere);
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
                 string first = form.flowLayoutPanelMain.PictureThumbs[0].ImageLocation;
                 Assert.Equal(Path.GetFileName(first), form.label4.Text);
@@ -85,6 +90,13 @@ namespace Tests.Form1Jobs
                 Gui.PumpUntil(() => form.flowLayoutPanelMain.Controls.Count == 3);
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
                 Assert.NotNull(form.srcBitmap);
+
+                // A folder with no picture leaves the picture and its preview as they were.
+                Size shown = form.srcBitmap.Size;
+                Gui.Answer(IsDialog, f => Choose(f, Gui.NewFolder()), () => Gui.Menu(form, "openDirectoryToolStripMenuItem1").PerformClick());
+                Gui.Pump(1000);
+                Assert.Equal(shown, form.srcBitmap.Size);
+                Assert.True(form.previewPicture1.Picture.Width > 0); // not disposed
             }
         }
 
@@ -263,6 +275,10 @@ namespace Tests.Form1Jobs
                     Resize(form, r => { r.ratioCheck.Checked = false; r.comboBox1.SelectedIndex = i; r.textBox1.Text = w.ToString(); r.textBox2.Text = "25"; });
                     Assert.Equal(new Size(w, 25), form.srcBitmap.Size);
                 }
+                // Sides are kept to 1..5000, the picture filling the whole canvas.
+                Resize(form, r => { r.ratioCheck.Checked = false; r.textBox1.Text = "6000"; r.textBox2.Text = "2500"; });
+                Assert.Equal(new Size(5000, 2500), form.srcBitmap.Size);
+                Assert.Equal(Color.Red.ToArgb(), form.srcBitmap.GetPixel(3750, 1250).ToArgb());
             }
         }
 
