@@ -69,7 +69,7 @@ namespace PhotoSun_13
             {
                 // Example: a 4,000,000-byte file with 10 pictures gives 4,000,000 / 160 = 25,000
                 // ms per picture.
-                timer2.Interval = (int)fi.Length / (frm1.listB.Count * 16);
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * 16));
             }
 
             if (SlideShowSettings.Default.FullScreen == true)
@@ -128,6 +128,7 @@ namespace PhotoSun_13
             {
                 g.FillRectangle(brs, rec_Classic);
             });
+            brs.Dispose();
         }
 
         private void Form_SlideClassic_Paint(object sender, PaintEventArgs e)
@@ -238,8 +239,11 @@ namespace PhotoSun_13
                 else
                 {
                     Close();
+                    return;
                 }
             }
+            // The first picture is the chooser's own; each copy after it is let go here.
+            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
             bmp = new Bitmap(frm1.listB[item]);
             this.Invalidate();
             GC.KeepAlive(bmp);

@@ -69,7 +69,7 @@ namespace PhotoSun_13
             {
                 // Here the picture count is squared. Example: 4,000,000 bytes and 10 pictures give
                 // 4,000,000 / 300 = 13,333 ms.
-                timer2.Interval = (int)fi.Length / (frm1.listB.Count * frm1.listB.Count * 3);
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * frm1.listB.Count * 3));
             }
 
             if (SlideShowSettings.Default.FullScreen == true)
@@ -253,9 +253,12 @@ namespace PhotoSun_13
                     else
                     {
                         Close();
+                        return;
                     }
                 }
 
+                // The first picture is the chooser's own; each copy after it is let go here.
+                if (!frm1.listB.Contains(bmp)) bmp.Dispose();
                 bmp = new Bitmap(frm1.listB[item]);
                 GC.KeepAlive(bmp);
                 timer2.Start();

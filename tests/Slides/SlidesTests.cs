@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -55,13 +58,16 @@ namespace Tests.Slides
         // Chooses the transition and settings in the chooser, starts the show and watches it until it
         // closes; the test closes it once it has gone past four pictures (or after 60 s). during runs on
         // every look at the running show.
-        private static Seen Run(string transition, bool replay, bool fullScreen, bool music, Action<Form, Seen> during = null)
+        private static Seen Run(string transition, bool replay, bool fullScreen, bool music, Action<Form, Seen> during = null, bool musicDelay = false, int pictures = 3)
         {
             string dir = Gui.NewFolder();
-            string[] files = { Gui.Picture(dir, "1.png", 160, 120, Color.Red), Gui.Picture(dir, "2.png", 160, 120, Color.Lime), Gui.Picture(dir, "3.png", 160, 120, Color.Blue) };
+            string[] files = new string[pictures];
+            for (int i = 0; i < pictures; i++)
+                files[i] = Gui.Picture(dir, (i + 1) + ".png", 160, 120, new[] { Color.Red, Color.Lime, Color.Blue }[i % 3]);
             Seen seen = new Seen();
             Exception error = null;
             bool started = false;
+            Form watched = null;
             Stopwatch clock = Stopwatch.StartNew();
             using (Form1 form = Gui.NewForm1())
             using (Timer t = new Timer { Interval = 50 })
@@ -83,15 +89,31 @@ namespace Tests.Slides
                             Gui.Find<CheckBox>(sel, "checkBoxReplay").Checked = replay;
                             Gui.Find<CheckBox>(sel, "checkBoxFullScreen").Checked = fullScreen;
                             Gui.Find<CheckBox>(sel, "checkBoxMusic").Checked = music;
-                            Gui.Find<CheckBox>(sel, "checkBoxMusicDelay").Checked = !music; // without music: the fixed delay
+                            Gui.Find<CheckBox>(sel, "checkBoxMusicDelay").Checked = !music || musicDelay; // without music: the fixed delay
                             sel.BeginInvoke((MethodInvoker)delegate
                             {
-                                Gui.Find<Button>(sel, "buttonStart").PerformClick();
+                                try { Gui.Find<Button>(sel, "buttonStart").PerformClick(); }
+                                catch (Exception e) { error = error ?? e; }
                                 sel.Close();
                             });
                         }
                         else if (show != null)
                         {
+                            if (watched != show)
+                            {
+                                // After the show's own handler, on each tick of a timer that its closing
+                                // stopped: once the show has closed itself, no timer may start again.
+                                watched = show;
+                                Timer[] timers = ((IContainer)Gui.Field(show, "components")).Components.OfType<Timer>().ToArray();
+                                Timer[] running = null;
+                                show.FormClosed += delegate { running = timers.Where(x => x.Enabled).ToArray(); };
+                                foreach (Timer st in timers)
+                                    st.Tick += delegate
+                                    {
+                                        if (running != null && seen.ClosedItself && !running.Contains(st) && timers.Any(x => x.Enabled && !running.Contains(x)))
+                                            error = error ?? new Exception(watched.Name + " starts a timer again after it closed itself");
+                                    };
+                            }
                             seen.Border = show.FormBorderStyle;
                             seen.Music = Gui.Find<AxWindowsMediaPlayer>(show, "axWindowsMediaPlayer1").playState;
                             char c = Colour(show);
@@ -123,6 +145,7 @@ namespace Tests.Slides
         [Theory]
         [InlineData("Classic", false, false, false)]
         [InlineData("RightLeft", true, true, true)]
+        [InlineData("RightLeft", false, false, false)]
         [InlineData("Balloon", false, true, false)]
         [InlineData("Explosion", true, false, true)]
         [InlineData("Ocean", false, false, true)]
@@ -137,6 +160,44 @@ namespace Tests.Slides
             Assert.Equal(fullScreen ? FormBorderStyle.None : FormBorderStyle.Sizable, seen.Border);
             Assert.Equal(music ? WMPPlayState.wmppsPlaying : WMPPlayState.wmppsUndefined, seen.Music);
             Assert.Equal(400, SlideShowSettings.Default.Delay);
+        }
+
+        // The program's own music is short: with 17 pictures the music-paced delay comes to under 1 ms
+        // a picture, and the show still opens and runs.
+        [Fact]
+        public void AMusicPacedDelayUnderAMillisecondStillShows()
+        {
+            Seen seen = Run("RightLeft", false, false, true, musicDelay: true, pictures: 17);
+            Assert.Equal("RGBR", seen.Colours);
+        }
+
+        // Each picture moves on from its own copy of the one before; that copy is let go (disposed).
+        [Fact]
+        public void EachSlideLetsGoOfTheCopyBeforeIt()
+        {
+            List<Bitmap> shown = new List<Bitmap>();
+            Seen seen = Run("RightLeft", true, false, false, (show, s) =>
+            {
+                Bitmap b = (Bitmap)Gui.Field(show, "bmp");
+                if (!shown.Contains(b)) shown.Add(b);
+            });
+            Assert.Equal("RGBR", seen.Colours);
+            // The first is the chooser's picture itself, the last the copy still on screen.
+            Assert.All(shown.Skip(1).Take(shown.Count - 2), b => Assert.Throws<ArgumentException>(() => b.Width));
+        }
+
+        // Ocean ripples the first picture on the same wave grid as the ones after it: 800 x 600 at
+        // Scale 5 gives 25 x 18 cells.
+        [Fact]
+        public void OceanRipplesTheFirstPictureOnTheGridOfTheOthers()
+        {
+            string grid = null;
+            Run("Ocean", true, false, false, (show, s) =>
+            {
+                short[,,] waves = (short[,,])Gui.Field(show, "_waves");
+                grid = grid ?? waves.GetLength(0) + "x" + waves.GetLength(1);
+            });
+            Assert.Equal("25x18", grid);
         }
 
         // A click on the show brings up the bar: Pause holds the picture and the music, Play goes on,

@@ -166,12 +166,12 @@ namespace PhotoSun_13.Forms
 				this.height = 41 + this.i;
 				this.width = 36 + this.i;
 				graphics.DrawImage(this.btm, this.ClientRectangle.Width / 2 - this.sz.Width / 40, this.ClientRectangle.Y + 2 + this.i / 50 + (41 - this.i / 15) + this.i, this.sz.Width / 20 + this.i, this.sz.Height / 20 + this.i);
-				graphics.DrawRectangle(new global::System.Drawing.Pen(global::System.Drawing.Color.Black, 5f), this.ClientRectangle.Width / 2 - this.sz.Width / 40, this.ClientRectangle.Y + 2 + this.i / 50 + (41 - this.i / 15) + this.i, this.sz.Width / 20 + this.i, this.sz.Height / 20 + this.i);
+				using (global::System.Drawing.Pen pen = new global::System.Drawing.Pen(global::System.Drawing.Color.Black, 5f)) graphics.DrawRectangle(pen, this.ClientRectangle.Width / 2 - this.sz.Width / 40, this.ClientRectangle.Y + 2 + this.i / 50 + (41 - this.i / 15) + this.i, this.sz.Width / 20 + this.i, this.sz.Height / 20 + this.i);
 				graphics.DrawImage(this.pictureBox1.Image, this.ClientRectangle.Width / 2 - 18, this.ClientRectangle.Y + 2 + this.i / 50, this.width, this.height);
 				// With Y at 0, this holds from i = 100 on, when the shadow starts to show.
 				if (this.ClientRectangle.Y + 50 + this.i / 10 >= 60)
 				{
-					graphics.FillEllipse(new global::System.Drawing.SolidBrush(global::System.Drawing.Color.FromArgb(70, global::System.Drawing.Color.Black)), (float)(this.ClientRectangle.Width / 2 - 60 + this.rnd.Next(1, 5)), (float)(this.ClientRectangle.Y + 50 + this.i / 2 + this.ClientRectangle.Height / 2), (float)(60 + this.i * 2), (float)(5 + this.i / 10));
+					using (global::System.Drawing.SolidBrush shadow = new global::System.Drawing.SolidBrush(global::System.Drawing.Color.FromArgb(70, global::System.Drawing.Color.Black))) graphics.FillEllipse(shadow, (float)(this.ClientRectangle.Width / 2 - 60 + this.rnd.Next(1, 5)), (float)(this.ClientRectangle.Y + 50 + this.i / 2 + this.ClientRectangle.Height / 2), (float)(60 + this.i * 2), (float)(5 + this.i / 10));
 				}
 			}
 		}

@@ -61,7 +61,7 @@ namespace PhotoSun_13.Forms
                 // The pace is set so the whole list fits the music file size, at 16 bytes per
                 // millisecond per picture. For example, a 4,000,000-byte file and 10 pictures give
                 // 4,000,000 / 160 = 25,000 ms per picture.
-                timer2.Interval = (int)fi.Length / (frm1.listB.Count * 16);
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * 16));
             }
 
             if (SlideShowSettings.Default.FullScreen)
@@ -266,9 +266,12 @@ namespace PhotoSun_13.Forms
                 else
                 {
                     Close();
+                    return;
                 }
             }
 
+            // The first picture is the chooser's own; each copy after it is let go here.
+            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
             bmp = new Bitmap(frm1.listB[item]);
 
             GC.AddMemoryPressure(i);

@@ -72,11 +72,11 @@ namespace PhotoSun_13.Forms
 
 
             frm1 = frm;
-            // This runs before _scale is set, so the setter sees _scale 0 and builds an 800x600
-            // wave grid; images loaded later in timer2_Tick get 800>>5 by 600>>5, a 25x18 grid.
+            // _scale is set first, so the setter builds the same 800>>5 by 600>>5 (25x18) wave
+            // grid as for the images loaded later in timer2_Tick.
+            this._scale = 5;
             this.ImageBitmap = new Bitmap(frm.listB[0], 800, 600);
             this._weHaveWaves = false;
-            this._scale = 5;
             for (int i = 0; i < 1000; i++)
             {
                 // For an average image, a scale of 5 (a 32x32 grid of waves) looks good.
@@ -112,7 +112,7 @@ namespace PhotoSun_13.Forms
             {
                 // Spreads the slides over the music file's byte size, e.g. a 3,200,000-byte file
                 // and 20 photos give 3,200,000 / 320 = 10,000 ms per slide.
-                timer2.Interval = ((int)fi.Length / (frm1.listB.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * 16));
             }
 
 
@@ -253,7 +253,7 @@ namespace PhotoSun_13.Forms
                 e.Graphics.DrawImage(pictureBox2.Image, this.ClientRectangle.Width / 2 - this._bmpWidth / 2 + 10 - rnd.Next(10), this.ClientRectangle.Height / 2);
                 e.Graphics.DrawImage(pictureBox2.Image, this.ClientRectangle.Width / 2 + this._bmpWidth / 2 - 80 - rnd.Next(10), this.ClientRectangle.Height / 2);
                 // The tint alpha is 10-39 out of 255, chosen again on every paint.
-                e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(rnd.Next(10, 40), Color.SeaGreen)), this.ClientRectangle);
+                using (SolidBrush tint = new SolidBrush(Color.FromArgb(rnd.Next(10, 40), Color.SeaGreen))) e.Graphics.FillRectangle(tint, this.ClientRectangle);
             }
             // Each paint adds a fresh drop, so the waves keep moving.
             x = (int)(((double)rnd.Next(0, _bmpWidth) / (double)_bmpWidth) * _waveWidth);
@@ -399,11 +399,12 @@ namespace PhotoSun_13.Forms
                     }
                     else
                     {
-                        // Close does not return early; the statements below still run with item at
-                        // the last index.
                         this.Close();
+                        return;
                     }
                 }
+                // Each image here is the show's own 800x600 copy: the one before it is let go.
+                ImageBitmap.Dispose();
                 ImageBitmap = new Bitmap(frm1.listB[item], 800, 600);
                 // Starting timer3 hides the button panel 50 ms later, after a slide change.
                 timer3.Start();

@@ -62,9 +62,9 @@ namespace PhotoSun_13.Forms {
                 // branch needs fi, which only the PlayMusic branch sets, and a non-empty listB.
                 // For example, a 3,000,000-byte file and 10 pictures give an interval of 3,000,000
                 // / 300 = 10,000 ms, pp = 30,000 and tt = 150.
-                this.timer2.Interval = (int)fi.Length / (frm1.listB.Count * frm1.listB.Count * 3);
+                this.timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * frm1.listB.Count * 3));
                 pp = (int)fi.Length / (frm1.listB.Count * 10);
-                tt = pp/200;
+                tt = Math.Max(1, pp/200);
             }
             //screen
             if (SlideShowSettings.Default.FullScreen) {
@@ -162,7 +162,7 @@ namespace PhotoSun_13.Forms {
                     g.DrawImage(bmp, points);
                     // Black with alpha ss is drawn over the whole client area after the picture,
                     // so the fold darkens as ss climbs to 255.
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(ss,Color.Black)), this.ClientRectangle);
+                    using (SolidBrush brs = new SolidBrush(Color.FromArgb(ss,Color.Black))) g.FillRectangle(brs, this.ClientRectangle);
                 } else {
                     // Before a fold starts, the picture is drawn centred at its own pixel size,
                     // without scaling.
@@ -181,7 +181,7 @@ namespace PhotoSun_13.Forms {
                 origami = true;
                 this.Invoke(new MethodInvoker(() => {
                     if (ss < 255) {
-                        ss += tt;
+                        ss = Math.Min(255, ss + tt);
                     } else {
                         ss = 255;
                         this.timer3.Start();
@@ -236,9 +236,12 @@ namespace PhotoSun_13.Forms {
                     item = 0;
                 } else {
                     this.Close();
+                    return;
                 }
             }
-            // A copy of the list entry, so each fold draws on its own bitmap.
+            // A copy of the list entry, so each fold draws on its own bitmap; the copy before it
+            // is let go (the first picture is the chooser's own).
+            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
             bmp = new Bitmap(frm1.listB[item]);
             this.timer2.Start();
             this.Invalidate();

@@ -67,7 +67,7 @@ namespace PhotoSun_13.Forms
                 // Spreads the music over the slides by file size: a 4,800,000-byte file and 10
                 // pictures give 4,800,000 / 160 = 30,000 ms per slide. fi is assigned only in the
                 // PlayMusic branch above.
-                timer2.Interval = (int)fi.Length / (frm1.listB.Count * 16);
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * 16));
             }
 
             if (SlideShowSettings.Default.FullScreen)
@@ -301,9 +301,13 @@ namespace PhotoSun_13.Forms
                 else {
 
                     Close();
+                    return;
                 }
             }
 
+            // The composite and the copy before it are let go; the first picture is the chooser's own.
+            m_image.Dispose();
+            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
             bmp = new Bitmap(frm1.listB[item]);
             m_image = bmp;
             m_store = bmp;

@@ -67,7 +67,7 @@ namespace PhotoSun_13.Forms
                 // The track's size in bytes sets the slide delay in ms. The cast applies to
                 // fi.Length before dividing. A 4,800,000-byte file with 10 pictures gives 4800000
                 // / 160 = 30000 ms per slide.
-                timer2.Interval = (int)fi.Length / (frm1.listB.Count * 16);
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * 16));
             }
             if (SlideShowSettings.Default.FullScreen)
             {
@@ -156,6 +156,7 @@ namespace PhotoSun_13.Forms
                     DrawOutMulti(new Rectangle(this.ClientRectangle.Width / 2 - i / 2, this.ClientRectangle.Height / 2 - i / 2, i, i), g);
                 }));
             }
+            brs.Dispose();
         }
 
         private static GraphicsPath CreateRoundRectangle(Rectangle rectangle, int radius)
@@ -190,6 +191,7 @@ namespace PhotoSun_13.Forms
             gr.ExcludeClip(new Rectangle(recm.X - 3, recm.Y - 3, recm.Width + 6, recm.Height + 6));
             gr.FillRectangle(bb, this.ClientRectangle);
             bb.Dispose();
+            pp.Dispose();
         }
         public void DrawOutMulti(Rectangle recm, Graphics gr)
         {
@@ -203,6 +205,9 @@ namespace PhotoSun_13.Forms
             gr.ExcludeClip(region);
             gr.FillRectangle(bb, this.ClientRectangle);
             bb.Dispose();
+            pp.Dispose();
+            region.Dispose();
+            grp.Dispose();
 
         }
         private void timer1_Tick(object sender, EventArgs e)
@@ -266,8 +271,11 @@ namespace PhotoSun_13.Forms
                 else
                 {
                     Close();
+                    return;
                 }
             }
+            // The first picture is the chooser's own; each copy after it is let go here.
+            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
             bmp = new Bitmap(frm1.listB[item]);
             GC.KeepAlive(bmp);
             this.Invalidate();
