@@ -340,6 +340,24 @@ namespace Tests.Form1Jobs
             }
         }
 
+        // Straighten's bounds are shared statics: each call starts them afresh, so an earlier,
+        // larger call leaves no trace in the canvas or in where the picture sits on it. The later
+        // call turns by 0 degrees: Mono's GDI+ leaves TransformPoints unrotated.
+        [Fact]
+        public void StraightenBoundsComeFromEachCallAlone()
+        {
+            using (Bitmap big = new Bitmap(200, 100))
+            using (Bitmap small = new Bitmap(100, 50))
+            {
+                PhotoSun_13.Forms.Straighten.RotateImages(big, 10, false).Dispose();
+                using (Image same = PhotoSun_13.Forms.Straighten.RotateImages(small, 0, true))
+                    Assert.Equal(new Size(100, 50), same.Size);
+                Assert.Equal(new Rectangle(0, 0, 100, 50), PhotoSun_13.Forms.Straighten.recet);
+                PhotoSun_13.Forms.Straighten.RotateImages(big, 10, false).Dispose();
+                Assert.Equal(new Rectangle(0, 0, 100, 50), PhotoSun_13.Forms.Straighten.Rotates(small, 0, new Rectangle(7, 9, 100, 50)));
+            }
+        }
+
         [Fact]
         public void RedEyeTurnsRedPixelsGreyInsideTheDraggedBox()
         {

@@ -10,8 +10,8 @@ namespace PhotoSun_13.Forms
     public class Straighten
     {
         /// <summary>
-        /// These fields are shared by all calls and are never reset here, so each call's bounds
-        /// also include corners from earlier calls.
+        /// These fields are shared by all calls. Each call resets them first, so its bounds hold
+        /// only its own corners.
         /// </summary>
         public static int minx = int.MaxValue;
         public static int maxx = int.MinValue;
@@ -50,6 +50,7 @@ namespace PhotoSun_13.Forms
             g.TranslateTransform(-(float)b.Width / 2, -(float)b.Height / 2);
             //draw passed in image onto graphics object
             g.DrawImage(b, new Point(0, 0));
+            g.Dispose();
             return returnBitmap;
 
         }
@@ -59,6 +60,7 @@ namespace PhotoSun_13.Forms
 
         public static Image RotateImages(Image img, float rotationAngle, bool straigten)
         {
+            minx = miny = int.MaxValue; maxx = maxy = int.MinValue;
             // The 1x1 bitmap only supplies a Graphics whose transform rotates the corner points,
             // and nothing is drawn on it.
             using (Bitmap bmp = new Bitmap(1, 1))
@@ -101,9 +103,9 @@ namespace PhotoSun_13.Forms
                 gfx2.TranslateTransform(bmp2.Width / 2f, bmp2.Height / 2f);
                 gfx2.RotateTransform(rotationAngle);
                 gfx2.TranslateTransform(-bmp2.Width / 2f, -bmp2.Height / 2f);
-                // Centres the original size in the enlarged canvas. With fresh bounds, a 100x50
-                // image turned 90 degrees gives a 50x100 canvas and recet (-25, 25, 100, 50),
-                // which the rotation then lays inside the canvas.
+                // Centres the original size in the enlarged canvas. A 100x50 image turned 90
+                // degrees gives a 50x100 canvas and recet (-25, 25, 100, 50), which the rotation
+                // then lays inside the canvas.
                 recet = new Rectangle(bmp2.Width / 2 - img.Width / 2, bmp2.Height / 2 - img.Height / 2, img.Width, img.Height);
                 gfx2.DrawImage(img, recet);
                 if (straigten == true)
@@ -123,6 +125,7 @@ namespace PhotoSun_13.Forms
         public static Rectangle Rotates(Image img, float rotationAngle, Rectangle rec)
         {
             Rectangle recet1;
+            minx = miny = int.MaxValue; maxx = maxy = int.MinValue;
             using (Bitmap bmp = new Bitmap(1, 1))
             {
                 using (Graphics gfx = Graphics.FromImage(bmp))
@@ -164,6 +167,7 @@ namespace PhotoSun_13.Forms
                 recet1 = new Rectangle(bmp2.Width / 2 - rec.Width / 2, bmp2.Height / 2 - rec.Height / 2, rec.Width, rec.Height);
 
             }
+            bmp2.Dispose();
             return recet1;
         }
         private static double DegreeToRadian(double angle)
