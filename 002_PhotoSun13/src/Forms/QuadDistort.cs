@@ -151,9 +151,9 @@ namespace PhotoSun_13.Forms
                 Single sideNearY = oFromNearest.Y - oFrom.Y;
 
                 // Divides the texture span over the same number of steps as the canvas line, so
-                // both ends advance together.
-                Single sideDLeftX = sideNearX / (sideDMax + 1.0f);
-                Single sideDLeftY = sideNearY / (sideDMax + 1.0f);
+                // both ends advance together and the last point takes the bottom edge's texel.
+                Single sideDLeftX = sideNearX / sideDMax;
+                Single sideDLeftY = sideNearY / sideDMax;
 
                 FastPointF currentTo = oTo;
                 FastPointF currentFrom = oFrom;
