@@ -209,16 +209,17 @@ namespace PhotoSun_13
             // A fresh copy on each call, so the filters never write into ImageS. With no flag set,
             // the result is just this copy.
             btm = new Bitmap(ImageS);
-            if (Effect_BW.enter == true) { btm = Effect_BW.Effect_BW(btm); }
-            if (Effect_Sepia.enter == true) { btm = Effect_Sepia.Effect_Sepia(btm); }
-            if (Effect_Antique.enter == true) { btm = Effect_Antique.Effect_Antique(btm); }
-            if (Effect_Boost.enter == true) { btm = Effect_Boost.Effect_BoostColor(btm); }
+            if (Effect_BW.enter == true) { Bitmap old = btm; btm = Effect_BW.Effect_BW(btm); old.Dispose(); }
+            if (Effect_Sepia.enter == true) { Bitmap old = btm; btm = Effect_Sepia.Effect_Sepia(btm); old.Dispose(); }
+            if (Effect_Antique.enter == true) { Bitmap old = btm; btm = Effect_Antique.Effect_Antique(btm); old.Dispose(); }
+            if (Effect_Boost.enter == true) { Bitmap old = btm; btm = Effect_Boost.Effect_BoostColor(btm); old.Dispose(); }
             // This check sits between the two groups of filters. When Orginal is entered, it
             // throws away the BW, Sepia, Antique and Boost work by replacing btm with the opening
             // picture. It also clears every filter flag, so the Fade, Vignette, Matte and ReColor
             // checks below are all false on this pass.
             if (Effect_Orginal.enter == true)
             {
+                btm.Dispose();
                 btm = new Bitmap(Effect_Orginal.Bitmap_E);
                 Effect_BW.enter = false;
                 Effect_Sepia.enter = false;
@@ -238,15 +239,16 @@ namespace PhotoSun_13
                 // that set it, and not on every later rebuild.
                 Effect_Orginal.enter = false;
             }
-            if (Effect_Fade.enter == true) { btm = Effect_Fade.Effect_FadeColor(btm); }
-            if (Effect_Vignette.enter == true) { btm = Effect_Vignette.Effect_Vignette(btm); }
-            if (Effect_Matte.enter == true) { btm = Effect_Matte.Effect_Matte(btm); }
-            if (Effect_ReColor.enter == true) { btm = Effect_ReColor.Effect_Invert(btm); }
+            if (Effect_Fade.enter == true) { Bitmap old = btm; btm = Effect_Fade.Effect_FadeColor(btm); old.Dispose(); }
+            if (Effect_Vignette.enter == true) { Bitmap old = btm; btm = Effect_Vignette.Effect_Vignette(btm); old.Dispose(); }
+            if (Effect_Matte.enter == true) { Bitmap old = btm; btm = Effect_Matte.Effect_Matte(btm); old.Dispose(); }
+            if (Effect_ReColor.enter == true) { Bitmap old = btm; btm = Effect_ReColor.Effect_Invert(btm); old.Dispose(); }
             // The filter previews are refreshed from the filtered picture before any collage or
             // frame is added, so the filter tiles never show a frame.
             Effects(btm);
             // The thumbnail is taken at the same point. Frame and collage tiles preview the
             // filtered picture without the decoration itself.
+            Small_Bitmap.Dispose();
             Small_Bitmap = new Bitmap(btm, 100, 100);
 
 
@@ -254,25 +256,25 @@ namespace PhotoSun_13
             // The click handlers allow at most one collage and at most one frame. The collage runs
             // first, so when both are chosen, the frame is drawn around the collage result at the
             // collage template's size.
-            if (Effects_Nature.Selects == true) { btm = Nature(btm); }
-            if (Effects_DVD.Selects == true) { btm = DVD(btm); }
-            if (Effects_Elephant.Selects == true) { btm = Elephant(btm); }
-            if (Effects_Hands.Selects == true) { btm = Hands(btm); }
-            if (Effects_Street.Selects == true) { btm = Street(btm); }
-            if (Effects_Polaroid.Selects == true) { btm = Polaroid(btm);}
-            if (Effects_Romantic.Selects == true) { btm = Romantic(btm); }
-            if (Effects_Wall.Selects == true) { btm = Wall(btm); }
-            if (Effects_Wedding.Selects == true) { btm = Wedding(btm); }
+            if (Effects_Nature.Selects == true) { Bitmap old = btm; btm = Nature(btm); old.Dispose(); }
+            if (Effects_DVD.Selects == true) { Bitmap old = btm; btm = DVD(btm); old.Dispose(); }
+            if (Effects_Elephant.Selects == true) { Bitmap old = btm; btm = Elephant(btm); old.Dispose(); }
+            if (Effects_Hands.Selects == true) { Bitmap old = btm; btm = Hands(btm); old.Dispose(); }
+            if (Effects_Street.Selects == true) { Bitmap old = btm; btm = Street(btm); old.Dispose(); }
+            if (Effects_Polaroid.Selects == true) { Bitmap old = btm; btm = Polaroid(btm); old.Dispose(); }
+            if (Effects_Romantic.Selects == true) { Bitmap old = btm; btm = Romantic(btm); old.Dispose(); }
+            if (Effects_Wall.Selects == true) { Bitmap old = btm; btm = Wall(btm); old.Dispose(); }
+            if (Effects_Wedding.Selects == true) { Bitmap old = btm; btm = Wedding(btm); old.Dispose(); }
 
-            if (Frame_Wood.Selects == true) { btm = Wood(btm); }
-            if (Frame_Inlaid.Selects == true) { btm = Inlaid(btm); }
-            if (Frame_Classic.Selects == true) { btm = Classic(btm); }
-            if (Frame_White.Selects == true) { btm = White(btm); }
-            if (Frame_Tablet.Selects == true) { btm = Tablet(btm); }
-            if (Frame_Silver.Selects == true) { btm = Silver(btm); }
-            if (Frame_Old.Selects == true) { btm = Old(btm); }
-            if (Frame_Golden.Selects == true) { btm = Golden(btm); }
-            if (Frame_Color.Selects == true) { btm = Colored(btm); }
+            if (Frame_Wood.Selects == true) { Bitmap old = btm; btm = Wood(btm); old.Dispose(); }
+            if (Frame_Inlaid.Selects == true) { Bitmap old = btm; btm = Inlaid(btm); old.Dispose(); }
+            if (Frame_Classic.Selects == true) { Bitmap old = btm; btm = Classic(btm); old.Dispose(); }
+            if (Frame_White.Selects == true) { Bitmap old = btm; btm = White(btm); old.Dispose(); }
+            if (Frame_Tablet.Selects == true) { Bitmap old = btm; btm = Tablet(btm); old.Dispose(); }
+            if (Frame_Silver.Selects == true) { Bitmap old = btm; btm = Silver(btm); old.Dispose(); }
+            if (Frame_Old.Selects == true) { Bitmap old = btm; btm = Old(btm); old.Dispose(); }
+            if (Frame_Golden.Selects == true) { Bitmap old = btm; btm = Golden(btm); old.Dispose(); }
+            if (Frame_Color.Selects == true) { Bitmap old = btm; btm = Colored(btm); old.Dispose(); }
 
 
 
@@ -280,9 +282,10 @@ namespace PhotoSun_13
             // end of this method.
             frmS.srcBitmap = (Bitmap)btm.Clone();
             frmS.pictureBox3.Invalidate(); //Центральный рисунок
-            // The preview picture gets a second clone, so the central picture and the preview do
-            // not share a bitmap object.
-            frmS.previewPicture1.Picture = (Bitmap)frmS.srcBitmap.Clone();
+            // The preview makes its own copy of the picture it is given, so it gets srcBitmap
+            // itself; its old copy is disposed first, as Form1 does.
+            frmS.previewPicture1.Picture.Dispose();
+            frmS.previewPicture1.Picture = frmS.srcBitmap;
             frmS.previewPicture1.Invalidate();
             frmS.changeAlert = true; //Произошли изменения
             btm.Dispose();
@@ -1772,13 +1775,15 @@ namespace PhotoSun_13
             Effect_Orginal.LoadBitmap();
 
             // The frame and collage tiles go back to previewing the unfiltered opening picture.
+            Small_Bitmap.Dispose();
             Small_Bitmap = new Bitmap(ImageS, 100, 100);
 
             frmS.srcBitmap = Effect_Orginal.Bitmap_E;
             frmS.DrawPic(0, 0);
             frmS.pictureBox3.Invalidate(); //Центральный рисунок
-            // The preview gets its own clone, as in Effects_Revulation.
-            frmS.previewPicture1.Picture = (Bitmap)frmS.srcBitmap.Clone();
+            // The preview makes its own copy, as in Effects_Revulation.
+            frmS.previewPicture1.Picture.Dispose();
+            frmS.previewPicture1.Picture = frmS.srcBitmap;
             frmS.previewPicture1.Invalidate();
             // The filter previews are refreshed from the reverted picture. Without this, they
             // would keep showing the last filtered result.
