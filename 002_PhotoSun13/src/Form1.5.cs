@@ -748,12 +748,11 @@ namespace PhotoSun_13
 
                 prop = ShellObject.FromParsingName(fli.FullName).Properties.System.SimpleRating;
                 mydata.listView1.Items.Add("SimpleRating");
-                // SimpleRating is the only row read through ValueAsObject.ToString() instead of
+                // SimpleRating is the only row read through ValueAsObject instead of
                 // FormatForDisplay. It shows the stored value as .NET's ToString renders it, not
-                // as Windows displays it. If ValueAsObject is null, ToString throws and the catch
-                // ends the list here. The SimpleRating row is then left with only its name, and
-                // Title and Trademarks are not added.
-                mydata.listView1.Items[168].SubItems.Add(prop.ValueAsObject.ToString());
+                // as Windows displays it. A picture with no rating has a null value, which
+                // Convert.ToString shows as an empty value.
+                mydata.listView1.Items[168].SubItems.Add(System.Convert.ToString(prop.ValueAsObject));
 
                 prop = ShellObject.FromParsingName(fli.FullName).Properties.System.Title;
                 mydata.listView1.Items.Add("Title");

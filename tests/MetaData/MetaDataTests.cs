@@ -116,15 +116,22 @@ namespace Tests.MetaData
             Assert.Equal("+47 36 12,-122 19 5", position);
         }
 
-        [Fact]
-        public void AllPropertiesListShowsTheValues()
+        // The rows of the all-properties list of file, opened through the metadata dialog.
+        private static ListViewItem[] AllRows(string file)
         {
             ListViewItem[] rows = null;
-            using (Form1 form = Open(Picture()))
+            using (Form1 form = Open(file))
                 WithDialog(form, dlg =>
                 {
                     Gui.Answer<Form_AllMetaData>(a => { rows = a.listView1.Items.Cast<ListViewItem>().ToArray(); a.Close(); }, () => Gui.Click(dlg.specialButton4));
                 });
+            return rows;
+        }
+
+        [Fact]
+        public void AllPropertiesListShowsTheValues()
+        {
+            ListViewItem[] rows = AllRows(Picture());
             Assert.Equal(171, rows.Length);
             Func<string, string> value = name => rows.Single(r => r.Text == name).SubItems[1].Text;
             Assert.Equal("EOS 5D", value("Photo CameraModel"));
@@ -132,6 +139,15 @@ namespace Tests.MetaData
             Assert.Equal("47; 36; 125", value("GPS LatitudeNumerator"));
             Assert.Equal("3", value("SimpleRating"));
             Assert.Equal("", value("Company"));
+        }
+
+        [Fact]
+        public void PlainPictureWithoutCameraOrRatingListsEveryProperty()
+        {
+            ListViewItem[] rows = AllRows(Gui.Picture(Gui.NewFolder(), "plain.jpg", 40, 30, Color.SeaGreen, ImageFormat.Jpeg));
+            Assert.Equal(171, rows.Length);
+            Assert.Equal("", rows.Single(r => r.Text == "SimpleRating").SubItems[1].Text);
+            Assert.Equal("Trademarks", rows.Last().Text);
         }
 
         [Fact]
