@@ -689,11 +689,11 @@ namespace PhotoSun_13
 					latitude = prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default);
 
 					// Expects the display string as parts separated by "; ". The text before the
-					// first ";" is degrees. The rest is split again; the latitude parts are
-					// rounded, while the longitude parts are kept as text.
+					// first ";" is degrees. The rest is split again; the latitude seconds are
+					// rounded, while the minutes and the longitude parts are kept as text.
 					lat = prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default).Substring(0, prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default).IndexOf(";", 0));
 					lat1 = prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default).Remove(0, prop.FormatForDisplay(Microsoft.WindowsAPICodePack.Shell.PropertySystem.PropertyDescriptionFormat.Default).IndexOf(";", 0) + 2);
-					lat2 = Math.Ceiling(Convert.ToDouble(lat1.Substring(0, lat1.IndexOf(";", 0)))).ToString();
+					lat2 = lat1.Substring(0, lat1.IndexOf(";", 0));
 					lat3 = Math.Round(Convert.ToDouble(lat1.Remove(0, lat1.IndexOf(";", 0) + 2))).ToString();
 
 					prop = ShellObject.FromParsingName(fli.FullName).Properties.System.GPS.Longitude;
