@@ -681,6 +681,8 @@ namespace PhotoSun_13
 				#endregion
 				#region "GPS"
 
+				// Cleared first, so a picture without GPS shows none of the last picture's.
+				latitude = latitudeRef = longitude = longitudeRef = fon = GPS_VersionID = satellites = altitude = differential = null;
 				try
 				{
 					// Any missing GPS value ends this block, so later values such as version,

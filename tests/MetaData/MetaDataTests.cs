@@ -151,6 +151,20 @@ namespace Tests.MetaData
         }
 
         [Fact]
+        public void GpsDialogOfAPictureWithoutGpsShowsNoPosition()
+        {
+            string position = null, lon = null;
+            using (Form1 form = Open(Picture()))
+            {
+                WithDialog(form, dlg => Gui.Answer<Form_GPSInfo>(g => g.Close(), () => Gui.Click(dlg.specialButton2)));
+                Gui.Call(form, "OpenImage", Gui.Picture(Gui.NewFolder(), "plain.jpg", 40, 30, Color.SeaGreen, ImageFormat.Jpeg));
+                WithDialog(form, dlg => Gui.Answer<Form_GPSInfo>(g => { position = g.label13.Text; lon = g.label2.Text; g.Close(); }, () => Gui.Click(dlg.specialButton2)));
+            }
+            Assert.Equal("", position);
+            Assert.Equal(" ", lon);
+        }
+
+        [Fact]
         public void SavingTheEditedPictureKeepsItsMetadata()
         {
             string file = Picture();
