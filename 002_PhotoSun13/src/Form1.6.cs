@@ -137,8 +137,8 @@ namespace PhotoSun_13
             prop = ShellObject.FromParsingName(FullName).Properties.System.SimpleRating;           
             // Convert.ToUInt32 of a null value gives 0, so an image with no rating reads as "0".
             rating = Convert.ToUInt32(prop.ValueAsObject).ToString();
-            // When the date is absent, ToString on a null value throws. In that case dateTaken
-            // keeps whatever it held from the previous image.
+            // When the date is absent, ToString on a null value throws. dateTaken is then empty,
+            // which SaveAddProperties cannot convert, so no date is written.
             try
             {
                 prop = ShellObject.FromParsingName(FullName).Properties.System.Photo.DateTaken;
@@ -146,6 +146,7 @@ namespace PhotoSun_13
             }
             catch
             {
+                dateTaken = "";
             }
             prop = ShellObject.FromParsingName(FullName).Properties.System.Author;
             author = prop.FormatForDisplay(PropertyDescriptionFormat.Default);
@@ -625,7 +626,7 @@ namespace PhotoSun_13
 
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {                         
-                    if (sfd.Filter != "*.jpeg" || sfd.Filter != "*.exif")
+                    if (!sfd.FileName.ToLower().EndsWith(".jpeg") && !sfd.FileName.ToLower().EndsWith(".exif"))
                         this.jpegEncoder = GetImageEncoder(sfd.FileName.Substring(sfd.FileName.LastIndexOf(".") + 1, 3));
                     else
                         this.jpegEncoder = GetImageEncoder(sfd.FileName.Substring(sfd.FileName.LastIndexOf(".") + 1, 4));
@@ -636,21 +637,6 @@ namespace PhotoSun_13
                     // and a file loaded with Image.FromFile can then be overwritten.
                     Bitmap sourse = new Bitmap(srcBitmap);
                     srcBitmap.Dispose();
-                    try
-                    {
-                        // All old step files are deleted. History_BackSystem below recreates the
-                        // folder and restarts the numbering at 0.
-                        System.IO.Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14", true);
-                    }
-                    catch
-                    {
-                    }
-                    historyListBox1.Items.Clear();
-                    previewPicture1.Picture.Dispose();
-                    if (RedEyes != null)
-                        RedEyes.Dispose();
-                    if (srcBitmap_Adjust != null)
-                        srcBitmap_Adjust.Dispose();
                     try
                     {
                         // Indexes 1 and 2 are the two JPEG entries. Only these are saved with
@@ -670,7 +656,25 @@ namespace PhotoSun_13
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message, "PhotoSun 14", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        // Not saved: the copy keeps the edits, and the history stays.
+                        srcBitmap = sourse;
+                        return;
                     }
+                    try
+                    {
+                        // All old step files are deleted. History_BackSystem below recreates the
+                        // folder and restarts the numbering at 0.
+                        System.IO.Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14", true);
+                    }
+                    catch
+                    {
+                    }
+                    historyListBox1.Items.Clear();
+                    previewPicture1.Picture.Dispose();
+                    if (RedEyes != null)
+                        RedEyes.Dispose();
+                    if (srcBitmap_Adjust != null)
+                        srcBitmap_Adjust.Dispose();
                     fli = new FileInfo(sfd.FileName);
                     srcBitmap = (Bitmap)Image.FromFile(fli.FullName);
                     previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);

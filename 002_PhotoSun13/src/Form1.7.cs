@@ -40,30 +40,21 @@ namespace PhotoSun_13
                 {
                     btm_Back.Dispose();
                 }
+                btm = new Bitmap(srcBitmap);
                 // After a load or save this thumbnail image is the same object as srcBitmap, so it
                 // must be disposed too before the path can be written.
                 flowLayoutPanelMain.PictureThumbs[msay].Image.Dispose();
-                btm = new Bitmap(srcBitmap);
                 // srcBitmap was loaded with Image.FromFile from this same path and is also the
                 // thumbnail's image, and GDI+ keeps such a file locked while the image lives. The
                 // pixels are copied into btm first so both holders can be disposed and the file
                 // overwritten.
                 srcBitmap.Dispose();
-                historyListBox1.Items.Clear();
                 try
                 {
-                    try
-                    {
-                        // The previous image's history snapshots live here. Once saved, the
-                        // history restarts, so the folder is removed. A missing folder or a file
-                        // that cannot be deleted is ignored.
-                        Directory.Delete(System.Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14", true);
-                    }
-                    catch
-                    { }
                     // Extensions are compared in lower case. ".jpeg" and ".jpg" both write JPEG
                     // and then copy shell properties. A property failure is reported but leaves
-                    // the saved pixels in place. An extension not listed is not written.
+                    // the saved pixels in place. An extension not listed is not written and fails
+                    // the save.
                     switch (fli.Extension.ToLower())
                     {
                         case ".jpeg":
@@ -103,12 +94,30 @@ namespace PhotoSun_13
                             btm.Save(fli.FullName, ImageFormat.Png);
                             break;
                         default:
-                            MessageBox.Show(Res_manager.GetString("unsportedimage", Res_Lang), "PhotoSun 14", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            break;
+                            throw new NotSupportedException(Res_manager.GetString("unsportedimage", Res_Lang));
                     }
                     changeAlert = false;
+                    historyListBox1.Items.Clear();
+                    try
+                    {
+                        // The previous image's history snapshots live here. Once saved, the
+                        // history restarts, so the folder is removed. A missing folder or a file
+                        // that cannot be deleted is ignored.
+                        Directory.Delete(System.Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14", true);
+                    }
+                    catch
+                    { }
                 }
-                catch (Exception dx) { MessageBox.Show(this, dx.Message, "PhotoSun 14", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                catch
+                {
+                    // Not saved: the copy keeps the edits and the history stays, cancel stops a
+                    // close or open that asked for this save, and the outer catch shows the error.
+                    srcBitmap = btm;
+                    cancel = true;
+                    previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                    flowLayoutPanelMain.PictureThumbs[msay].Image = srcBitmap;
+                    throw;
+                }
                 // Reloaded from disk so the view shows what the encoder wrote. This locks the file
                 // again until the next Save disposes it.
                 srcBitmap = (Bitmap)Image.FromFile(fli.FullName);
@@ -213,6 +222,7 @@ namespace PhotoSun_13
             // previous copy, and the source file itself is never handed to the system.
             string wallpaper = Path.Combine(Path.GetTempPath(), "wallpaper.bmp");
             wallpaperImage.Save(wallpaper, ImageFormat.Bmp);
+            wallpaperImage.Dispose();
 
             RegistryKey Key = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", true);
 
@@ -235,10 +245,10 @@ namespace PhotoSun_13
                 Key.SetValue(@"WallpaperStyle", 1.ToString());
                 Key.SetValue(@"TileWallpaper", 1.ToString());
             }
+            Key.Close();
             // 0x01 | 0x02 are SPIF_UPDATEINIFILE and SPIF_SENDCHANGE, so the change is persisted
             // and broadcast. The style values are written before this call, which reads them.
             SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, wallpaper, 0x01 | 0x02);
-            wallpaperImage.Dispose();
         }
 
         private void tileToolStripMenuItem_Click(object sender, EventArgs e)

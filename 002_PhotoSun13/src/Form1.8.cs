@@ -407,11 +407,11 @@ namespace PhotoSun_13
             FileInfo f;
 
 
-            // Only the first dropped item is used, and it is passed to the image opener.
+            // Only the first dropped item is used, and a file is passed to the image opener.
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 Array data = ((Array)e.Data.GetData(DataFormats.FileDrop));
-                if (data != null)
+                if (data != null && !Directory.Exists(data.GetValue(0).ToString()))
                 {
                 
                     pictureBox3.Cursor = Cursors.WaitCursor;
@@ -427,10 +427,10 @@ namespace PhotoSun_13
                 }
             }
 
-            // A path with no extension is then also opened as a folder.
-            f = new FileInfo(((string[])e.Data.GetData(DataFormats.FileDrop))[0]);
+            // A folder is opened as a folder; other dropped data is ignored.
+            f = e.Data.GetData(DataFormats.FileDrop) is string[] ? new FileInfo(((string[])e.Data.GetData(DataFormats.FileDrop))[0]) : null;
 
-            if (f.Extension == "")
+            if (f != null && Directory.Exists(f.FullName))
             {
 
                 pictureBox3.Cursor = Cursors.WaitCursor;

@@ -138,6 +138,10 @@ namespace Tests.Form1Jobs
                 Gui.Answer(IsDialog, f => f.Close(), () => Drop(form, dir));
                 Gui.PumpUntil(() => form.flowLayoutPanelMain.Controls.Count == 3);
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
+
+                // Dropped text is no file: nothing opens.
+                Gui.Call(form, "pictureBox3_DragDrop", form.pictureBox3, new DragEventArgs(new DataObject(DataFormats.Text, "words"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
             }
         }
 
@@ -429,6 +433,11 @@ namespace Tests.Form1Jobs
                 Gui.Answer(IsDialog, f => Gui.Press(f, "OK"), () => Gui.Click(form.toolBarButton3));
                 using (Image saved = Image.FromFile(file)) Assert.Equal(new Size(20, 60), saved.Size);
 
+                // Saved again, now that the thumbnail holds the saved picture.
+                Gui.Click(form.toolBarButton10);
+                Assert.Equal(0, AnswerAll(f => Gui.Press(f, "OK"), () => Gui.Menu(form, "saveToolStripMenuItem1").PerformClick()));
+                using (Image saved = Image.FromFile(file)) Assert.Equal(new Size(60, 20), saved.Size);
+
                 Gui.Click(form.toolBarButton10);
                 SaveFileDialog sfd = (SaveFileDialog)Gui.Field(form, "sfd");
                 Gui.Answer(IsDialog, f =>
@@ -439,10 +448,92 @@ namespace Tests.Form1Jobs
                 }, () => Gui.Menu(form, "saveAsToolStripMenuItem1").PerformClick());
                 using (Image saved = Image.FromFile(copy))
                 {
-                    Assert.Equal(new Size(60, 20), saved.Size);
+                    Assert.Equal(new Size(20, 60), saved.Size);
                     Assert.Equal(ImageFormat.Bmp.Guid, saved.RawFormat.Guid);
                 }
+
+                // A four-letter extension typed under another type still picks its encoder.
+                string jpeg = Path.Combine(dir, "copy.jpeg");
+                Assert.Equal(1, AnswerAll(f => SaveAs(f, jpeg), () => Gui.Menu(form, "saveAsToolStripMenuItem1").PerformClick()));
+                using (Image saved = Image.FromFile(jpeg)) Assert.Equal(ImageFormat.Jpeg.Guid, saved.RawFormat.Guid);
             }
+        }
+
+        [Fact]
+        public void AFailedSaveKeepsTheEditsAndTheHistory()
+        {
+            string dir = Gui.NewFolder();
+            // PNG data under an extension that Save does not write.
+            string file = Gui.Picture(dir, "kept.tif", 60, 20, Color.Red);
+            using (Form1 form = Gui.NewForm1())
+            {
+                Drop(form, file);
+                Gui.Click(form.toolBarButton10);
+                Assert.Equal(1, AnswerAll(f => Gui.Press(f, "OK"), () => Gui.Menu(form, "saveToolStripMenuItem1").PerformClick()));
+                using (Image kept = Image.FromFile(file)) Assert.Equal(new Size(60, 20), kept.Size);
+                Assert.Equal(new Size(20, 60), form.srcBitmap.Size);
+                Assert.Equal(2, form.historyListBox1.Items.Count);
+
+                // Save As into a missing folder: one error, and the picture stays as edited.
+                Assert.Equal(2, AnswerAll(f => SaveAs(f, Path.Combine(dir, "missing", "copy.png")), () => Gui.Menu(form, "saveAsToolStripMenuItem1").PerformClick()));
+                Assert.Equal(new Size(20, 60), form.srcBitmap.Size);
+                Assert.Equal(2, form.historyListBox1.Items.Count);
+
+                // Closing with Yes to the save question: the save fails, so the window stays.
+                AnswerAll(f => { try { Gui.Press(f, "Yes"); } catch (InvalidOperationException) { Gui.Press(f, "OK"); } }, () => form.Close());
+                Assert.False(form.IsDisposed);
+                Assert.Equal(new Size(20, 60), form.srcBitmap.Size);
+            }
+        }
+
+        [Fact]
+        public void SavingAPictureWithoutADateTakenWritesNoneAfterOneWithADate()
+        {
+            string dir = Gui.NewFolder();
+            string dated = Gui.Picture(dir, "dated.jpg", 40, 30, Color.Red, ImageFormat.Jpeg);
+            string plain = Gui.Picture(dir, "plain.jpg", 40, 30, Color.Red, ImageFormat.Jpeg);
+            using (TagLib.Image.File f = (TagLib.Image.File)TagLib.File.Create(dated))
+            {
+                f.EnsureAvailableTags();
+                f.ImageTag.DateTime = new DateTime(2020, 1, 2, 3, 4, 5);
+                f.Save();
+            }
+            using (Form1 form = Gui.NewForm1())
+            {
+                Drop(form, dated);
+                Drop(form, plain);
+                Gui.Click(form.toolBarButton10);
+                Gui.Menu(form, "saveToolStripMenuItem1").PerformClick();
+            }
+            using (TagLib.Image.File f = (TagLib.Image.File)TagLib.File.Create(plain))
+                Assert.Null(f.ImageTag.DateTime);
+        }
+
+        // Answers each dialog that open shows with act, and returns how many there were.
+        private static int AnswerAll(Action<Form> act, Action open)
+        {
+            int shown = 0;
+            Form last = null;
+            using (Timer t = new Timer { Interval = 100 })
+            {
+                t.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Visible && f != last && IsDialog(f)) { last = f; shown++; act(f); return; }
+                };
+                t.Start();
+                open();
+            }
+            return shown;
+        }
+
+        // Fills the save dialog's name box with path and presses Save; a message box gets OK.
+        private static void SaveAs(Form dialog, string path)
+        {
+            if (dialog.GetType().Name != "DialogForm") { Gui.Press(dialog, "OK"); return; }
+            foreach (Control c in dialog.Controls)
+                if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = path;
+            Gui.Press(dialog, "Save");
         }
 
         [Fact]
