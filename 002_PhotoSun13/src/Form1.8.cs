@@ -428,7 +428,7 @@ namespace PhotoSun_13
             }
 
             // A folder is opened as a folder; other dropped data is ignored.
-            f = e.Data.GetData(DataFormats.FileDrop) is string[] ? new FileInfo(((string[])e.Data.GetData(DataFormats.FileDrop))[0]) : null;
+            f = e.Data.GetData(DataFormats.FileDrop) is string[] files ? new FileInfo(files[0]) : null;
 
             if (f != null && Directory.Exists(f.FullName))
             {

@@ -209,10 +209,10 @@ namespace PhotoSun_13
             // A fresh copy on each call, so the filters never write into ImageS. With no flag set,
             // the result is just this copy.
             btm = new Bitmap(ImageS);
-            if (Effect_BW.enter == true) { Bitmap old = btm; btm = Effect_BW.Effect_BW(btm); old.Dispose(); }
-            if (Effect_Sepia.enter == true) { Bitmap old = btm; btm = Effect_Sepia.Effect_Sepia(btm); old.Dispose(); }
-            if (Effect_Antique.enter == true) { Bitmap old = btm; btm = Effect_Antique.Effect_Antique(btm); old.Dispose(); }
-            if (Effect_Boost.enter == true) { Bitmap old = btm; btm = Effect_Boost.Effect_BoostColor(btm); old.Dispose(); }
+            if (Effect_BW.enter == true) { btm = Replaced(btm, Effect_BW.Effect_BW(btm)); }
+            if (Effect_Sepia.enter == true) { btm = Replaced(btm, Effect_Sepia.Effect_Sepia(btm)); }
+            if (Effect_Antique.enter == true) { btm = Replaced(btm, Effect_Antique.Effect_Antique(btm)); }
+            if (Effect_Boost.enter == true) { btm = Replaced(btm, Effect_Boost.Effect_BoostColor(btm)); }
             // This check sits between the two groups of filters. When Orginal is entered, it
             // throws away the BW, Sepia, Antique and Boost work by replacing btm with the opening
             // picture. It also clears every filter flag, so the Fade, Vignette, Matte and ReColor
@@ -239,10 +239,10 @@ namespace PhotoSun_13
                 // that set it, and not on every later rebuild.
                 Effect_Orginal.enter = false;
             }
-            if (Effect_Fade.enter == true) { Bitmap old = btm; btm = Effect_Fade.Effect_FadeColor(btm); old.Dispose(); }
-            if (Effect_Vignette.enter == true) { Bitmap old = btm; btm = Effect_Vignette.Effect_Vignette(btm); old.Dispose(); }
-            if (Effect_Matte.enter == true) { Bitmap old = btm; btm = Effect_Matte.Effect_Matte(btm); old.Dispose(); }
-            if (Effect_ReColor.enter == true) { Bitmap old = btm; btm = Effect_ReColor.Effect_Invert(btm); old.Dispose(); }
+            if (Effect_Fade.enter == true) { btm = Replaced(btm, Effect_Fade.Effect_FadeColor(btm)); }
+            if (Effect_Vignette.enter == true) { btm = Replaced(btm, Effect_Vignette.Effect_Vignette(btm)); }
+            if (Effect_Matte.enter == true) { btm = Replaced(btm, Effect_Matte.Effect_Matte(btm)); }
+            if (Effect_ReColor.enter == true) { btm = Replaced(btm, Effect_ReColor.Effect_Invert(btm)); }
             // The filter previews are refreshed from the filtered picture before any collage or
             // frame is added, so the filter tiles never show a frame.
             Effects(btm);
@@ -256,25 +256,25 @@ namespace PhotoSun_13
             // The click handlers allow at most one collage and at most one frame. The collage runs
             // first, so when both are chosen, the frame is drawn around the collage result at the
             // collage template's size.
-            if (Effects_Nature.Selects == true) { Bitmap old = btm; btm = Nature(btm); old.Dispose(); }
-            if (Effects_DVD.Selects == true) { Bitmap old = btm; btm = DVD(btm); old.Dispose(); }
-            if (Effects_Elephant.Selects == true) { Bitmap old = btm; btm = Elephant(btm); old.Dispose(); }
-            if (Effects_Hands.Selects == true) { Bitmap old = btm; btm = Hands(btm); old.Dispose(); }
-            if (Effects_Street.Selects == true) { Bitmap old = btm; btm = Street(btm); old.Dispose(); }
-            if (Effects_Polaroid.Selects == true) { Bitmap old = btm; btm = Polaroid(btm); old.Dispose(); }
-            if (Effects_Romantic.Selects == true) { Bitmap old = btm; btm = Romantic(btm); old.Dispose(); }
-            if (Effects_Wall.Selects == true) { Bitmap old = btm; btm = Wall(btm); old.Dispose(); }
-            if (Effects_Wedding.Selects == true) { Bitmap old = btm; btm = Wedding(btm); old.Dispose(); }
+            if (Effects_Nature.Selects == true) { btm = Replaced(btm, Nature(btm)); }
+            if (Effects_DVD.Selects == true) { btm = Replaced(btm, DVD(btm)); }
+            if (Effects_Elephant.Selects == true) { btm = Replaced(btm, Elephant(btm)); }
+            if (Effects_Hands.Selects == true) { btm = Replaced(btm, Hands(btm)); }
+            if (Effects_Street.Selects == true) { btm = Replaced(btm, Street(btm)); }
+            if (Effects_Polaroid.Selects == true) { btm = Replaced(btm, Polaroid(btm)); }
+            if (Effects_Romantic.Selects == true) { btm = Replaced(btm, Romantic(btm)); }
+            if (Effects_Wall.Selects == true) { btm = Replaced(btm, Wall(btm)); }
+            if (Effects_Wedding.Selects == true) { btm = Replaced(btm, Wedding(btm)); }
 
-            if (Frame_Wood.Selects == true) { Bitmap old = btm; btm = Wood(btm); old.Dispose(); }
-            if (Frame_Inlaid.Selects == true) { Bitmap old = btm; btm = Inlaid(btm); old.Dispose(); }
-            if (Frame_Classic.Selects == true) { Bitmap old = btm; btm = Classic(btm); old.Dispose(); }
-            if (Frame_White.Selects == true) { Bitmap old = btm; btm = White(btm); old.Dispose(); }
-            if (Frame_Tablet.Selects == true) { Bitmap old = btm; btm = Tablet(btm); old.Dispose(); }
-            if (Frame_Silver.Selects == true) { Bitmap old = btm; btm = Silver(btm); old.Dispose(); }
-            if (Frame_Old.Selects == true) { Bitmap old = btm; btm = Old(btm); old.Dispose(); }
-            if (Frame_Golden.Selects == true) { Bitmap old = btm; btm = Golden(btm); old.Dispose(); }
-            if (Frame_Color.Selects == true) { Bitmap old = btm; btm = Colored(btm); old.Dispose(); }
+            if (Frame_Wood.Selects == true) { btm = Replaced(btm, Wood(btm)); }
+            if (Frame_Inlaid.Selects == true) { btm = Replaced(btm, Inlaid(btm)); }
+            if (Frame_Classic.Selects == true) { btm = Replaced(btm, Classic(btm)); }
+            if (Frame_White.Selects == true) { btm = Replaced(btm, White(btm)); }
+            if (Frame_Tablet.Selects == true) { btm = Replaced(btm, Tablet(btm)); }
+            if (Frame_Silver.Selects == true) { btm = Replaced(btm, Silver(btm)); }
+            if (Frame_Old.Selects == true) { btm = Replaced(btm, Old(btm)); }
+            if (Frame_Golden.Selects == true) { btm = Replaced(btm, Golden(btm)); }
+            if (Frame_Color.Selects == true) { btm = Replaced(btm, Colored(btm)); }
 
 
 
@@ -538,6 +538,14 @@ namespace PhotoSun_13
         /// Fits the picture inside the wood frame. The result is the same size as the input, with
         /// the picture shrunk into an inset and the frame image stretched over the whole area.
         /// </summary>
+        /// <summary>
+        /// Returns the result of a filter, collage or frame, disposing the picture it was made from.
+        /// </summary>
+        private static Bitmap Replaced(Bitmap source, Bitmap result)
+        {
+            source.Dispose();
+            return result;
+        }
         Bitmap Wood(Bitmap btm)
         {
             // B is a copy only to get a bitmap of the same size as btm. Its pixels are wiped on
