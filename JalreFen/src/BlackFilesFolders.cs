@@ -18,7 +18,7 @@ namespace JalreFen
     /// </summary>
     public class BlackFilesFolders : TreeView
     {
-        private ImageList ımageList1;
+        private ImageList imageList1;
         public String say;
         protected override void Dispose(bool disposing)
         {
@@ -32,27 +32,27 @@ namespace JalreFen
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BlackFilesFolders));
-            this.ımageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.SuspendLayout();
 
-            this.ımageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList1.ImageStream")));
-            this.ımageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.ımageList1.Images.SetKeyName(0, "computer.ico");
-            this.ımageList1.Images.SetKeyName(1, "hddv.ico");
-            this.ımageList1.Images.SetKeyName(2, "cd.ico");
-            this.ımageList1.Images.SetKeyName(3, "Folder 001.ico");
-            this.ımageList1.Images.SetKeyName(4, "Folder002.ico");
-            this.ımageList1.Images.SetKeyName(5, "flopy-drive.ico");
-            this.ımageList1.Images.SetKeyName(6, "win-drive.ico");
-            this.ımageList1.Images.SetKeyName(7, "mybel.ico");
-            this.ımageList1.Images.SetKeyName(8, "mypic.ico");
-            this.ımageList1.Images.SetKeyName(9, "desktop.ico");
+            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList1.Images.SetKeyName(0, "computer.ico");
+            this.imageList1.Images.SetKeyName(1, "hddv.ico");
+            this.imageList1.Images.SetKeyName(2, "cd.ico");
+            this.imageList1.Images.SetKeyName(3, "Folder 001.ico");
+            this.imageList1.Images.SetKeyName(4, "Folder002.ico");
+            this.imageList1.Images.SetKeyName(5, "flopy-drive.ico");
+            this.imageList1.Images.SetKeyName(6, "win-drive.ico");
+            this.imageList1.Images.SetKeyName(7, "mybel.ico");
+            this.imageList1.Images.SetKeyName(8, "mypic.ico");
+            this.imageList1.Images.SetKeyName(9, "desktop.ico");
             this.BackColor = System.Drawing.Color.DimGray;
             this.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.Font = new Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.ForeColor = System.Drawing.Color.White;
             this.ImageIndex = 0;
-            this.ImageList = this.ımageList1;
+            this.ImageList = this.imageList1;
             this.SelectedImageIndex = 0;
             this.ShowRootLines = false;
             this.ResumeLayout(false);
