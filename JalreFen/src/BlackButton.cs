@@ -49,7 +49,7 @@ namespace JalreFen
 		/// The focus frame is drawn by default until the mouse first moves over the control.
 		/// </summary>
 		private bool paintFocus=true;
-		private Image Bimage;
+		private Image image;
 
 		/// <summary>
 		/// Constructor de la clase
@@ -138,12 +138,12 @@ namespace JalreFen
 		{
 			get
 			{
-				return Bimage;
+				return image;
 			}
 			set
 			{
-				Bimage=value;
-				if(Bimage!=null)
+				image=value;
+				if(image!=null)
 				{
 					Invalidate();
 				}
@@ -567,101 +567,101 @@ namespace JalreFen
 			{
 				if(State!=States.Disabled)
 				{
-					if(Bimage!=null)g.DrawImage(Bimage, this.ClientRectangle.Width/2-Bimage.Width/2, this.ClientRectangle.Height/2-Bimage.Height/2);
+					if(image!=null)g.DrawImage(image, this.ClientRectangle.Width/2-image.Width/2, this.ClientRectangle.Height/2-image.Height/2);
 				}
 				else
 				{
 					// When disabled, the image is greyed against BackColor instead of drawn in its
 					// own colours.
-					if(Bimage!=null)ControlPaint.DrawImageDisabled(g,Bimage, this.ClientRectangle.Width/2-Bimage.Width/2, this.ClientRectangle.Height/2-Bimage.Height/2, this.BackColor);
+					if(image!=null)ControlPaint.DrawImageDisabled(g,image, this.ClientRectangle.Width/2-image.Width/2, this.ClientRectangle.Height/2-image.Height/2, this.BackColor);
 				}
 			} 
 			else if(ImageAlign==ContentAlignment.BottomCenter)
 			{
 				if(State!=States.Disabled)
 				{
-					if(Bimage!=null)g.DrawImage(Bimage, this.ClientRectangle.Width/2-Bimage.Width/2, this.ClientRectangle.Bottom-Bimage.Height-8);
+					if(image!=null)g.DrawImage(image, this.ClientRectangle.Width/2-image.Width/2, this.ClientRectangle.Bottom-image.Height-8);
 				}
 				else
 				{
-					if(Bimage!=null)ControlPaint.DrawImageDisabled(g,Bimage, this.ClientRectangle.Width/2-Bimage.Width/2, this.ClientRectangle.Bottom-Bimage.Height-8, this.BackColor);
+					if(image!=null)ControlPaint.DrawImageDisabled(g,image, this.ClientRectangle.Width/2-image.Width/2, this.ClientRectangle.Bottom-image.Height-8, this.BackColor);
 				}
 			} 
 			else if(ImageAlign==ContentAlignment.TopCenter)
 			{
 				if(State!=States.Disabled)
 				{
-					if(Bimage!=null)g.DrawImage(Bimage, this.ClientRectangle.Width/2-Bimage.Width/2, this.ClientRectangle.Top+8);
+					if(image!=null)g.DrawImage(image, this.ClientRectangle.Width/2-image.Width/2, this.ClientRectangle.Top+8);
 				}
 				else
 				{
-					if(Bimage!=null)ControlPaint.DrawImageDisabled(g,Bimage, this.ClientRectangle.Width/2-Bimage.Width/2, this.ClientRectangle.Top+8, this.BackColor);
+					if(image!=null)ControlPaint.DrawImageDisabled(g,image, this.ClientRectangle.Width/2-image.Width/2, this.ClientRectangle.Top+8, this.BackColor);
 				}
 			} 
 			else if(ImageAlign==ContentAlignment.MiddleLeft)
 			{
 				if(State!=States.Disabled)
 				{
-					if(Bimage!=null)g.DrawImage(Bimage, this.ClientRectangle.X+8, this.ClientRectangle.Height/2-Bimage.Height/2);
+					if(image!=null)g.DrawImage(image, this.ClientRectangle.X+8, this.ClientRectangle.Height/2-image.Height/2);
 				}
 				else
 				{
-					if(Bimage!=null)ControlPaint.DrawImageDisabled(g,Bimage, this.ClientRectangle.X+8, this.ClientRectangle.Height/2-Bimage.Height/2, this.BackColor);
+					if(image!=null)ControlPaint.DrawImageDisabled(g,image, this.ClientRectangle.X+8, this.ClientRectangle.Height/2-image.Height/2, this.BackColor);
 				}
 			} 
 			else if(ImageAlign==ContentAlignment.BottomLeft)
 			{
 				if(State!=States.Disabled)
 				{
-					if(Bimage!=null)g.DrawImage(Bimage, this.ClientRectangle.X+8, this.ClientRectangle.Bottom-Bimage.Height-8);
+					if(image!=null)g.DrawImage(image, this.ClientRectangle.X+8, this.ClientRectangle.Bottom-image.Height-8);
 				}
 				else
 				{
-					if(Bimage!=null)ControlPaint.DrawImageDisabled(g,Bimage, this.ClientRectangle.X+8, this.ClientRectangle.Bottom-Bimage.Height-8, this.BackColor);
+					if(image!=null)ControlPaint.DrawImageDisabled(g,image, this.ClientRectangle.X+8, this.ClientRectangle.Bottom-image.Height-8, this.BackColor);
 				}
 			} 
 			else if(ImageAlign==ContentAlignment.TopLeft)
 			{
 				if(State!=States.Disabled)
 				{
-					if(Bimage!=null)g.DrawImage(Bimage, this.ClientRectangle.X+8, this.ClientRectangle.Top+8);
+					if(image!=null)g.DrawImage(image, this.ClientRectangle.X+8, this.ClientRectangle.Top+8);
 				}
 				else
 				{
-					if(Bimage!=null)ControlPaint.DrawImageDisabled(g,Bimage, this.ClientRectangle.X+8, this.ClientRectangle.Top+8, this.BackColor);
+					if(image!=null)ControlPaint.DrawImageDisabled(g,image, this.ClientRectangle.X+8, this.ClientRectangle.Top+8, this.BackColor);
 				}
 			} 
 			else if(ImageAlign==ContentAlignment.MiddleRight)
 			{
 				if(State!=States.Disabled)
 				{
-					if(Bimage!=null)g.DrawImage(Bimage, this.ClientRectangle.Right-Bimage.Width-8, this.ClientRectangle.Height/2-Bimage.Height/2);
+					if(image!=null)g.DrawImage(image, this.ClientRectangle.Right-image.Width-8, this.ClientRectangle.Height/2-image.Height/2);
 				}
 				else
 				{
-					if(Bimage!=null)ControlPaint.DrawImageDisabled(g,Bimage, this.ClientRectangle.Right-Bimage.Width-8, this.ClientRectangle.Height/2-Bimage.Height/2, this.BackColor);
+					if(image!=null)ControlPaint.DrawImageDisabled(g,image, this.ClientRectangle.Right-image.Width-8, this.ClientRectangle.Height/2-image.Height/2, this.BackColor);
 				}
 			} 
 			else if(ImageAlign==ContentAlignment.BottomRight)
 			{
 				if(State!=States.Disabled)
 				{
-					if(Bimage!=null)g.DrawImage(Bimage, this.ClientRectangle.Right-Bimage.Width-8, this.ClientRectangle.Bottom-Bimage.Height-8);
+					if(image!=null)g.DrawImage(image, this.ClientRectangle.Right-image.Width-8, this.ClientRectangle.Bottom-image.Height-8);
 				}
 				else
 				{
-					if(Bimage!=null)ControlPaint.DrawImageDisabled(g,Bimage, this.ClientRectangle.Right-Bimage.Width-8, this.ClientRectangle.Bottom-Bimage.Height-8, this.BackColor);
+					if(image!=null)ControlPaint.DrawImageDisabled(g,image, this.ClientRectangle.Right-image.Width-8, this.ClientRectangle.Bottom-image.Height-8, this.BackColor);
 				}
 			} 
 			else if(ImageAlign==ContentAlignment.TopRight)
 			{
 				if(State!=States.Disabled)
 				{
-					if(Bimage!=null)g.DrawImage(Bimage, this.ClientRectangle.Right-Bimage.Width-8, this.ClientRectangle.Top+8);
+					if(image!=null)g.DrawImage(image, this.ClientRectangle.Right-image.Width-8, this.ClientRectangle.Top+8);
 				}
 				else
 				{
-					if(Bimage!=null)ControlPaint.DrawImageDisabled(g,Bimage, this.ClientRectangle.Right-Bimage.Width-8, this.ClientRectangle.Top+8, this.BackColor);
+					if(image!=null)ControlPaint.DrawImageDisabled(g,image, this.ClientRectangle.Right-image.Width-8, this.ClientRectangle.Top+8, this.BackColor);
 				}
 			} 
 		}
