@@ -26,7 +26,7 @@ namespace JalreFen
 
         private StringFormat textFormat;
         private DialogResult dialogResult;
-        private Image Bimage;
+        private Image image;
         private States state = States.Normal;
         private ContentAlignment textAligment = ContentAlignment.MiddleCenter;
         private ContentAlignment imageAligment = ContentAlignment.MiddleCenter;
@@ -168,13 +168,13 @@ namespace JalreFen
         {
             get
             {
-                return Bimage;
+                return image;
             }
 
             set
             {
-                Bimage = value;
-                if (Bimage != null)
+                image = value;
+                if (image != null)
                 {
                     this.Invalidate();
                 }
@@ -670,13 +670,13 @@ namespace JalreFen
 
                 if (validacion)
                 {
-                    if (Bimage != null)
-                        g.DrawImage(Bimage, this.ClientRectangle.Width / 2 - Bimage.Width / 2, this.ClientRectangle.Height / 2 - Bimage.Height / 2);
+                    if (image != null)
+                        g.DrawImage(image, this.ClientRectangle.Width / 2 - image.Width / 2, this.ClientRectangle.Height / 2 - image.Height / 2);
                 }
                 else
                 {
-                    if (Bimage != null)
-                        ControlPaint.DrawImageDisabled(g, Bimage, this.ClientRectangle.Width / 2 - Bimage.Width / 2, this.ClientRectangle.Height / 2 - Bimage.Height / 2, this.BackColor);
+                    if (image != null)
+                        ControlPaint.DrawImageDisabled(g, image, this.ClientRectangle.Width / 2 - image.Width / 2, this.ClientRectangle.Height / 2 - image.Height / 2, this.BackColor);
                 }
             }
 
@@ -684,13 +684,13 @@ namespace JalreFen
             {
                 if (State != States.Disabled)
                 {
-                    if (Bimage != null)
-                        g.DrawImage(Bimage, this.ClientRectangle.Width / 2 - Bimage.Width / 2, this.ClientRectangle.Bottom - Bimage.Height - 8);
+                    if (image != null)
+                        g.DrawImage(image, this.ClientRectangle.Width / 2 - image.Width / 2, this.ClientRectangle.Bottom - image.Height - 8);
                 }
                 else
                 {
-                    if (Bimage != null)
-                        ControlPaint.DrawImageDisabled(g, Bimage, this.ClientRectangle.Width / 2 - Bimage.Width / 2, this.ClientRectangle.Bottom - Bimage.Height - 8, this.BackColor);
+                    if (image != null)
+                        ControlPaint.DrawImageDisabled(g, image, this.ClientRectangle.Width / 2 - image.Width / 2, this.ClientRectangle.Bottom - image.Height - 8, this.BackColor);
                 }
             }
 
@@ -698,13 +698,13 @@ namespace JalreFen
             {
                 if (State != States.Disabled)
                 {
-                    if (Bimage != null)
-                        g.DrawImage(Bimage, this.ClientRectangle.Width / 2 - Bimage.Width / 2, this.ClientRectangle.Top + 8);
+                    if (image != null)
+                        g.DrawImage(image, this.ClientRectangle.Width / 2 - image.Width / 2, this.ClientRectangle.Top + 8);
                 }
                 else
                 {
-                    if (Bimage != null)
-                        ControlPaint.DrawImageDisabled(g, Bimage, this.ClientRectangle.Width / 2 - Bimage.Width / 2, this.ClientRectangle.Top + 8, this.BackColor);
+                    if (image != null)
+                        ControlPaint.DrawImageDisabled(g, image, this.ClientRectangle.Width / 2 - image.Width / 2, this.ClientRectangle.Top + 8, this.BackColor);
                 }
             }
 
@@ -712,13 +712,13 @@ namespace JalreFen
             {
                 if (State != States.Disabled)
                 {
-                    if (Bimage != null)
-                        g.DrawImage(Bimage, this.ClientRectangle.X + 8, this.ClientRectangle.Height / 2 - Bimage.Height / 2);
+                    if (image != null)
+                        g.DrawImage(image, this.ClientRectangle.X + 8, this.ClientRectangle.Height / 2 - image.Height / 2);
                 }
                 else
                 {
-                    if (Bimage != null)
-                        ControlPaint.DrawImageDisabled(g, Bimage, this.ClientRectangle.X + 8, this.ClientRectangle.Height / 2 - Bimage.Height / 2, this.BackColor);
+                    if (image != null)
+                        ControlPaint.DrawImageDisabled(g, image, this.ClientRectangle.X + 8, this.ClientRectangle.Height / 2 - image.Height / 2, this.BackColor);
                 }
             }
 
@@ -726,13 +726,13 @@ namespace JalreFen
             {
                 if (State != States.Disabled)
                 {
-                    if (Bimage != null)
-                        g.DrawImage(Bimage, this.ClientRectangle.X + 8, this.ClientRectangle.Bottom - Bimage.Height - 8);
+                    if (image != null)
+                        g.DrawImage(image, this.ClientRectangle.X + 8, this.ClientRectangle.Bottom - image.Height - 8);
                 }
                 else
                 {
-                    if (Bimage != null)
-                        ControlPaint.DrawImageDisabled(g, Bimage, this.ClientRectangle.X + 8, this.ClientRectangle.Bottom - Bimage.Height - 8, this.BackColor);
+                    if (image != null)
+                        ControlPaint.DrawImageDisabled(g, image, this.ClientRectangle.X + 8, this.ClientRectangle.Bottom - image.Height - 8, this.BackColor);
                 }
             }
 
@@ -740,13 +740,13 @@ namespace JalreFen
             {
                 if (State != States.Disabled)
                 {
-                    if (Bimage != null)
-                        g.DrawImage(Bimage, this.ClientRectangle.X + 8, this.ClientRectangle.Top + 8);
+                    if (image != null)
+                        g.DrawImage(image, this.ClientRectangle.X + 8, this.ClientRectangle.Top + 8);
                 }
                 else
                 {
-                    if (Bimage != null)
-                        ControlPaint.DrawImageDisabled(g, Bimage, this.ClientRectangle.X + 8, this.ClientRectangle.Top + 8, this.BackColor);
+                    if (image != null)
+                        ControlPaint.DrawImageDisabled(g, image, this.ClientRectangle.X + 8, this.ClientRectangle.Top + 8, this.BackColor);
                 }
             }
 
@@ -754,13 +754,13 @@ namespace JalreFen
             {
                 if (State != States.Disabled)
                 {
-                    if (Bimage != null)
-                        g.DrawImage(Bimage, this.ClientRectangle.Right - Bimage.Width - 8, this.ClientRectangle.Height / 2 - Bimage.Height / 2);
+                    if (image != null)
+                        g.DrawImage(image, this.ClientRectangle.Right - image.Width - 8, this.ClientRectangle.Height / 2 - image.Height / 2);
                 }
                 else
                 {
-                    if (Bimage != null)
-                        ControlPaint.DrawImageDisabled(g, Bimage, this.ClientRectangle.Right - Bimage.Width - 8, this.ClientRectangle.Height / 2 - Bimage.Height / 2, this.BackColor);
+                    if (image != null)
+                        ControlPaint.DrawImageDisabled(g, image, this.ClientRectangle.Right - image.Width - 8, this.ClientRectangle.Height / 2 - image.Height / 2, this.BackColor);
                 }
             }
 
@@ -768,13 +768,13 @@ namespace JalreFen
             {
                 if (State != States.Disabled)
                 {
-                    if (Bimage != null)
-                        g.DrawImage(Bimage, this.ClientRectangle.Right - Bimage.Width - 8, this.ClientRectangle.Bottom - Bimage.Height - 8);
+                    if (image != null)
+                        g.DrawImage(image, this.ClientRectangle.Right - image.Width - 8, this.ClientRectangle.Bottom - image.Height - 8);
                 }
                 else
                 {
-                    if (Bimage != null)
-                        ControlPaint.DrawImageDisabled(g, Bimage, this.ClientRectangle.Right - Bimage.Width - 8, this.ClientRectangle.Bottom - Bimage.Height - 8, this.BackColor);
+                    if (image != null)
+                        ControlPaint.DrawImageDisabled(g, image, this.ClientRectangle.Right - image.Width - 8, this.ClientRectangle.Bottom - image.Height - 8, this.BackColor);
                 }
             }
 
@@ -782,13 +782,13 @@ namespace JalreFen
             {
                 if (State != States.Disabled)
                 {
-                    if (Bimage != null)
-                        g.DrawImage(Bimage, this.ClientRectangle.Right - Bimage.Width - 8, this.ClientRectangle.Top + 8);
+                    if (image != null)
+                        g.DrawImage(image, this.ClientRectangle.Right - image.Width - 8, this.ClientRectangle.Top + 8);
                 }
                 else
                 {
-                    if (Bimage != null)
-                        ControlPaint.DrawImageDisabled(g, Bimage, this.ClientRectangle.Right - Bimage.Width - 8, this.ClientRectangle.Top + 8, this.BackColor);
+                    if (image != null)
+                        ControlPaint.DrawImageDisabled(g, image, this.ClientRectangle.Right - image.Width - 8, this.ClientRectangle.Top + 8, this.BackColor);
                 }
             }
         }
