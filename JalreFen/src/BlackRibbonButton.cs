@@ -666,9 +666,7 @@ namespace JalreFen
         {
             if (ImageAlign == ContentAlignment.MiddleCenter)
             {
-                bool validacion = State != States.Disabled;
-
-                if (validacion)
+                if (State != States.Disabled)
                 {
                     if (image != null)
                         g.DrawImage(image, this.ClientRectangle.Width / 2 - image.Width / 2, this.ClientRectangle.Height / 2 - image.Height / 2);
