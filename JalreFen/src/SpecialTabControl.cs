@@ -69,8 +69,7 @@ namespace JalreFen
             }
             if (SelectedTab != null)
             {
-                TabPage page = (TabPage)SelectedTab;
-                Color borderColor = page.BackColor;
+                Color borderColor = SelectedTab.BackColor;
 
 
                 Pen borderPen = new Pen(borderColor);
