@@ -46,7 +46,7 @@ namespace JalreFen
         /// Marquee phase only, kept between Minimum and Maximum by marquee_Tick; it is separate
         /// from ProgressBar.Value, which the marquee never changes.
         /// </summary>
-        private int value = 0;
+        private int marqueePhase = 0;
         public BlackProgressBar()
             : base()
         {
@@ -190,7 +190,7 @@ namespace JalreFen
         {
             // Maps the counter onto one full sine period: Minimum maps to 0 and Maximum maps to
             // 2π.
-            float val = (float)(value - Minimum) / (float)(Maximum - Minimum) * (float)(Math.PI * 2);
+            float val = (float)(marqueePhase - Minimum) / (float)(Maximum - Minimum) * (float)(Math.PI * 2);
             // 10 is the frame inset and 54 roughly the width of the three-dot group, whose last
             // dot ends at position + 59. Example: Width 200 gives limit 68, so position swings
             // between 0 and 136 and the group stays inside the control.
@@ -222,10 +222,10 @@ namespace JalreFen
         {
             // Steps by 5 per tick and wraps back to Minimum once past Maximum. With a range of 0
             // to 100 this gives 21 frames per sweep.
-            value += 5;
+            marqueePhase += 5;
 
-            if (value > Maximum)
-                value = Minimum;
+            if (marqueePhase > Maximum)
+                marqueePhase = Minimum;
             Invalidate();
         }
     }
