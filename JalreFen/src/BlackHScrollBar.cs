@@ -441,8 +441,7 @@ namespace JalreFen
             if (Capture && (e.Button == System.Windows.Forms.MouseButtons.Left))
             {
 
-                Point mouseLocation = e.Location;
-                int x = mouseLocation.X;
+                int x = e.Location.X;
                 // The cursor is treated as the thumb's centre, so half the thumb is subtracted.
                 // The ratio maps the remaining travel onto the range. With width 200, thumb 20 and
                 // range 0..100: ratio 100/180, and a cursor at 100 gives (100 - 10) * 0.556 = 50.
