@@ -487,7 +487,7 @@ namespace JalreFen
 		{
 			SolidBrush stringBrush=new SolidBrush(textColor);
 			//Ajuste para determinar el espacio del texto
-			Region []textRegion=g.MeasureCharacterRanges(this.Text, this.Font, (RectangleF)this.ClientRectangle, textFormat);
+			Region []textRegion=g.MeasureCharacterRanges(this.Text, this.Font, this.ClientRectangle, textFormat);
 			// textFormat is shared and rewritten on every paint. Its Alignment decides whether the
 			// x passed to DrawString is the left edge, the centre or the right edge of the text.
 			if(TextAlign==ContentAlignment.MiddleCenter)
