@@ -531,7 +531,7 @@ namespace JalreFen
         {
             GraphicsPath path = new GraphicsPath();
 
-            RectangleF rect = (RectangleF)rectangle;
+            RectangleF rect = rectangle;
 
             rect.X -= rect.Width * 0.35f;
             rect.Y -= rect.Height * 0.15f;
