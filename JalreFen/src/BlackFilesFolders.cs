@@ -205,16 +205,16 @@ namespace JalreFen
 
  public void InitTreeViewMyDocuments()
         {
-            TreeNode desktopParentNode = Nodes.Add("My Documents");
-            desktopParentNode.ImageIndex = 7;
-            desktopParentNode.SelectedImageIndex = 7;
-            desktopParentNode.Tag = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            TreeNode documentsParentNode = Nodes.Add("My Documents");
+            documentsParentNode.ImageIndex = 7;
+            documentsParentNode.SelectedImageIndex = 7;
+            documentsParentNode.Tag = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             string[] folderNames = Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 
             foreach (string loopFolder in folderNames)
             {
 
-                TreeNode loopNode = desktopParentNode.Nodes.Add(Path.GetFileName(loopFolder));
+                TreeNode loopNode = documentsParentNode.Nodes.Add(Path.GetFileName(loopFolder));
                 loopNode.ImageIndex = 3;
                 loopNode.SelectedImageIndex = 4;
                 loopNode.Tag = Path.GetFullPath(loopFolder);
@@ -226,16 +226,16 @@ namespace JalreFen
 
  public void InitTreeViewMyPictures()
         {
-            TreeNode desktopParentNode = Nodes.Add(Environment.SpecialFolder.MyPictures.ToString());
-            desktopParentNode.ImageIndex = 8;
-            desktopParentNode.SelectedImageIndex = 8;
-            desktopParentNode.Tag = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+            TreeNode picturesParentNode = Nodes.Add(Environment.SpecialFolder.MyPictures.ToString());
+            picturesParentNode.ImageIndex = 8;
+            picturesParentNode.SelectedImageIndex = 8;
+            picturesParentNode.Tag = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
             string[] folderNames = Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures));
 
             foreach (string loopFolder in folderNames)
             {
 
-                TreeNode loopNode = desktopParentNode.Nodes.Add(Path.GetFileName(loopFolder));
+                TreeNode loopNode = picturesParentNode.Nodes.Add(Path.GetFileName(loopFolder));
                 loopNode.ImageIndex = 3;
                 loopNode.SelectedImageIndex = 4;
                 loopNode.Tag = Path.GetFullPath(loopFolder);
