@@ -535,10 +535,6 @@ namespace PhotoSun_13
             Effect_Vignette.LoadBitmap();
         }
         /// <summary>
-        /// Fits the picture inside the wood frame. The result is the same size as the input, with
-        /// the picture shrunk into an inset and the frame image stretched over the whole area.
-        /// </summary>
-        /// <summary>
         /// Returns the result of a filter, collage or frame, disposing the picture it was made from.
         /// </summary>
         private static Bitmap Replaced(Bitmap source, Bitmap result)
@@ -546,6 +542,10 @@ namespace PhotoSun_13
             source.Dispose();
             return result;
         }
+        /// <summary>
+        /// Fits the picture inside the wood frame. The result is the same size as the input, with
+        /// the picture shrunk into an inset and the frame image stretched over the whole area.
+        /// </summary>
         Bitmap Wood(Bitmap btm)
         {
             // B is a copy only to get a bitmap of the same size as btm. Its pixels are wiped on
