@@ -48,7 +48,7 @@ namespace PhotoSun_13
             // frmS is kept for the whole dialog's life. Every rebuild writes its result back into
             // frmS.srcBitmap and adds a line to its history list.
             frmS = frm; //Переменна выборка активной формы
-            // new Bitmap draws the picture into a separate bitmap. Effects_Revulation can then
+            // new Bitmap draws the picture into a separate bitmap. Effects_Rebuild can then
             // replace frmS.srcBitmap without changing the base that every rebuild starts from.
             ImageS = new Bitmap(frmS.srcBitmap);
             // Effect_Orginal keeps the picture as it was when the dialog opened. Until a revert,
@@ -204,7 +204,7 @@ namespace PhotoSun_13
             }
         }
         // - - - - - - - - - - - 
-        public void Effects_Revulation()
+        public void Effects_Rebuild()
         {
             // A fresh copy on each call, so the filters never write into ImageS. With no flag set,
             // the result is just this copy.
@@ -298,7 +298,7 @@ namespace PhotoSun_13
             // The rebuild runs before the history line is written, so the line reads enter as it
             // stands after the rebuild. After an Orginal reset, enter is false and the line
             // records "-".
-            Effects_Revulation();
+            Effects_Rebuild();
             if(Effect_BW.enter == true)
             {
                 // History format is "<filter label>: <onText>" when on and "<filter label>: -"
@@ -316,7 +316,7 @@ namespace PhotoSun_13
         // - - - - - EffectSepia - - - - -
         private void EffectSepia_MouseClick(object sender, MouseEventArgs e)
         {
-            Effects_Revulation();
+            Effects_Rebuild();
             if (Effect_Sepia.enter == true)
             {
                 history_text = Effect_Sepia.label1.Text + ": " + Effect_Sepia.onText;
@@ -332,7 +332,7 @@ namespace PhotoSun_13
         // - - - - - Effect_Antique - - - - -
         private void Effect_Antique_MouseClick(object sender, MouseEventArgs e)
         {
-            Effects_Revulation();
+            Effects_Rebuild();
             if (Effect_Antique.enter == true)
             {
                 history_text = Effect_Antique.label1.Text + ": " + Effect_Antique.onText;
@@ -352,7 +352,7 @@ namespace PhotoSun_13
 
         private void Effect_Fade_MouseClick(object sender, MouseEventArgs e)
         {
-            Effects_Revulation();
+            Effects_Rebuild();
             if (Effect_Fade.enter == true)
             {
                 // The strength filters log their say value instead of onText. For example, a
@@ -377,7 +377,7 @@ namespace PhotoSun_13
             {
                 Effect_Fade.say = 0;
                 Effect_Fade.enter = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = Effect_Fade.label1.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -387,9 +387,9 @@ namespace PhotoSun_13
 
         private void Effect_Orginal_MouseClick(object sender, MouseEventArgs e)
         {
-            // The reset itself happens inside Effects_Revulation when Effect_Orginal.enter is set.
+            // The reset itself happens inside Effects_Rebuild when Effect_Orginal.enter is set.
             // The history line holds only the tile's label, with no on/off suffix.
-            Effects_Revulation();
+            Effects_Rebuild();
             history_text = Effect_Orginal.label1.Text;
             frmS.History_BackSystem(history_text);    
         }
@@ -400,7 +400,7 @@ namespace PhotoSun_13
 
         private void Effect_Boost_MouseClick(object sender, MouseEventArgs e)
         {
-            Effects_Revulation();
+            Effects_Rebuild();
             if (Effect_Boost.enter == true)
             {
                 // Same pattern as Fade: the say value is logged when Boost is on.
@@ -423,7 +423,7 @@ namespace PhotoSun_13
             {
                 Effect_Boost.say = 0;
                 Effect_Boost.enter = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = Effect_Boost.label1.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -433,7 +433,7 @@ namespace PhotoSun_13
 
         private void Effect_Vignette_MouseClick(object sender, MouseEventArgs e)
         {
-            Effects_Revulation();
+            Effects_Rebuild();
             if (Effect_Vignette.enter == true)
             {
                 history_text = Effect_Vignette.label1.Text + ": " + Effect_Vignette.say;
@@ -455,7 +455,7 @@ namespace PhotoSun_13
             {
                 Effect_Vignette.say = 0;
                 Effect_Vignette.enter = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = Effect_Vignette.label1.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -465,7 +465,7 @@ namespace PhotoSun_13
 
         private void Effect_Matte_MouseClick(object sender, MouseEventArgs e)
         {
-            Effects_Revulation();
+            Effects_Rebuild();
             if (Effect_Matte.enter == true)
             {
                 history_text = Effect_Matte.label1.Text + ": " + Effect_Matte.say;
@@ -487,7 +487,7 @@ namespace PhotoSun_13
             {
                 Effect_Matte.say = 0;
                 Effect_Matte.enter = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = Effect_Matte.label1.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -499,7 +499,7 @@ namespace PhotoSun_13
         /// </summary>
         private void Effect_ReColor_MouseClick(object sender, MouseEventArgs e)
         {
-            Effects_Revulation();
+            Effects_Rebuild();
             if (Effect_ReColor.enter == true)
             {
                 // ReColor is a plain on/off filter, so it logs onText like BW, Sepia and Antique.
@@ -731,7 +731,7 @@ namespace PhotoSun_13
                     Frame_Old.Selects = false;
                     Frame_Golden.Selects = false;
                     Frame_Color.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     // The history line is "<tile caption>: <localized on>". Removal logs "<Frames
                     // tab caption>: -" instead, because it is not tied to one frame.
                     history_text = Frame_Wood.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
@@ -751,7 +751,7 @@ namespace PhotoSun_13
                 Frame_Old.Selects = false;
                 Frame_Golden.Selects = false;
                 Frame_Color.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Frames.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -775,7 +775,7 @@ namespace PhotoSun_13
                     Frame_Old.Selects = false;
                     Frame_Golden.Selects = false;
                     Frame_Color.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Frame_Inlaid.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -791,7 +791,7 @@ namespace PhotoSun_13
                 Frame_Old.Selects = false;
                 Frame_Golden.Selects = false;
                 Frame_Color.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Frames.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -815,7 +815,7 @@ namespace PhotoSun_13
                     Frame_Old.Selects = false;
                     Frame_Golden.Selects = false;
                     Frame_Color.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Frame_Classic.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -831,7 +831,7 @@ namespace PhotoSun_13
                 Frame_Old.Selects = false;
                 Frame_Golden.Selects = false;
                 Frame_Color.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Frames.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -857,7 +857,7 @@ namespace PhotoSun_13
                     Frame_Old.Selects = false;
                     Frame_Golden.Selects = false;
                     Frame_Color.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Frame_White.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -873,7 +873,7 @@ namespace PhotoSun_13
                 Frame_Old.Selects = false;
                 Frame_Golden.Selects = false;
                 Frame_Color.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Frames.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -898,7 +898,7 @@ namespace PhotoSun_13
                     Frame_Old.Selects = false;
                     Frame_Golden.Selects = false;
                     Frame_Color.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Frame_Tablet.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -914,7 +914,7 @@ namespace PhotoSun_13
                 Frame_Old.Selects = false;
                 Frame_Golden.Selects = false;
                 Frame_Color.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Frames.Text + ": -";
                 frmS.History_BackSystem(history_text);
 
@@ -941,7 +941,7 @@ namespace PhotoSun_13
                     Frame_Old.Selects = false;
                     Frame_Golden.Selects = false;
                     Frame_Color.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Frame_Silver.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -958,7 +958,7 @@ namespace PhotoSun_13
                 Frame_Old.Selects = false;
                 Frame_Golden.Selects = false;
                 Frame_Color.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Frames.Text + ": -";
                 frmS.History_BackSystem(history_text);
 
@@ -985,7 +985,7 @@ namespace PhotoSun_13
                     Frame_Old.Selects = true;
                     Frame_Golden.Selects = false;
                     Frame_Color.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Frame_Old.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1001,7 +1001,7 @@ namespace PhotoSun_13
                 Frame_Old.Selects = false;
                 Frame_Golden.Selects = false;
                 Frame_Color.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Frames.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1025,7 +1025,7 @@ namespace PhotoSun_13
                     Frame_Old.Selects = false;
                     Frame_Golden.Selects = true;
                     Frame_Color.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Frame_Golden.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1042,7 +1042,7 @@ namespace PhotoSun_13
                 Frame_Old.Selects = false;
                 Frame_Golden.Selects = false;
                 Frame_Color.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Frames.Text + ": -";
                 frmS.History_BackSystem(history_text);
 
@@ -1070,7 +1070,7 @@ namespace PhotoSun_13
                     Frame_Old.Selects = false;
                     Frame_Golden.Selects = false;
                     Frame_Color.Selects = true;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Frame_Color.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1086,7 +1086,7 @@ namespace PhotoSun_13
                 Frame_Old.Selects = false;
                 Frame_Golden.Selects = false;
                 Frame_Color.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Frames.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1307,7 +1307,7 @@ namespace PhotoSun_13
                     Effects_Romantic.Selects = false;
                     Effects_Wall.Selects = false;
                     Effects_Wedding.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     // The history line is "<tile caption>: <localized on>". Removal logs "<Collage
                     // tab caption>: -".
                     history_text = Effects_Nature.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
@@ -1327,7 +1327,7 @@ namespace PhotoSun_13
                 Effects_Romantic.Selects = false;
                 Effects_Wall.Selects = false;
                 Effects_Wedding.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Collage.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1351,7 +1351,7 @@ namespace PhotoSun_13
                     Effects_Romantic.Selects = false;
                     Effects_Wall.Selects = false;
                     Effects_Wedding.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Effects_DVD.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1367,7 +1367,7 @@ namespace PhotoSun_13
                 Effects_Romantic.Selects = false;
                 Effects_Wall.Selects = false;
                 Effects_Wedding.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Collage.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1391,7 +1391,7 @@ namespace PhotoSun_13
                     Effects_Romantic.Selects = false;
                     Effects_Wall.Selects = false;
                     Effects_Wedding.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Effects_Elephant.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1408,7 +1408,7 @@ namespace PhotoSun_13
                 Effects_Romantic.Selects = false;
                 Effects_Wall.Selects = false;
                 Effects_Wedding.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Collage.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1433,7 +1433,7 @@ namespace PhotoSun_13
                     Effects_Romantic.Selects = false;
                     Effects_Wall.Selects = false;
                     Effects_Wedding.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Effects_Hands.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1450,7 +1450,7 @@ namespace PhotoSun_13
                 Effects_Romantic.Selects = false;
                 Effects_Wall.Selects = false;
                 Effects_Wedding.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Collage.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1475,7 +1475,7 @@ namespace PhotoSun_13
                     Effects_Romantic.Selects = false;
                     Effects_Wall.Selects = false;
                     Effects_Wedding.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Effects_Street.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1491,7 +1491,7 @@ namespace PhotoSun_13
                 Effects_Romantic.Selects = false;
                 Effects_Wall.Selects = false;
                 Effects_Wedding.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Collage.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1516,7 +1516,7 @@ namespace PhotoSun_13
                     Effects_Romantic.Selects = false;
                     Effects_Wall.Selects = false;
                     Effects_Wedding.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Effects_Polaroid.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1533,7 +1533,7 @@ namespace PhotoSun_13
                 Effects_Romantic.Selects = false;
                 Effects_Wall.Selects = false;
                 Effects_Wedding.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Collage.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1558,7 +1558,7 @@ namespace PhotoSun_13
                     Effects_Romantic.Selects = true;
                     Effects_Wall.Selects = false;
                     Effects_Wedding.Selects = false;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Effects_Romantic.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1575,7 +1575,7 @@ namespace PhotoSun_13
                 Effects_Romantic.Selects = false;
                 Effects_Wall.Selects = false;
                 Effects_Wedding.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Collage.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1601,7 +1601,7 @@ namespace PhotoSun_13
                         Effects_Romantic.Selects = false;
                         Effects_Wall.Selects = true;
                         Effects_Wedding.Selects = false;
-                        Effects_Revulation();
+                        Effects_Rebuild();
                         history_text = Effects_Wall.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                         frmS.History_BackSystem(history_text);
                     }
@@ -1618,7 +1618,7 @@ namespace PhotoSun_13
                 Effects_Romantic.Selects = false;
                 Effects_Wall.Selects = false;
                 Effects_Wedding.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Collage.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1643,7 +1643,7 @@ namespace PhotoSun_13
                     Effects_Romantic.Selects = false;
                     Effects_Wall.Selects = false;
                     Effects_Wedding.Selects = true;
-                    Effects_Revulation();
+                    Effects_Rebuild();
                     history_text = Effects_Wedding.TextBottom + ": " + Res_manager.GetString("on", Res_Lang);
                     frmS.History_BackSystem(history_text);
                 }
@@ -1660,7 +1660,7 @@ namespace PhotoSun_13
                 Effects_Romantic.Selects = false;
                 Effects_Wall.Selects = false;
                 Effects_Wedding.Selects = false;
-                Effects_Revulation();
+                Effects_Rebuild();
                 history_text = label_Menu_Collage.Text + ": -";
                 frmS.History_BackSystem(history_text);
             }
@@ -1789,7 +1789,7 @@ namespace PhotoSun_13
             frmS.srcBitmap = Effect_Orginal.Bitmap_E;
             frmS.DrawPic(0, 0);
             frmS.pictureBox3.Invalidate(); //Центральный рисунок
-            // The preview makes its own copy, as in Effects_Revulation.
+            // The preview makes its own copy, as in Effects_Rebuild.
             frmS.previewPicture1.Picture.Dispose();
             frmS.previewPicture1.Picture = frmS.srcBitmap;
             frmS.previewPicture1.Invalidate();
