@@ -58,7 +58,7 @@ namespace PhotoSun_13.Forms
       
 
 
-        public static Image RotateImages(Image img, float rotationAngle, bool straigten)
+        public static Image RotateImages(Image img, float rotationAngle, bool straighten)
         {
             minx = miny = int.MaxValue; maxx = maxy = int.MinValue;
             // The 1x1 bitmap only supplies a Graphics whose transform rotates the corner points,
@@ -108,7 +108,7 @@ namespace PhotoSun_13.Forms
                 // then lays inside the canvas.
                 recet = new Rectangle(bmp2.Width / 2 - img.Width / 2, bmp2.Height / 2 - img.Height / 2, img.Width, img.Height);
                 gfx2.DrawImage(img, recet);
-                if (straigten == true)
+                if (straighten == true)
                 {
                     // The outline is drawn under the same rotation, so it marks the edges of the
                     // original picture for straightening.
