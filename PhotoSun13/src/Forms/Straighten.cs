@@ -242,9 +242,7 @@ namespace PhotoSun_13.Forms
                 hr = (h * Cos_a - w * Sin_a) / Cos_2a;
             }
             // The cast truncates toward zero, so the size never exceeds the exact fit.
-            Size _size = new Size((int)wr, (int)hr);
-
-            return _size;
+            return new Size((int)wr, (int)hr);
         }
 
 
