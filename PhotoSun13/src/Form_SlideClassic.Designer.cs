@@ -23,12 +23,12 @@ namespace PhotoSun_13
             this.axWindowsMediaPlayer1 = new AxWMPLib.AxWindowsMediaPlayer();
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.timer3 = new System.Windows.Forms.Timer(this.components);
-            this.pictureBox1 = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
             this.toolBarButton3 = new ToolBarButton();
             this.toolBarButton2 = new ToolBarButton();
             this.toolBarButton1 = new ToolBarButton();
             ((System.ComponentModel.ISupportInitialize)(this.axWindowsMediaPlayer1)).BeginInit();
-            this.pictureBox1.SuspendLayout();
+            this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
             // timer1
@@ -57,18 +57,18 @@ namespace PhotoSun_13
             this.timer3.Interval = 50;
             this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
             // 
-            // pictureBox1
+            // panel1
             // 
-            this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox1.BackgroundImage")));
-            this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pictureBox1.Controls.Add(this.toolBarButton3);
-            this.pictureBox1.Controls.Add(this.toolBarButton2);
-            this.pictureBox1.Controls.Add(this.toolBarButton1);
-            this.pictureBox1.Location = new System.Drawing.Point(183, 369);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(257, 68);
-            this.pictureBox1.TabIndex = 3;
+            this.panel1.BackColor = System.Drawing.Color.Transparent;
+            this.panel1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel1.BackgroundImage")));
+            this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.panel1.Controls.Add(this.toolBarButton3);
+            this.panel1.Controls.Add(this.toolBarButton2);
+            this.panel1.Controls.Add(this.toolBarButton1);
+            this.panel1.Location = new System.Drawing.Point(183, 369);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(257, 68);
+            this.panel1.TabIndex = 3;
             // 
             // toolBarButton3
             // 
@@ -122,7 +122,7 @@ namespace PhotoSun_13
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
             this.ClientSize = new System.Drawing.Size(615, 464);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.panel1);
             this.Controls.Add(this.axWindowsMediaPlayer1);
             this.DoubleBuffered = true;
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
@@ -143,7 +143,7 @@ namespace PhotoSun_13
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form_SlideClassic_MouseMove);
             this.Resize += new System.EventHandler(this.Form_SlideClassic_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.axWindowsMediaPlayer1)).EndInit();
-            this.pictureBox1.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -154,7 +154,7 @@ namespace PhotoSun_13
         private AxWMPLib.AxWindowsMediaPlayer axWindowsMediaPlayer1;
         private System.Windows.Forms.Timer timer2;
         private System.Windows.Forms.Timer timer3;
-        private System.Windows.Forms.Panel pictureBox1;
+        private System.Windows.Forms.Panel panel1;
         private ToolBarButton toolBarButton1;
         private ToolBarButton toolBarButton3;
         private ToolBarButton toolBarButton2;

@@ -311,17 +311,17 @@ namespace PhotoSun_13
             this.Invoke((MethodInvoker)delegate
             {
                 // Centres the toolbar horizontally, 70 px above the bottom edge.
-                pictureBox1.Location = new Point(this.ClientRectangle.Width / 2 - pictureBox1.ClientRectangle.Width / 2, this.ClientRectangle.Bottom - pictureBox1.ClientRectangle.Height - 70);
+                panel1.Location = new Point(this.ClientRectangle.Width / 2 - panel1.ClientRectangle.Width / 2, this.ClientRectangle.Bottom - panel1.ClientRectangle.Height - 70);
             });
             this.Invoke((MethodInvoker)delegate
             {
-                pictureBox1.Visible = true;
+                panel1.Visible = true;
             });
         }
 
         private void timer4_Tick(object sender, EventArgs e)
         {
-            pictureBox1.Visible = false;
+            panel1.Visible = false;
             // One-shot: it stops itself after hiding the toolbar.
             timer4.Stop();
         }

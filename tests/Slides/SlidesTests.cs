@@ -215,7 +215,7 @@ namespace Tests.Slides
                 if (stage == 0 && s.Colours == "R")
                 {
                     Gui.Click(show);
-                    barShown = Gui.Find<Panel>(show, "pictureBox1").Visible;
+                    barShown = Gui.Find<Panel>(show, "panel1").Visible;
                     Gui.Click(Gui.Find<Control>(show, "toolBarButton2"));
                     paused.Start();
                     stage = 1;

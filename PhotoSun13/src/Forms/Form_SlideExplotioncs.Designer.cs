@@ -21,13 +21,13 @@ namespace PhotoSun_13.Forms
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.axWindowsMediaPlayer1 = new AxWMPLib.AxWindowsMediaPlayer();
             this.timer3 = new System.Windows.Forms.Timer(this.components);
-            this.pictureBox1 = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
             this.toolBarButton3 = new ToolBarButton();
             this.toolBarButton2 = new ToolBarButton();
             this.toolBarButton1 = new ToolBarButton();
             this.timer4 = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.axWindowsMediaPlayer1)).BeginInit();
-            this.pictureBox1.SuspendLayout();
+            this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
             // timer1
@@ -56,19 +56,19 @@ namespace PhotoSun_13.Forms
             this.timer3.Interval = 50;
             this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
             // 
-            // pictureBox1
+            // panel1
             // 
-            this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox1.BackgroundImage")));
-            this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pictureBox1.Controls.Add(this.toolBarButton3);
-            this.pictureBox1.Controls.Add(this.toolBarButton2);
-            this.pictureBox1.Controls.Add(this.toolBarButton1);
-            this.pictureBox1.Location = new System.Drawing.Point(239, 473);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(257, 68);
-            this.pictureBox1.TabIndex = 7;
-            this.pictureBox1.Visible = false;
+            this.panel1.BackColor = System.Drawing.Color.Transparent;
+            this.panel1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel1.BackgroundImage")));
+            this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.panel1.Controls.Add(this.toolBarButton3);
+            this.panel1.Controls.Add(this.toolBarButton2);
+            this.panel1.Controls.Add(this.toolBarButton1);
+            this.panel1.Location = new System.Drawing.Point(239, 473);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(257, 68);
+            this.panel1.TabIndex = 7;
+            this.panel1.Visible = false;
             // 
             // toolBarButton3
             // 
@@ -127,7 +127,7 @@ namespace PhotoSun_13.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
             this.ClientSize = new System.Drawing.Size(716, 603);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.panel1);
             this.Controls.Add(this.axWindowsMediaPlayer1);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -145,7 +145,7 @@ namespace PhotoSun_13.Forms
             this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Form_SlideExplotioncs_MouseClick);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form_SlideExplotioncs_MouseMove);
             ((System.ComponentModel.ISupportInitialize)(this.axWindowsMediaPlayer1)).EndInit();
-            this.pictureBox1.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
@@ -153,7 +153,7 @@ namespace PhotoSun_13.Forms
         private System.Windows.Forms.Timer timer2;
         private AxWMPLib.AxWindowsMediaPlayer axWindowsMediaPlayer1;
         private System.Windows.Forms.Timer timer3;
-        private System.Windows.Forms.Panel pictureBox1;
+        private System.Windows.Forms.Panel panel1;
         private ToolBarButton toolBarButton3;
         private ToolBarButton toolBarButton2;
         private ToolBarButton toolBarButton1;

@@ -327,14 +327,14 @@ namespace PhotoSun_13.Forms
         {
             this.Invoke((MethodInvoker)delegate {
             // The bar is centred horizontally, 70 pixels above the bottom of the window.
-            pictureBox1.Location = new Point(this.ClientRectangle.Width/2-pictureBox1.ClientRectangle.Width/2,
-                                             this.ClientRectangle.Bottom- pictureBox1.ClientRectangle.Height-70);
+            panel1.Location = new Point(this.ClientRectangle.Width/2-panel1.ClientRectangle.Width/2,
+                                             this.ClientRectangle.Bottom- panel1.ClientRectangle.Height-70);
             });
 
 
 
             this.Invoke((MethodInvoker)delegate {
-                pictureBox1.Visible = true;
+                panel1.Visible = true;
             });
         }
 
@@ -343,7 +343,7 @@ namespace PhotoSun_13.Forms
         /// </summary>
         private void timer4_Tick(object sender, EventArgs e)
         {
-            pictureBox1.Visible = false;
+            panel1.Visible = false;
             timer4.Stop();
         }
     }

@@ -314,15 +314,15 @@ namespace PhotoSun_13.Forms {
             this.Invoke(new MethodInvoker(() => {
                 // Centres the button panel horizontally, 70 px above the bottom of the client
                 // area.
-                pictureBox1.Location = new Point(this.ClientRectangle.Width / 2 - pictureBox1.ClientRectangle.Width / 2, this.ClientRectangle.Bottom - pictureBox1.ClientRectangle.Height-70);
+                panel1.Location = new Point(this.ClientRectangle.Width / 2 - panel1.ClientRectangle.Width / 2, this.ClientRectangle.Bottom - panel1.ClientRectangle.Height-70);
             }));
             this.Invoke(new MethodInvoker(() => {
-                pictureBox1.Visible = true;
+                panel1.Visible = true;
             }));
         }
 
         private void timer4_Tick(object sender, EventArgs e) {
-            pictureBox1.Visible = false;
+            panel1.Visible = false;
             timer4.Stop();
         }
     }

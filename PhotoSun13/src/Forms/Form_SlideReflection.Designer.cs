@@ -34,13 +34,13 @@ namespace PhotoSun_13.Forms
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.timer3 = new System.Windows.Forms.Timer(this.components);
-            this.pictureBox1 = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
             this.timer4 = new System.Windows.Forms.Timer(this.components);
             this.toolBarButton3 = new PhotoSun_13.ToolBarButton();
             this.toolBarButton2 = new PhotoSun_13.ToolBarButton();
             this.toolBarButton1 = new PhotoSun_13.ToolBarButton();
             ((System.ComponentModel.ISupportInitialize)(this.axWindowsMediaPlayer1)).BeginInit();
-            this.pictureBox1.SuspendLayout();
+            this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
             // axWindowsMediaPlayer1
@@ -69,19 +69,19 @@ namespace PhotoSun_13.Forms
             this.timer3.Interval = 1;
             this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
             // 
-            // pictureBox1
+            // panel1
             // 
-            this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox1.BackgroundImage")));
-            this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pictureBox1.Controls.Add(this.toolBarButton3);
-            this.pictureBox1.Controls.Add(this.toolBarButton2);
-            this.pictureBox1.Controls.Add(this.toolBarButton1);
-            this.pictureBox1.Location = new System.Drawing.Point(246, 552);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(257, 68);
-            this.pictureBox1.TabIndex = 6;
-            this.pictureBox1.Visible = false;
+            this.panel1.BackColor = System.Drawing.Color.Transparent;
+            this.panel1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("panel1.BackgroundImage")));
+            this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.panel1.Controls.Add(this.toolBarButton3);
+            this.panel1.Controls.Add(this.toolBarButton2);
+            this.panel1.Controls.Add(this.toolBarButton1);
+            this.panel1.Location = new System.Drawing.Point(246, 552);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(257, 68);
+            this.panel1.TabIndex = 6;
+            this.panel1.Visible = false;
             // 
             // timer4
             // 
@@ -141,7 +141,7 @@ namespace PhotoSun_13.Forms
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(734, 632);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.panel1);
             this.Controls.Add(this.axWindowsMediaPlayer1);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -159,7 +159,7 @@ namespace PhotoSun_13.Forms
             this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Form_SlideReflection_MouseClick);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form_SlideReflection_MouseMove);
             ((System.ComponentModel.ISupportInitialize)(this.axWindowsMediaPlayer1)).EndInit();
-            this.pictureBox1.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -169,7 +169,7 @@ namespace PhotoSun_13.Forms
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Timer timer2;
         private System.Windows.Forms.Timer timer3;
-        private System.Windows.Forms.Panel pictureBox1;
+        private System.Windows.Forms.Panel panel1;
         private ToolBarButton toolBarButton3;
         private ToolBarButton toolBarButton2;
         private ToolBarButton toolBarButton1;
