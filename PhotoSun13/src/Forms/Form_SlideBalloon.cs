@@ -9,7 +9,7 @@ using PhotoSun_13.Properties;
 using System.Windows.Forms;
 namespace PhotoSun_13.Forms
 {
-	public partial class Form_SlideBalloon : global::System.Windows.Forms.Form
+	public partial class Form_SlideBalloon : Form
 	{
 		/// <summary>
 		/// frm.listB must hold at least one photo, because listB[0] is read below.
@@ -17,19 +17,19 @@ namespace PhotoSun_13.Forms
 		public Form_SlideBalloon(Form_SlideSel frm)
 		{
 			this.InitializeComponent();
-			this.Res_manager = new global::System.Resources.ResourceManager("PhotoSun_13.Resource", typeof(Form1).Assembly);
-			this.Res_Lang = global::System.Globalization.CultureInfo.CreateSpecificCulture(Preferences.Default.Language);
+			this.Res_manager = new System.Resources.ResourceManager("PhotoSun_13.Resource", typeof(Form1).Assembly);
+			this.Res_Lang = CultureInfo.CreateSpecificCulture(Preferences.Default.Language);
 			this.toolBarButton1.TextS = this.Res_manager.GetString("close", this.Res_Lang);
 			this.toolBarButton2.TextS = this.Res_manager.GetString("stop", this.Res_Lang);
 			this.toolBarButton3.TextS = this.Res_manager.GetString("play", this.Res_Lang);
 			this.frm1 = frm;
-			global::System.Random random = new global::System.Random();
+			Random random = new Random();
 			// Next(1, 5) yields 1 to 4, one value for each background picture box used in
 			// OnPaintBackground.
 			this.sat = random.Next(1, 5);
 			this.timer1.Start();
 			this.btm = frm.listB[0];
-			this.sz = new global::System.Drawing.Size(this.btm.Width, this.btm.Height);
+			this.sz = new Size(this.btm.Width, this.btm.Height);
 			if (SlideShowSettings.Default.PlayMusic)
 			{
                 try
@@ -43,33 +43,33 @@ namespace PhotoSun_13.Forms
                     this.axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Balloon")].ToString() + ".mp3";
                 }
                 // Size of the music file in bytes, used for the music-timed interval below.
-                this.fi = new global::System.IO.FileInfo(this.axWindowsMediaPlayer1.URL);
+                this.fi = new FileInfo(this.axWindowsMediaPlayer1.URL);
 			}
 			if (!SlideShowSettings.Default.SetMusicDelay || this.fi == null)
 			{
 				// For example, a Delay of 10000 gives a 2 ms tick; under 10000, 1 ms.
-				this.timer1.Interval = global::System.Math.Max(1, SlideShowSettings.Default.Delay / 5000);
+				this.timer1.Interval = Math.Max(1, SlideShowSettings.Default.Delay / 5000);
 			}
 			else
 			{
 				// Spreads the file length over the photos. A 3,200,000-byte file with 10 photos
 				// gives 3,200,000 / 160 = 20,000 ms per photo, scaled like Delay to a 4 ms tick.
-				this.timer1.Interval = global::System.Math.Max(1, (int)this.fi.Length / (this.frm1.listB.Count * 16) / 5000);
+				this.timer1.Interval = Math.Max(1, (int)this.fi.Length / (this.frm1.listB.Count * 16) / 5000);
 			}
 			if (SlideShowSettings.Default.FullScreen)
 			{
-				this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.None;
+				this.FormBorderStyle = FormBorderStyle.None;
 				this.MinimizeBox = false;
 				this.TopMost = true;
-				this.WindowState = global::System.Windows.Forms.FormWindowState.Maximized;
+				this.WindowState = FormWindowState.Maximized;
 				return;
 			}
-			this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.Sizable;
+			this.FormBorderStyle = FormBorderStyle.Sizable;
 			this.MinimizeBox = false;
 			this.TopMost = true;
-			this.WindowState = global::System.Windows.Forms.FormWindowState.Normal;
+			this.WindowState = FormWindowState.Normal;
 		}
-		protected override void OnPaintBackground(global::System.Windows.Forms.PaintEventArgs e)
+		protected override void OnPaintBackground(PaintEventArgs e)
 		{
 			base.OnPaintBackground(e);
 			// sat is fixed for the window's life, so the background stays the same for every
@@ -94,32 +94,32 @@ namespace PhotoSun_13.Forms
 				this.BackgroundImage = this.pictureBox6.Image;
 			}
 		}
-		private void Form_SlideBalloon_FormClosed(object sender, global::System.Windows.Forms.FormClosedEventArgs e)
+		private void Form_SlideBalloon_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			global::System.Windows.Forms.Cursor.Show();
+			Cursor.Show();
 		}
-		private void Form_SlideBalloon_FormClosing(object sender, global::System.Windows.Forms.FormClosingEventArgs e)
+		private void Form_SlideBalloon_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			this.timer1.Stop();
 			this.axWindowsMediaPlayer1.close();
-			global::System.Windows.Forms.Cursor.Show();
+			Cursor.Show();
 		}
-		private void Form_SlideBalloon_KeyUp(object sender, global::System.Windows.Forms.KeyEventArgs e)
+		private void Form_SlideBalloon_KeyUp(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == global::System.Windows.Forms.Keys.Escape)
+			if (e.KeyCode == Keys.Escape)
 			{
-				base.Close();
+				this.Close();
 			}
 		}
-		private void Form_SlideBalloon_MouseMove(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		private void Form_SlideBalloon_MouseMove(object sender, MouseEventArgs e)
 		{
 			this.hide = false;
 			this.timer2.Stop();
 		}
-		private void Form_SlideBalloon_Paint(object sender, global::System.Windows.Forms.PaintEventArgs e)
+		private void Form_SlideBalloon_Paint(object sender, PaintEventArgs e)
 		{
-			global::System.Drawing.Graphics graphics = e.Graphics;
-			graphics.InterpolationMode = global::System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+			Graphics graphics = e.Graphics;
+			graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 			// ClientRectangle.Y is 0 for a form, so this turns true once i reaches 310. From then
 			// on the photo leaves its hanging phase and the balloon flies off.
 			if (this.ClientRectangle.Y + 50 + this.i / 10 > 80)
@@ -131,7 +131,7 @@ namespace PhotoSun_13.Forms
 					// balloon keeps its size while it rises with i.
 					graphics.DrawImage(this.pictureBox2.Image, this.ClientRectangle.Width / 2 - 18, this.ClientRectangle.Y + this.height - (this.i + 10), this.width, this.height);
 					graphics.DrawImage(this.btm, this.ClientRectangle.Width / 2 - (this.sz.Width / 20 + this.i + this.x * 4) / 2, this.ClientRectangle.Y + 2 + this.sz.Height / 20 - (this.i / 2 + this.x * 2) / 2, this.sz.Width / 20 + this.i + this.x * 4, this.sz.Height / 20 + this.i + this.x * 4);
-					global::System.Drawing.SolidBrush solidBrush = new global::System.Drawing.SolidBrush(global::System.Drawing.Color.FromArgb(this.x, global::System.Drawing.Color.Black));
+					SolidBrush solidBrush = new SolidBrush(Color.FromArgb(this.x, Color.Black));
 					solidBrush.Dispose();
 					return;
 				}
@@ -153,7 +153,7 @@ namespace PhotoSun_13.Forms
 					}
 					else
 					{
-						base.Close();
+						this.Close();
 					}
 					this.btm = this.frm1.listB[this.item];
 					return;
@@ -166,16 +166,16 @@ namespace PhotoSun_13.Forms
 				this.height = 41 + this.i;
 				this.width = 36 + this.i;
 				graphics.DrawImage(this.btm, this.ClientRectangle.Width / 2 - this.sz.Width / 40, this.ClientRectangle.Y + 2 + this.i / 50 + (41 - this.i / 15) + this.i, this.sz.Width / 20 + this.i, this.sz.Height / 20 + this.i);
-				using (global::System.Drawing.Pen pen = new global::System.Drawing.Pen(global::System.Drawing.Color.Black, 5f)) graphics.DrawRectangle(pen, this.ClientRectangle.Width / 2 - this.sz.Width / 40, this.ClientRectangle.Y + 2 + this.i / 50 + (41 - this.i / 15) + this.i, this.sz.Width / 20 + this.i, this.sz.Height / 20 + this.i);
+				using (Pen pen = new Pen(Color.Black, 5f)) graphics.DrawRectangle(pen, this.ClientRectangle.Width / 2 - this.sz.Width / 40, this.ClientRectangle.Y + 2 + this.i / 50 + (41 - this.i / 15) + this.i, this.sz.Width / 20 + this.i, this.sz.Height / 20 + this.i);
 				graphics.DrawImage(this.pictureBox1.Image, this.ClientRectangle.Width / 2 - 18, this.ClientRectangle.Y + 2 + this.i / 50, this.width, this.height);
 				// With Y at 0, this holds from i = 100 on, when the shadow starts to show.
 				if (this.ClientRectangle.Y + 50 + this.i / 10 >= 60)
 				{
-					using (global::System.Drawing.SolidBrush shadow = new global::System.Drawing.SolidBrush(global::System.Drawing.Color.FromArgb(70, global::System.Drawing.Color.Black))) graphics.FillEllipse(shadow, (float)(this.ClientRectangle.Width / 2 - 60 + this.rnd.Next(1, 5)), (float)(this.ClientRectangle.Y + 50 + this.i / 2 + this.ClientRectangle.Height / 2), (float)(60 + this.i * 2), (float)(5 + this.i / 10));
+					using (SolidBrush shadow = new SolidBrush(Color.FromArgb(70, Color.Black))) graphics.FillEllipse(shadow, (float)(this.ClientRectangle.Width / 2 - 60 + this.rnd.Next(1, 5)), (float)(this.ClientRectangle.Y + 50 + this.i / 2 + this.ClientRectangle.Height / 2), (float)(60 + this.i * 2), (float)(5 + this.i / 10));
 				}
 			}
 		}
-		private void timer1_Tick(object sender, global::System.EventArgs e)
+		private void timer1_Tick(object sender, EventArgs e)
 		{
 			try
 			{
@@ -185,7 +185,7 @@ namespace PhotoSun_13.Forms
 				if (this.hide)
 				{
 					// The cursor is hidden by moving it to screen point (client right edge, 0).
-					global::System.Windows.Forms.Cursor.Position = new global::System.Drawing.Point(this.ClientRectangle.Right, 0);
+					Cursor.Position = new Point(this.ClientRectangle.Right, 0);
 				}
 				this.i += 5;
 				if (!this.rest)
@@ -193,33 +193,33 @@ namespace PhotoSun_13.Forms
 					// x grows only while the balloon flies off, so the photo enlarges faster then.
 					this.x += 2;
 				}
-				base.Invalidate();
+				this.Invalidate();
 			}
 			catch
 			{
-				base.Close();
+				this.Close();
 			}
 		}
-		private void axWindowsMediaPlayer1_PlayStateChange(object sender, global::AxWMPLib._WMPOCXEvents_PlayStateChangeEvent e)
+		private void axWindowsMediaPlayer1_PlayStateChange(object sender, _WMPOCXEvents_PlayStateChangeEvent e)
 		{
 			// Loops the track only when music and Replay are both on.
-			if (SlideShowSettings.Default.PlayMusic && this.axWindowsMediaPlayer1.playState == global::WMPLib.WMPPlayState.wmppsStopped && SlideShowSettings.Default.Replay)
+			if (SlideShowSettings.Default.PlayMusic && this.axWindowsMediaPlayer1.playState == WMPLib.WMPPlayState.wmppsStopped && SlideShowSettings.Default.Replay)
 			{
 				this.axWindowsMediaPlayer1.Ctlcontrols.play();
 			}
 		}
-		private void timer2_Tick(object sender, global::System.EventArgs e)
+		private void timer2_Tick(object sender, EventArgs e)
 		{
 			this.hide = true;
 			this.timer2.Stop();
 			// timer3 hides the toolbar 50 ms after the cursor is hidden.
 			this.timer3.Start();
 		}
-		private void toolBarButton1_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		private void toolBarButton1_MouseClick(object sender, MouseEventArgs e)
 		{
-			base.Close();
+			this.Close();
 		}
-		private void toolBarButton2_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		private void toolBarButton2_MouseClick(object sender, MouseEventArgs e)
 		{
 			// Stopping timer2 keeps the cursor visible while paused. Play restarts both timers.
 			this.timer2.Stop();
@@ -228,7 +228,7 @@ namespace PhotoSun_13.Forms
 			this.toolBarButton2.Enabled = false;
 			this.axWindowsMediaPlayer1.Ctlcontrols.pause();
 		}
-		private void toolBarButton3_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		private void toolBarButton3_MouseClick(object sender, MouseEventArgs e)
 		{
 			this.timer1.Start();
 			this.timer2.Start();
@@ -236,36 +236,36 @@ namespace PhotoSun_13.Forms
 			this.toolBarButton2.Enabled = true;
 			this.axWindowsMediaPlayer1.Ctlcontrols.play();
 		}
-		private void Form_SlideBalloon_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		private void Form_SlideBalloon_MouseClick(object sender, MouseEventArgs e)
 		{
-			this.Invoke(new global::System.Windows.Forms.MethodInvoker(delegate
+			this.Invoke(new MethodInvoker(delegate
 			{
 				// Centers the toolbar horizontally, 70 px above the bottom edge.
-				this.panel1.Location = new global::System.Drawing.Point(this.ClientRectangle.Width / 2 - this.panel1.ClientRectangle.Width / 2, this.ClientRectangle.Bottom - this.panel1.ClientRectangle.Height - 70);
+				this.panel1.Location = new Point(this.ClientRectangle.Width / 2 - this.panel1.ClientRectangle.Width / 2, this.ClientRectangle.Bottom - this.panel1.ClientRectangle.Height - 70);
 			}));
-			this.Invoke(new global::System.Windows.Forms.MethodInvoker(delegate
+			this.Invoke(new MethodInvoker(delegate
 			{
 				this.panel1.Visible = true;
 			}));
 		}
-		private void timer3_Tick(object sender, global::System.EventArgs e)
+		private void timer3_Tick(object sender, EventArgs e)
 		{
 			this.panel1.Visible = false;
 			this.timer3.Stop();
 		}
-		private global::PhotoSun_13.Forms.Form_SlideSel frm1;
-		private global::System.IO.FileInfo fi;
-		private global::System.Globalization.CultureInfo Res_Lang;
-		private global::System.Resources.ResourceManager Res_manager;
+		private Form_SlideSel frm1;
+		private FileInfo fi;
+		private CultureInfo Res_Lang;
+		private System.Resources.ResourceManager Res_manager;
 		private int sat;
 		private bool hide;
 		private bool rest = true;
 		private int item = 0;
-		private global::System.Random rnd = new global::System.Random();
+		private Random rnd = new Random();
 		private int i = 5;
 		private int x = 2;
-		private global::System.Drawing.Bitmap btm;
-		private global::System.Drawing.Size sz;
+		private Bitmap btm;
+		private Size sz;
 		private int height;
 		private int width;
 	}
