@@ -26,10 +26,10 @@ namespace PhotoSun_13.Forms
 			Random random = new Random();
 			// Next(1, 5) yields 1 to 4, one value for each background picture box used in
 			// OnPaintBackground.
-			this.sat = random.Next(1, 5);
+			this.backdrop = random.Next(1, 5);
 			this.timer1.Start();
-			this.btm = frm.listB[0];
-			this.sz = new Size(this.btm.Width, this.btm.Height);
+			this.bmp = frm.listB[0];
+			this.sz = new Size(this.bmp.Width, this.bmp.Height);
 			if (SlideShowSettings.Default.PlayMusic)
 			{
                 try
@@ -72,24 +72,24 @@ namespace PhotoSun_13.Forms
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{
 			base.OnPaintBackground(e);
-			// sat is fixed for the window's life, so the background stays the same for every
+			// backdrop is fixed for the window's life, so the background stays the same for every
 			// photo.
-			if (this.sat == 1)
+			if (this.backdrop == 1)
 			{
 				this.BackgroundImage = this.pictureBox3.Image;
 				return;
 			}
-			if (this.sat == 2)
+			if (this.backdrop == 2)
 			{
 				this.BackgroundImage = this.pictureBox4.Image;
 				return;
 			}
-			if (this.sat == 3)
+			if (this.backdrop == 3)
 			{
 				this.BackgroundImage = this.pictureBox5.Image;
 				return;
 			}
-			if (this.sat == 4)
+			if (this.backdrop == 4)
 			{
 				this.BackgroundImage = this.pictureBox6.Image;
 			}
@@ -130,7 +130,7 @@ namespace PhotoSun_13.Forms
 					// width and height keep their last values from the hanging phase, so this
 					// balloon keeps its size while it rises with i.
 					graphics.DrawImage(this.pictureBox2.Image, this.ClientRectangle.Width / 2 - 18, this.ClientRectangle.Y + this.height - (this.i + 10), this.width, this.height);
-					graphics.DrawImage(this.btm, this.ClientRectangle.Width / 2 - (this.sz.Width / 20 + this.i + this.x * 4) / 2, this.ClientRectangle.Y + 2 + this.sz.Height / 20 - (this.i / 2 + this.x * 2) / 2, this.sz.Width / 20 + this.i + this.x * 4, this.sz.Height / 20 + this.i + this.x * 4);
+					graphics.DrawImage(this.bmp, this.ClientRectangle.Width / 2 - (this.sz.Width / 20 + this.i + this.x * 4) / 2, this.ClientRectangle.Y + 2 + this.sz.Height / 20 - (this.i / 2 + this.x * 2) / 2, this.sz.Width / 20 + this.i + this.x * 4, this.sz.Height / 20 + this.i + this.x * 4);
 					SolidBrush solidBrush = new SolidBrush(Color.FromArgb(this.x, Color.Black));
 					solidBrush.Dispose();
 					return;
@@ -155,7 +155,7 @@ namespace PhotoSun_13.Forms
 					{
 						this.Close();
 					}
-					this.btm = this.frm1.listB[this.item];
+					this.bmp = this.frm1.listB[this.item];
 					return;
 				}
 			}
@@ -165,7 +165,7 @@ namespace PhotoSun_13.Forms
 				// each tick.
 				this.height = 41 + this.i;
 				this.width = 36 + this.i;
-				graphics.DrawImage(this.btm, this.ClientRectangle.Width / 2 - this.sz.Width / 40, this.ClientRectangle.Y + 2 + this.i / 50 + (41 - this.i / 15) + this.i, this.sz.Width / 20 + this.i, this.sz.Height / 20 + this.i);
+				graphics.DrawImage(this.bmp, this.ClientRectangle.Width / 2 - this.sz.Width / 40, this.ClientRectangle.Y + 2 + this.i / 50 + (41 - this.i / 15) + this.i, this.sz.Width / 20 + this.i, this.sz.Height / 20 + this.i);
 				using (Pen pen = new Pen(Color.Black, 5f)) graphics.DrawRectangle(pen, this.ClientRectangle.Width / 2 - this.sz.Width / 40, this.ClientRectangle.Y + 2 + this.i / 50 + (41 - this.i / 15) + this.i, this.sz.Width / 20 + this.i, this.sz.Height / 20 + this.i);
 				graphics.DrawImage(this.pictureBox1.Image, this.ClientRectangle.Width / 2 - 18, this.ClientRectangle.Y + 2 + this.i / 50, this.width, this.height);
 				// With Y at 0, this holds from i = 100 on, when the shadow starts to show.
@@ -257,14 +257,14 @@ namespace PhotoSun_13.Forms
 		private FileInfo fi;
 		private CultureInfo Res_Lang;
 		private System.Resources.ResourceManager Res_manager;
-		private int sat;
+		private int backdrop;
 		private bool hide;
 		private bool rest = true;
 		private int item = 0;
 		private Random rnd = new Random();
 		private int i = 5;
 		private int x = 2;
-		private Bitmap btm;
+		private Bitmap bmp;
 		private Size sz;
 		private int height;
 		private int width;
