@@ -20,7 +20,7 @@ namespace PhotoSun_13
 
         Bitmap bmp;
         SolidBrush brs;
-        int ss = 0;
+        int shade = 0;
 
         int item = 0;
 
@@ -100,19 +100,19 @@ namespace PhotoSun_13
         }
 
         /// <summary>
-        /// Draws the picture centred, then covers it with black at alpha ss, so the picture comes
-        /// up out of black as ss falls. Example: on a 1920-wide client an 800-wide picture starts
+        /// Draws the picture centred, then covers it with black at alpha shade, so the picture comes
+        /// up out of black as shade falls. Example: on a 1920-wide client an 800-wide picture starts
         /// at x 560.
         /// </summary>
         private void Classic(Graphics g)
         {
             rec_Classic = new Rectangle(this.ClientRectangle.Width / 2 - bmp.Width / 2, this.ClientRectangle.Height / 2 - bmp.Height / 2, bmp.Width, bmp.Height);
 
-            // Color.FromArgb throws for alpha outside 0 to 255. Once ss drops below zero, the
+            // Color.FromArgb throws for alpha outside 0 to 255. Once shade drops below zero, the
             // catch keeps the overlay fully transparent.
             try
             {
-                brs = new SolidBrush(Color.FromArgb(ss, Color.Black));
+                brs = new SolidBrush(Color.FromArgb(shade, Color.Black));
             }
             catch
             {
@@ -195,7 +195,7 @@ namespace PhotoSun_13
 
         /// <summary>
         /// Each tick lowers alpha by 25, reaching 0 from 250 in ten ticks. The timer keeps running
-        /// and ss keeps falling until the next slide resets it.
+        /// and shade keeps falling until the next slide resets it.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -209,7 +209,7 @@ namespace PhotoSun_13
                     {
                         Cursor.Position = new Point(this.ClientRectangle.Right, 0);
                     }
-                    ss -= 25;
+                    shade -= 25;
                     this.Invalidate();
                 });
             }
@@ -222,7 +222,7 @@ namespace PhotoSun_13
         private void timer2_Tick(object sender, EventArgs e)
         {
             // Each slide starts almost fully black.
-            ss = 250;
+            shade = 250;
 
             hide = true;
             if (item < frm1.listB.Count - 1)

@@ -12,12 +12,12 @@ namespace PhotoSun_13.Forms {
         private Bitmap bmp;
 
         private int i = 0;
-        private int ss = 0;
-        private int say = 1;
+        private int shade = 0;
+        private int fold = 1;
         private bool hide = false;
         private int item = 0;
-        private int pp = 0;
-        private int tt = 0;
+        private int moveStep = 0;
+        private int fadeStep = 0;
 
         System.IO.FileInfo fi;
 
@@ -55,16 +55,16 @@ namespace PhotoSun_13.Forms {
                 // Default pace is 40 px of movement and 5 alpha steps per timer1 tick. The fade to
                 // full black takes 255 / 5 = 51 ticks, and by then the offset has reached 51 × 40
                 // = 2,040 px.
-                pp = 40;
-                tt = 5;
+                moveStep = 40;
+                fadeStep = 5;
             }else {
                 // Paces the show from the music file's size in bytes, not its playing time. This
                 // branch needs fi, which only the PlayMusic branch sets, and a non-empty listB.
                 // For example, a 3,000,000-byte file and 10 pictures give an interval of 3,000,000
-                // / 300 = 10,000 ms, pp = 30,000 and tt = 150.
+                // / 300 = 10,000 ms, moveStep = 30,000 and fadeStep = 150.
                 this.timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * frm1.listB.Count * 3));
-                pp = (int)fi.Length / (frm1.listB.Count * 10);
-                tt = Math.Max(1, pp/200);
+                moveStep = (int)fi.Length / (frm1.listB.Count * 10);
+                fadeStep = Math.Max(1, moveStep/200);
             }
             //screen
             if (SlideShowSettings.Default.FullScreen) {
@@ -136,33 +136,33 @@ namespace PhotoSun_13.Forms {
 
         private void Origami(Graphics g) {
             PointF[] points = new PointF[3];
-            // say is always 1 to 9 here, since it starts at 1 and Random.Next(1, 10) excludes 10.
-            if (say == 1) {
+            // fold is always 1 to 9 here, since it starts at 1 and Random.Next(1, 10) excludes 10.
+            if (fold == 1) {
                 O1(points);
-            } else if (say == 2) {
+            } else if (fold == 2) {
                 O2(points);
-            } else if (say == 3) {
+            } else if (fold == 3) {
                 O3(points);
-            } else if (say == 4) {
+            } else if (fold == 4) {
                 O4(points);
-            } else if (say == 5) {
+            } else if (fold == 5) {
                 O5(points);
-            } else if (say == 6) {
+            } else if (fold == 6) {
                 O6(points);
-            } else if (say == 7) {
+            } else if (fold == 7) {
                 O7(points);
-            } else if (say == 8) {
+            } else if (fold == 8) {
                 O8(points);
-            } else if (say == 9) {
+            } else if (fold == 9) {
                 O9(points);
             }
 
             try {
                 if (origami) {
                     g.DrawImage(bmp, points);
-                    // Black with alpha ss is drawn over the whole client area after the picture,
-                    // so the fold darkens as ss climbs to 255.
-                    using (SolidBrush brs = new SolidBrush(Color.FromArgb(ss,Color.Black))) g.FillRectangle(brs, this.ClientRectangle);
+                    // Black with alpha shade is drawn over the whole client area after the picture,
+                    // so the fold darkens as shade climbs to 255.
+                    using (SolidBrush brs = new SolidBrush(Color.FromArgb(shade,Color.Black))) g.FillRectangle(brs, this.ClientRectangle);
                 } else {
                     // Before a fold starts, the picture is drawn centred at its own pixel size,
                     // without scaling.
@@ -173,23 +173,23 @@ namespace PhotoSun_13.Forms {
 
         /// <summary>
         /// One step of the fold. Stopping timer2 keeps the slide delay from firing mid-fold. Once
-        /// ss reaches 255, timer3 is started to change pictures.
+        /// shade reaches 255, timer3 is started to change pictures.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e) {
             try {
                 this.timer2.Stop();
                 origami = true;
                 this.Invoke(new MethodInvoker(() => {
-                    if (ss < 255) {
-                        ss = Math.Min(255, ss + tt);
+                    if (shade < 255) {
+                        shade = Math.Min(255, shade + fadeStep);
                     } else {
-                        ss = 255;
+                        shade = 255;
                         this.timer3.Start();
                     }
                 }));
 
                 this.Invoke(new MethodInvoker(() => {
-                    i += pp;
+                    i += moveStep;
                     this.Invalidate();
                 }));
             }catch { this.Close(); }
@@ -208,7 +208,7 @@ namespace PhotoSun_13.Forms {
                 }
                 hide = true;
                 this.i = 0;
-                ss = 0;
+                shade = 0;
                 origami = false;
                 this.timer1.Start();
                 // timer4 hides the button panel 50 ms after each fold starts.
@@ -223,10 +223,10 @@ namespace PhotoSun_13.Forms {
         /// </summary>
         private void timer3_Tick(object sender, EventArgs e) {
             this.i = 0;
-            ss = 0;
+            shade = 0;
             origami = false;
             rnd = new Random();
-            say = rnd.Next(1, 10);
+            fold = rnd.Next(1, 10);
             this.timer1.Stop();
             hide = true;
             if (item < frm1.listB.Count - 1) {
