@@ -24,7 +24,7 @@ namespace PhotoSun_13.Forms
         CultureInfo Res_Lang;
         ResourceManager Res_manager;
         int screenDevide;
-        int say;
+        int transition;
         int i=0;
         int item = 0;
 
@@ -101,7 +101,7 @@ namespace PhotoSun_13.Forms
                 // black over it.
                 g.DrawImage(bmp, this.ClientRectangle.Width / 2 - bmp.Width / 2, this.ClientRectangle.Height / 2 - bmp.Height / 2);
             }));
-            if (say == 0)
+            if (transition == 0)
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
@@ -114,7 +114,7 @@ namespace PhotoSun_13.Forms
                    g.FillRectangle(brs, new Rectangle(screenDevide * 4, this.ClientRectangle.Y, screenDevide - i, this.ClientRectangle.Height));
                 }));
             }
-            else if (say == 1)
+            else if (transition == 1)
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
@@ -126,7 +126,7 @@ namespace PhotoSun_13.Forms
                     g.FillRectangle(brs, new Rectangle(screenDevide * 4, this.ClientRectangle.Y - i, screenDevide, this.ClientRectangle.Height));
                 }));
             }
-            else if (say == 2)
+            else if (transition == 2)
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
@@ -139,7 +139,7 @@ namespace PhotoSun_13.Forms
                     }
                 }));
             }
-            else if (say == 3)
+            else if (transition == 3)
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
@@ -149,7 +149,7 @@ namespace PhotoSun_13.Forms
                 }));
             }
 
-            else if (say == 4)
+            else if (transition == 4)
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
@@ -184,28 +184,28 @@ namespace PhotoSun_13.Forms
         }
         public void DrawOutRectangle(Rectangle recm, Graphics gr)
         {
-            Pen pp = new Pen(Color.FromArgb(255, Color.Black));
-            Brush bb = pp.Brush;
+            Pen pen = new Pen(Color.FromArgb(255, Color.Black));
+            Brush brush = pen.Brush;
             // The window plus a 3 px margin is excluded from the clip, so the fill only blackens
             // what lies outside it.
             gr.ExcludeClip(new Rectangle(recm.X - 3, recm.Y - 3, recm.Width + 6, recm.Height + 6));
-            gr.FillRectangle(bb, this.ClientRectangle);
-            bb.Dispose();
-            pp.Dispose();
+            gr.FillRectangle(brush, this.ClientRectangle);
+            brush.Dispose();
+            pen.Dispose();
         }
         public void DrawOutMulti(Rectangle recm, Graphics gr)
         {
-            Pen pp = new Pen(Color.FromArgb(255, Color.Black));
-            Brush bb = pp.Brush;
+            Pen pen = new Pen(Color.FromArgb(255, Color.Black));
+            Brush brush = pen.Brush;
             GraphicsPath grp;
             // CreateRoundRectangle doubles the radius for the corner arcs, so each corner arc here
             // is 720 px across.
             grp = CreateRoundRectangle(recm, 360);
             Region region = new Region(grp);
             gr.ExcludeClip(region);
-            gr.FillRectangle(bb, this.ClientRectangle);
-            bb.Dispose();
-            pp.Dispose();
+            gr.FillRectangle(brush, this.ClientRectangle);
+            brush.Dispose();
+            pen.Dispose();
             region.Dispose();
             grp.Dispose();
 
@@ -217,7 +217,7 @@ namespace PhotoSun_13.Forms
                 this.Invoke(new MethodInvoker(() =>
                 {
                     // i is the shared animation step: 20 per tick, read as pixels or degrees
-                    // depending on say.
+                    // depending on transition.
                     i += 20;
                     if (hide)
                     {
@@ -253,7 +253,7 @@ namespace PhotoSun_13.Forms
             hide = true;
             Random r = new Random();
             // Picks one of the five transitions (0 to 4) for the next slide.
-            say = r.Next(5);
+            transition = r.Next(5);
             // Resetting i restarts the transition fully covered.
             i = 0;
             if (item < frm1.listB.Count - 1)
