@@ -16,7 +16,7 @@ namespace PhotoSun_13.Forms
         private Bitmap bmp;
         private Bitmap b;
         private Rectangle r;
-        private bool expo;
+        private bool exploding;
         private bool hide;
         Random rnd = new Random();
         int i = 1;
@@ -144,7 +144,7 @@ namespace PhotoSun_13.Forms
             this.Invoke((MethodInvoker)delegate {
                 try
                 {
-                    if (expo)
+                    if (exploding)
                     {
                         Explosion(g);
                     }
@@ -202,7 +202,7 @@ namespace PhotoSun_13.Forms
             try
             {
                 this.Invoke((MethodInvoker)delegate {
-                    expo = true;
+                    exploding = true;
 
                     // hide is set at each cycle start and cleared by mouse movement. While it is
                     // set, the cursor is held at the top-right edge.
@@ -240,7 +240,7 @@ namespace PhotoSun_13.Forms
             // Waits for timer3 to restart it, so a delay shorter than the explosion cannot cut it off.
             timer2.Stop();
             i = 0;
-            expo = false;
+            exploding = false;
             hide = true;
             timer1.Start();
             this.Invalidate();
@@ -248,7 +248,7 @@ namespace PhotoSun_13.Forms
 
         private void timer3_Tick(object sender, EventArgs e)
         {
-            expo = false;
+            exploding = false;
             timer1.Stop();
 
             // At the end of the list, the show goes back to the first picture if Replay is on.
