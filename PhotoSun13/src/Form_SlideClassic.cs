@@ -51,11 +51,11 @@ namespace PhotoSun_13
             {
                 try
                 {
-                    axWindowsMediaPlayer1.URL = frm.musicD + @"\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + @"\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
                 }
                 catch
                 {
-                    axWindowsMediaPlayer1.URL = frm.musicD + @"\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Classic")].ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + @"\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Classic")].ToString() + ".mp3";
                 }
                 // The file's size in bytes, not its play time, feeds the music-paced delay below.
                 fi = new FileInfo(axWindowsMediaPlayer1.URL);
@@ -69,7 +69,7 @@ namespace PhotoSun_13
             {
                 // Example: a 4,000,000-byte file with 10 pictures gives 4,000,000 / 160 = 25,000
                 // ms per picture.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * 16));
             }
 
             if (SlideShowSettings.Default.FullScreen == true)
@@ -89,13 +89,13 @@ namespace PhotoSun_13
         }
 
         /// <summary>
-        /// At least one picture is required. listB[0] stays on screen for one full delay before the
+        /// At least one picture is required. pictures[0] stays on screen for one full delay before the
         /// first advance.
         /// </summary>
         private void Form_SlideClassic_Load(object sender, EventArgs e)
         {
             panel1.Visible = false;
-            bmp = frm1.listB[0];
+            bmp = frm1.pictures[0];
             timer2.Start();
         }
 
@@ -225,7 +225,7 @@ namespace PhotoSun_13
             shade = 250;
 
             hide = true;
-            if (item < frm1.listB.Count - 1)
+            if (item < frm1.pictures.Count - 1)
             {
                 item++;
             }
@@ -243,8 +243,8 @@ namespace PhotoSun_13
                 }
             }
             // The first picture is the chooser's own; each copy after it is let go here.
-            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.listB[item]);
+            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(frm1.pictures[item]);
             this.Invalidate();
             GC.KeepAlive(bmp);
             timer1.Start();

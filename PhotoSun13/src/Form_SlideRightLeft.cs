@@ -52,11 +52,11 @@ namespace PhotoSun_13
                 {
                     // If no list entry is selected, SelectedItem is null and ToString throws, so
                     // the catch falls back to the entry named "RightLeft".
-                    axWindowsMediaPlayer1.URL = frm.musicD + @"\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + @"\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
                 }
                 catch
                 {
-                    axWindowsMediaPlayer1.URL = frm.musicD + @"\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("RightLeft")].ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + @"\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("RightLeft")].ToString() + ".mp3";
                 }
                 fi = new FileInfo(axWindowsMediaPlayer1.URL);
             }
@@ -69,7 +69,7 @@ namespace PhotoSun_13
             {
                 // Here the picture count is squared. Example: 4,000,000 bytes and 10 pictures give
                 // 4,000,000 / 300 = 13,333 ms.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * frm1.listB.Count * 3));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * frm1.pictures.Count * 3));
             }
 
             if (SlideShowSettings.Default.FullScreen == true)
@@ -93,7 +93,7 @@ namespace PhotoSun_13
         /// </summary>
         private void Form_SlideRightLeft_Load(object sender, EventArgs e)
         {
-            bmp = frm1.listB[0];
+            bmp = frm1.pictures[0];
             timer2.Start();
         }
 
@@ -238,7 +238,7 @@ namespace PhotoSun_13
                 timer1.Stop();
                 hide = true;
                 i = 0;
-                if (item < frm1.listB.Count - 1)
+                if (item < frm1.pictures.Count - 1)
                 {
                     item++;
                 }
@@ -258,8 +258,8 @@ namespace PhotoSun_13
                 }
 
                 // The first picture is the chooser's own; each copy after it is let go here.
-                if (!frm1.listB.Contains(bmp)) bmp.Dispose();
-                bmp = new Bitmap(frm1.listB[item]);
+                if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
+                bmp = new Bitmap(frm1.pictures[item]);
                 GC.KeepAlive(bmp);
                 timer2.Start();
                 this.Invalidate();

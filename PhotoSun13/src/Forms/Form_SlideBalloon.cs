@@ -12,7 +12,7 @@ namespace PhotoSun_13.Forms
 	public partial class Form_SlideBalloon : Form
 	{
 		/// <summary>
-		/// frm.listB must hold at least one photo, because listB[0] is read below.
+		/// frm.pictures must hold at least one photo, because pictures[0] is read below.
 		/// </summary>
 		public Form_SlideBalloon(Form_SlideSel frm)
 		{
@@ -28,7 +28,7 @@ namespace PhotoSun_13.Forms
 			// OnPaintBackground.
 			this.backdrop = random.Next(1, 5);
 			this.timer1.Start();
-			this.bmp = frm.listB[0];
+			this.bmp = frm.pictures[0];
 			this.sz = new Size(this.bmp.Width, this.bmp.Height);
 			if (SlideShowSettings.Default.PlayMusic)
 			{
@@ -36,11 +36,11 @@ namespace PhotoSun_13.Forms
                 {
                     // If no track is selected, ToString throws and the fallback plays the item
                     // named "Balloon".
-                    this.axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
+                    this.axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
                 }
                 catch
                 {
-                    this.axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Balloon")].ToString() + ".mp3";
+                    this.axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Balloon")].ToString() + ".mp3";
                 }
                 // Size of the music file in bytes, used for the music-timed interval below.
                 this.fi = new FileInfo(this.axWindowsMediaPlayer1.URL);
@@ -54,7 +54,7 @@ namespace PhotoSun_13.Forms
 			{
 				// Spreads the file length over the photos. A 3,200,000-byte file with 10 photos
 				// gives 3,200,000 / 160 = 20,000 ms per photo, scaled like Delay to a 4 ms tick.
-				this.timer1.Interval = Math.Max(1, (int)this.fi.Length / (this.frm1.listB.Count * 16) / 5000);
+				this.timer1.Interval = Math.Max(1, (int)this.fi.Length / (this.frm1.pictures.Count * 16) / 5000);
 			}
 			if (SlideShowSettings.Default.FullScreen)
 			{
@@ -143,7 +143,7 @@ namespace PhotoSun_13.Forms
 					this.i = 5;
 					this.x = 2;
 					this.rest = true;
-					if (this.item < this.frm1.listB.Count - 1)
+					if (this.item < this.frm1.pictures.Count - 1)
 					{
 						this.item++;
 					}
@@ -155,7 +155,7 @@ namespace PhotoSun_13.Forms
 					{
 						this.Close();
 					}
-					this.bmp = this.frm1.listB[this.item];
+					this.bmp = this.frm1.pictures[this.item];
 					return;
 				}
 			}

@@ -39,13 +39,13 @@ namespace PhotoSun_13.Forms
             {
                 try
                 {
-                    axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
                 }
                 catch
                 {
                     // If no music entry is selected, SelectedItem is null and ToString throws, so
                     // the entry named "Explosion" is used instead.
-                    axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Explosion")].ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Explosion")].ToString() + ".mp3";
                 }
 
                 fi = new System.IO.FileInfo(axWindowsMediaPlayer1.URL);
@@ -61,7 +61,7 @@ namespace PhotoSun_13.Forms
                 // The pace is set so the whole list fits the music file size, at 16 bytes per
                 // millisecond per picture. For example, a 4,000,000-byte file and 10 pictures give
                 // 4,000,000 / 160 = 25,000 ms per picture.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * 16));
             }
 
             if (SlideShowSettings.Default.FullScreen)
@@ -133,7 +133,7 @@ namespace PhotoSun_13.Forms
 
         private void Form_SlideExplotioncs_Load(object sender, EventArgs e)
         {
-            bmp = frm1.listB[0];
+            bmp = frm1.pictures[0];
             timer2.Start();
         }
 
@@ -253,7 +253,7 @@ namespace PhotoSun_13.Forms
 
             // At the end of the list, the show goes back to the first picture if Replay is on.
             // Otherwise the window closes.
-            if (item < frm1.listB.Count - 1)
+            if (item < frm1.pictures.Count - 1)
             {
                 item++;
             }
@@ -271,8 +271,8 @@ namespace PhotoSun_13.Forms
             }
 
             // The first picture is the chooser's own; each copy after it is let go here.
-            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.listB[item]);
+            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(frm1.pictures[item]);
 
             GC.AddMemoryPressure(i);
             timer2.Start();

@@ -43,9 +43,9 @@ namespace PhotoSun_13.Forms {
                 try {
                     // SelectedItem.ToString throws when nothing is selected, and the fallback then
                     // uses the "Origami" entry.
-                    this.axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
+                    this.axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
                 } catch {
-                    this.axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Origami")].ToString() + ".mp3";
+                    this.axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Origami")].ToString() + ".mp3";
                 }
                 fi = new System.IO.FileInfo(this.axWindowsMediaPlayer1.URL);
                 //music end
@@ -59,11 +59,11 @@ namespace PhotoSun_13.Forms {
                 fadeStep = 5;
             }else {
                 // Paces the show from the music file's size in bytes, not its playing time. This
-                // branch needs fi, which only the PlayMusic branch sets, and a non-empty listB.
+                // branch needs fi, which only the PlayMusic branch sets, and a non-empty pictures list.
                 // For example, a 3,000,000-byte file and 10 pictures give an interval of 3,000,000
                 // / 300 = 10,000 ms, moveStep = 30,000 and fadeStep = 150.
-                this.timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * frm1.listB.Count * 3));
-                moveStep = (int)fi.Length / (frm1.listB.Count * 10);
+                this.timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * frm1.pictures.Count * 3));
+                moveStep = (int)fi.Length / (frm1.pictures.Count * 10);
                 fadeStep = Math.Max(1, moveStep/200);
             }
             //screen
@@ -229,7 +229,7 @@ namespace PhotoSun_13.Forms {
             fold = rnd.Next(1, 10);
             this.timer1.Stop();
             hide = true;
-            if (item < frm1.listB.Count - 1) {
+            if (item < frm1.pictures.Count - 1) {
                 item++;
             } else {
                 if (SlideShowSettings.Default.Replay) {
@@ -241,8 +241,8 @@ namespace PhotoSun_13.Forms {
             }
             // A copy of the list entry, so each fold draws on its own bitmap; the copy before it
             // is let go (the first picture is the chooser's own).
-            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.listB[item]);
+            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(frm1.pictures[item]);
             this.timer2.Start();
             this.Invalidate();
             GC.KeepAlive(bmp);
@@ -250,11 +250,11 @@ namespace PhotoSun_13.Forms {
         }
 
         /// <summary>
-        /// listB must hold at least one picture. The first one is shown without copying.
+        /// pictures must hold at least one picture. The first one is shown without copying.
         /// </summary>
         private void Form_SlideOrigami_Load(object sender, EventArgs e) {
             //image
-            this.bmp = frm1.listB[0];
+            this.bmp = frm1.pictures[0];
             //load form
             this.timer2.Start();
         }

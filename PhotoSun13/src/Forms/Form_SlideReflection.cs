@@ -46,13 +46,13 @@ namespace PhotoSun_13.Forms
             {
                 try
                 {
-                    axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
                 }
                 catch
                 {
                     // With no track selected, SelectedItem is null and ToString throws, so the
                     // entry named "Reflection" is used instead.
-                    axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Reflection")].ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Reflection")].ToString() + ".mp3";
                 }
 
                 fi = new FileInfo(axWindowsMediaPlayer1.URL);
@@ -67,7 +67,7 @@ namespace PhotoSun_13.Forms
                 // Spreads the music over the slides by file size: a 4,800,000-byte file and 10
                 // pictures give 4,800,000 / 160 = 30,000 ms per slide. fi is assigned only in the
                 // PlayMusic branch above.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * 16));
             }
 
             if (SlideShowSettings.Default.FullScreen)
@@ -288,7 +288,7 @@ namespace PhotoSun_13.Forms
             timer1.Stop();
             i = 0;
 
-            if (item < frm1.listB.Count - 1)
+            if (item < frm1.pictures.Count - 1)
             {
                 item++;
             }
@@ -307,8 +307,8 @@ namespace PhotoSun_13.Forms
 
             // The composite and the copy before it are let go; the first picture is the chooser's own.
             m_image.Dispose();
-            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.listB[item]);
+            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(frm1.pictures[item]);
             m_image = bmp;
             m_store = bmp;
             m_height = this.Height;
@@ -326,7 +326,7 @@ namespace PhotoSun_13.Forms
 
         private void Form_SlideReflection_Load(object sender, EventArgs e)
         {
-            bmp = frm1.listB[0];
+            bmp = frm1.pictures[0];
             m_image = bmp;
             m_store = bmp;
             m_height = this.Height;

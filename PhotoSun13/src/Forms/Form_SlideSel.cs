@@ -9,12 +9,12 @@ namespace PhotoSun_13.Forms
 {
     /// <summary>
     /// Slideshow chooser: the transition, the SlideShowSettings choices, and Start. The shows read
-    /// listB (the pictures), musicD (the folder of each transition's music) and listBox1.
+    /// pictures, musicFolder (the folder of each transition's music) and listBox1.
     /// </summary>
     public partial class Form_SlideSel : Form
     {
-        public List<Bitmap> listB = new List<Bitmap>();
-        public string musicD = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "music");
+        public List<Bitmap> pictures = new List<Bitmap>();
+        public string musicFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "music");
 
         public Form_SlideSel(Form1 frm)
         {
@@ -24,11 +24,11 @@ namespace PhotoSun_13.Forms
             // locked; with none, the current picture.
             foreach (string file in frm.srt_List)
             {
-                listB.Add(new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(file)))));
+                pictures.Add(new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(file)))));
             }
-            if (listB.Count == 0 && frm.srcBitmap != null)
+            if (pictures.Count == 0 && frm.srcBitmap != null)
             {
-                listB.Add(frm.srcBitmap);
+                pictures.Add(frm.srcBitmap);
             }
 
             listBox1.SelectedIndex = 0;

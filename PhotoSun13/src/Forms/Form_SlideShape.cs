@@ -46,13 +46,13 @@ namespace PhotoSun_13.Forms
             {
                 try
                 {
-                    axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.SelectedItem.ToString() + ".mp3";
                 }
                 catch
                 {
                     // Reached when there is no selected item, since ToString on a null
                     // SelectedItem throws. The "Shapes" entry's track is played instead.
-                    axWindowsMediaPlayer1.URL = frm.musicD + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Shapes")].ToString() + ".mp3";
+                    axWindowsMediaPlayer1.URL = frm.musicFolder + "\\" + frm.listBox1.Items[frm.listBox1.Items.IndexOf("Shapes")].ToString() + ".mp3";
                 }
                 fi = new FileInfo(axWindowsMediaPlayer1.URL);
             }
@@ -67,7 +67,7 @@ namespace PhotoSun_13.Forms
                 // The track's size in bytes sets the slide delay in ms. The cast applies to
                 // fi.Length before dividing. A 4,800,000-byte file with 10 pictures gives 4800000
                 // / 160 = 30000 ms per slide.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.listB.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * 16));
             }
             if (SlideShowSettings.Default.FullScreen)
             {
@@ -256,7 +256,7 @@ namespace PhotoSun_13.Forms
             transition = r.Next(5);
             // Resetting i restarts the transition fully covered.
             i = 0;
-            if (item < frm1.listB.Count - 1)
+            if (item < frm1.pictures.Count - 1)
             {
                 item++;
             }
@@ -275,8 +275,8 @@ namespace PhotoSun_13.Forms
                 }
             }
             // The first picture is the chooser's own; each copy after it is let go here.
-            if (!frm1.listB.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.listB[item]);
+            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(frm1.pictures[item]);
             GC.KeepAlive(bmp);
             this.Invalidate();
             timer1.Start();
@@ -288,7 +288,7 @@ namespace PhotoSun_13.Forms
         private void Form_SlideShape_Load(object sender, EventArgs e)
         {
             // The first picture is shown at once. timer2's first tick moves on to index 1.
-            bmp = frm1.listB[0];
+            bmp = frm1.pictures[0];
             timer2.Start();
             timer1.Start();
         }
