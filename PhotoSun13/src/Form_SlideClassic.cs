@@ -16,7 +16,7 @@ namespace PhotoSun_13
 {
     public partial class Form_SlideClassic : Form
     {
-        Form_SlideSel frm1;
+        Form_SlideSel chooser;
 
         Bitmap bmp;
         SolidBrush brs;
@@ -43,7 +43,7 @@ namespace PhotoSun_13
             toolBarButton2.TextS = Res_manager.GetString("stop", Res_Lang);
             toolBarButton3.TextS = Res_manager.GetString("play", Res_Lang);
 
-            frm1 = frm;
+            chooser = frm;
 
             // If no list entry is selected, SelectedItem is null and ToString throws, so the catch
             // falls back to the entry named "Classic".
@@ -69,7 +69,7 @@ namespace PhotoSun_13
             {
                 // Example: a 4,000,000-byte file with 10 pictures gives 4,000,000 / 160 = 25,000
                 // ms per picture.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (chooser.pictures.Count * 16));
             }
 
             if (SlideShowSettings.Default.FullScreen == true)
@@ -95,7 +95,7 @@ namespace PhotoSun_13
         private void Form_SlideClassic_Load(object sender, EventArgs e)
         {
             panel1.Visible = false;
-            bmp = frm1.pictures[0];
+            bmp = chooser.pictures[0];
             timer2.Start();
         }
 
@@ -225,7 +225,7 @@ namespace PhotoSun_13
             shade = 250;
 
             hide = true;
-            if (item < frm1.pictures.Count - 1)
+            if (item < chooser.pictures.Count - 1)
             {
                 item++;
             }
@@ -243,8 +243,8 @@ namespace PhotoSun_13
                 }
             }
             // The first picture is the chooser's own; each copy after it is let go here.
-            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.pictures[item]);
+            if (!chooser.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(chooser.pictures[item]);
             this.Invalidate();
             GC.KeepAlive(bmp);
             timer1.Start();

@@ -16,7 +16,7 @@ namespace PhotoSun_13
 {
     public partial class Form_SlideRightLeft : Form
     {
-        Form_SlideSel frm1;
+        Form_SlideSel chooser;
 
         Bitmap bmp;
         int i = 0;
@@ -44,7 +44,7 @@ namespace PhotoSun_13
             toolBarButton2.TextS = Res_manager.GetString("stop", Res_Lang);
             toolBarButton3.TextS = Res_manager.GetString("play", Res_Lang);
 
-            frm1 = frm;
+            chooser = frm;
 
             if (SlideShowSettings.Default.PlayMusic == true)
             {
@@ -69,7 +69,7 @@ namespace PhotoSun_13
             {
                 // Here the picture count is squared. Example: 4,000,000 bytes and 10 pictures give
                 // 4,000,000 / 300 = 13,333 ms.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * frm1.pictures.Count * 3));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (chooser.pictures.Count * chooser.pictures.Count * 3));
             }
 
             if (SlideShowSettings.Default.FullScreen == true)
@@ -93,7 +93,7 @@ namespace PhotoSun_13
         /// </summary>
         private void Form_SlideRightLeft_Load(object sender, EventArgs e)
         {
-            bmp = frm1.pictures[0];
+            bmp = chooser.pictures[0];
             timer2.Start();
         }
 
@@ -238,7 +238,7 @@ namespace PhotoSun_13
                 timer1.Stop();
                 hide = true;
                 i = 0;
-                if (item < frm1.pictures.Count - 1)
+                if (item < chooser.pictures.Count - 1)
                 {
                     item++;
                 }
@@ -258,8 +258,8 @@ namespace PhotoSun_13
                 }
 
                 // The first picture is the chooser's own; each copy after it is let go here.
-                if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
-                bmp = new Bitmap(frm1.pictures[item]);
+                if (!chooser.pictures.Contains(bmp)) bmp.Dispose();
+                bmp = new Bitmap(chooser.pictures[item]);
                 GC.KeepAlive(bmp);
                 timer2.Start();
                 this.Invalidate();

@@ -22,7 +22,7 @@ namespace PhotoSun_13.Forms
 			this.toolBarButton1.TextS = this.Res_manager.GetString("close", this.Res_Lang);
 			this.toolBarButton2.TextS = this.Res_manager.GetString("stop", this.Res_Lang);
 			this.toolBarButton3.TextS = this.Res_manager.GetString("play", this.Res_Lang);
-			this.frm1 = frm;
+			this.chooser = frm;
 			Random random = new Random();
 			// Next(1, 5) yields 1 to 4, one value for each background picture box used in
 			// OnPaintBackground.
@@ -54,7 +54,7 @@ namespace PhotoSun_13.Forms
 			{
 				// Spreads the file length over the photos. A 3,200,000-byte file with 10 photos
 				// gives 3,200,000 / 160 = 20,000 ms per photo, scaled like Delay to a 4 ms tick.
-				this.timer1.Interval = Math.Max(1, (int)this.fi.Length / (this.frm1.pictures.Count * 16) / 5000);
+				this.timer1.Interval = Math.Max(1, (int)this.fi.Length / (this.chooser.pictures.Count * 16) / 5000);
 			}
 			if (SlideShowSettings.Default.FullScreen)
 			{
@@ -143,7 +143,7 @@ namespace PhotoSun_13.Forms
 					this.i = 5;
 					this.x = 2;
 					this.rest = true;
-					if (this.item < this.frm1.pictures.Count - 1)
+					if (this.item < this.chooser.pictures.Count - 1)
 					{
 						this.item++;
 					}
@@ -155,7 +155,7 @@ namespace PhotoSun_13.Forms
 					{
 						this.Close();
 					}
-					this.bmp = this.frm1.pictures[this.item];
+					this.bmp = this.chooser.pictures[this.item];
 					return;
 				}
 			}
@@ -253,7 +253,7 @@ namespace PhotoSun_13.Forms
 			this.panel1.Visible = false;
 			this.timer3.Stop();
 		}
-		private Form_SlideSel frm1;
+		private Form_SlideSel chooser;
 		private FileInfo fi;
 		private CultureInfo Res_Lang;
 		private System.Resources.ResourceManager Res_manager;

@@ -9,7 +9,7 @@ namespace PhotoSun_13.Forms
 {
     public partial class Form_SlideExplotioncs : Form
     {
-        private Form_SlideSel frm1;
+        private Form_SlideSel chooser;
         System.IO.FileInfo fi;
         private CultureInfo Res_Lang;
         private ResourceManager Res_manager;
@@ -33,7 +33,7 @@ namespace PhotoSun_13.Forms
             toolBarButton2.TextS = Res_manager.GetString("stop", Res_Lang);
             toolBarButton3.TextS = Res_manager.GetString("play", Res_Lang);
 
-            frm1 = frm;
+            chooser = frm;
 
             if (SlideShowSettings.Default.PlayMusic)
             {
@@ -61,7 +61,7 @@ namespace PhotoSun_13.Forms
                 // The pace is set so the whole list fits the music file size, at 16 bytes per
                 // millisecond per picture. For example, a 4,000,000-byte file and 10 pictures give
                 // 4,000,000 / 160 = 25,000 ms per picture.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (chooser.pictures.Count * 16));
             }
 
             if (SlideShowSettings.Default.FullScreen)
@@ -133,7 +133,7 @@ namespace PhotoSun_13.Forms
 
         private void Form_SlideExplotioncs_Load(object sender, EventArgs e)
         {
-            bmp = frm1.pictures[0];
+            bmp = chooser.pictures[0];
             timer2.Start();
         }
 
@@ -253,7 +253,7 @@ namespace PhotoSun_13.Forms
 
             // At the end of the list, the show goes back to the first picture if Replay is on.
             // Otherwise the window closes.
-            if (item < frm1.pictures.Count - 1)
+            if (item < chooser.pictures.Count - 1)
             {
                 item++;
             }
@@ -271,8 +271,8 @@ namespace PhotoSun_13.Forms
             }
 
             // The first picture is the chooser's own; each copy after it is let go here.
-            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.pictures[item]);
+            if (!chooser.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(chooser.pictures[item]);
 
             GC.AddMemoryPressure(i);
             timer2.Start();

@@ -21,7 +21,7 @@ namespace PhotoSun_13.Forms
     /// </summary>
     public class Form_SlideOcean : Form
     {
-        Form_SlideSel frm1;
+        Form_SlideSel chooser;
         private Bitmap _bmp;
         private short[, ,] _waves;
         private int _waveWidth, _waveHeight;
@@ -71,7 +71,7 @@ namespace PhotoSun_13.Forms
             toolBarButton3.TextS = Res_manager.GetString("play", Res_Lang);
 
 
-            frm1 = frm;
+            chooser = frm;
             // _scale is set first, so the setter builds the same 800>>5 by 600>>5 (25x18) wave
             // grid as for the images loaded later in timer2_Tick.
             this._scale = 5;
@@ -112,7 +112,7 @@ namespace PhotoSun_13.Forms
             {
                 // Spreads the slides over the music file's byte size, e.g. a 3,200,000-byte file
                 // and 20 photos give 3,200,000 / 320 = 10,000 ms per slide.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (chooser.pictures.Count * 16));
             }
 
 
@@ -387,7 +387,7 @@ namespace PhotoSun_13.Forms
                     // client width, y = 0.
                     Cursor.Position = new System.Drawing.Point(this.ClientRectangle.Right, 0);
                 }
-                if (item < frm1.pictures.Count - 1)
+                if (item < chooser.pictures.Count - 1)
                 {
                     item++;
                 }
@@ -405,7 +405,7 @@ namespace PhotoSun_13.Forms
                 }
                 // Each image here is the show's own 800x600 copy: the one before it is let go.
                 ImageBitmap.Dispose();
-                ImageBitmap = new Bitmap(frm1.pictures[item], 800, 600);
+                ImageBitmap = new Bitmap(chooser.pictures[item], 800, 600);
                 // Starting timer3 hides the button panel 50 ms later, after a slide change.
                 timer3.Start();
             }

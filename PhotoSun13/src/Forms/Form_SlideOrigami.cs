@@ -7,7 +7,7 @@ using PhotoSun_13.Properties;
 
 namespace PhotoSun_13.Forms {
     public partial class Form_SlideOrigami : Form {
-        Form_SlideSel frm1;
+        Form_SlideSel chooser;
 
         private Bitmap bmp;
 
@@ -37,7 +37,7 @@ namespace PhotoSun_13.Forms {
             toolBarButton2.TextS = Res_manager.GetString("stop", Res_Lang);
             toolBarButton3.TextS = Res_manager.GetString("play", Res_Lang);
 
-            frm1 = frm;
+            chooser = frm;
             if (SlideShowSettings.Default.PlayMusic) {
                 //music
                 try {
@@ -62,8 +62,8 @@ namespace PhotoSun_13.Forms {
                 // branch needs fi, which only the PlayMusic branch sets, and a non-empty pictures list.
                 // For example, a 3,000,000-byte file and 10 pictures give an interval of 3,000,000
                 // / 300 = 10,000 ms, moveStep = 30,000 and fadeStep = 150.
-                this.timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * frm1.pictures.Count * 3));
-                moveStep = (int)fi.Length / (frm1.pictures.Count * 10);
+                this.timer2.Interval = Math.Max(1, (int)fi.Length / (chooser.pictures.Count * chooser.pictures.Count * 3));
+                moveStep = (int)fi.Length / (chooser.pictures.Count * 10);
                 fadeStep = Math.Max(1, moveStep/200);
             }
             //screen
@@ -229,7 +229,7 @@ namespace PhotoSun_13.Forms {
             fold = rnd.Next(1, 10);
             this.timer1.Stop();
             hide = true;
-            if (item < frm1.pictures.Count - 1) {
+            if (item < chooser.pictures.Count - 1) {
                 item++;
             } else {
                 if (SlideShowSettings.Default.Replay) {
@@ -241,8 +241,8 @@ namespace PhotoSun_13.Forms {
             }
             // A copy of the list entry, so each fold draws on its own bitmap; the copy before it
             // is let go (the first picture is the chooser's own).
-            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.pictures[item]);
+            if (!chooser.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(chooser.pictures[item]);
             this.timer2.Start();
             this.Invalidate();
             GC.KeepAlive(bmp);
@@ -254,7 +254,7 @@ namespace PhotoSun_13.Forms {
         /// </summary>
         private void Form_SlideOrigami_Load(object sender, EventArgs e) {
             //image
-            this.bmp = frm1.pictures[0];
+            this.bmp = chooser.pictures[0];
             //load form
             this.timer2.Start();
         }

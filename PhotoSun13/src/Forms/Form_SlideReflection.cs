@@ -17,7 +17,7 @@ namespace PhotoSun_13.Forms
     public partial class Form_SlideReflection : Form
     {
         private Bitmap bmp;
-        Form_SlideSel frm1;
+        Form_SlideSel chooser;
         FileInfo fi;
 
         CultureInfo Res_Lang;
@@ -40,7 +40,7 @@ namespace PhotoSun_13.Forms
             toolBarButton2.TextS = Res_manager.GetString("stop", Res_Lang);
             toolBarButton3.TextS = Res_manager.GetString("play", Res_Lang);
 
-            frm1 = frm;
+            chooser = frm;
 
             if (SlideShowSettings.Default.PlayMusic)
             {
@@ -67,7 +67,7 @@ namespace PhotoSun_13.Forms
                 // Spreads the music over the slides by file size: a 4,800,000-byte file and 10
                 // pictures give 4,800,000 / 160 = 30,000 ms per slide. fi is assigned only in the
                 // PlayMusic branch above.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (chooser.pictures.Count * 16));
             }
 
             if (SlideShowSettings.Default.FullScreen)
@@ -288,7 +288,7 @@ namespace PhotoSun_13.Forms
             timer1.Stop();
             i = 0;
 
-            if (item < frm1.pictures.Count - 1)
+            if (item < chooser.pictures.Count - 1)
             {
                 item++;
             }
@@ -307,8 +307,8 @@ namespace PhotoSun_13.Forms
 
             // The composite and the copy before it are let go; the first picture is the chooser's own.
             m_image.Dispose();
-            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.pictures[item]);
+            if (!chooser.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(chooser.pictures[item]);
             m_image = bmp;
             m_store = bmp;
             m_height = this.Height;
@@ -326,7 +326,7 @@ namespace PhotoSun_13.Forms
 
         private void Form_SlideReflection_Load(object sender, EventArgs e)
         {
-            bmp = frm1.pictures[0];
+            bmp = chooser.pictures[0];
             m_image = bmp;
             m_store = bmp;
             m_height = this.Height;

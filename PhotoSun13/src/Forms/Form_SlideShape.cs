@@ -15,7 +15,7 @@ namespace PhotoSun_13.Forms
 {
     public partial class Form_SlideShape : Form
     {
-        Form_SlideSel frm1;
+        Form_SlideSel chooser;
         Bitmap bmp;
         bool hide;
         SolidBrush brs;
@@ -38,7 +38,7 @@ namespace PhotoSun_13.Forms
             toolBarButton1.TextS = Res_manager.GetString("close", Res_Lang);
             toolBarButton2.TextS = Res_manager.GetString("stop", Res_Lang);
             toolBarButton3.TextS = Res_manager.GetString("play", Res_Lang);
-            frm1 = frm;
+            chooser = frm;
             // Width of one of five vertical strips, taken from the primary screen's working area
             // rather than the client size. On a 1920 px wide area each strip is 384 px.
             screenDevide = Screen.PrimaryScreen.WorkingArea.Width / 5;
@@ -67,7 +67,7 @@ namespace PhotoSun_13.Forms
                 // The track's size in bytes sets the slide delay in ms. The cast applies to
                 // fi.Length before dividing. A 4,800,000-byte file with 10 pictures gives 4800000
                 // / 160 = 30000 ms per slide.
-                timer2.Interval = Math.Max(1, (int)fi.Length / (frm1.pictures.Count * 16));
+                timer2.Interval = Math.Max(1, (int)fi.Length / (chooser.pictures.Count * 16));
             }
             if (SlideShowSettings.Default.FullScreen)
             {
@@ -256,7 +256,7 @@ namespace PhotoSun_13.Forms
             transition = r.Next(5);
             // Resetting i restarts the transition fully covered.
             i = 0;
-            if (item < frm1.pictures.Count - 1)
+            if (item < chooser.pictures.Count - 1)
             {
                 item++;
             }
@@ -275,8 +275,8 @@ namespace PhotoSun_13.Forms
                 }
             }
             // The first picture is the chooser's own; each copy after it is let go here.
-            if (!frm1.pictures.Contains(bmp)) bmp.Dispose();
-            bmp = new Bitmap(frm1.pictures[item]);
+            if (!chooser.pictures.Contains(bmp)) bmp.Dispose();
+            bmp = new Bitmap(chooser.pictures[item]);
             GC.KeepAlive(bmp);
             this.Invalidate();
             timer1.Start();
@@ -288,7 +288,7 @@ namespace PhotoSun_13.Forms
         private void Form_SlideShape_Load(object sender, EventArgs e)
         {
             // The first picture is shown at once. timer2's first tick moves on to index 1.
-            bmp = frm1.pictures[0];
+            bmp = chooser.pictures[0];
             timer2.Start();
             timer1.Start();
         }
