@@ -28,7 +28,7 @@ namespace Tests.Settings
                 foreach (Form f in Application.OpenForms) main |= f is Form1 && f.Visible;
                 if (choice == null) { dlg.Close(); return; }
                 Gui.Find<ComboBox>(dlg, "comboBox1").SelectedItem = choice;
-                Gui.Click(Gui.Find<Control>(dlg, "buttonum_Revert"));
+                Gui.Click(Gui.Find<Control>(dlg, "buttonum_OK"));
             }, () => new Form1().Dispose());
             Assert.True(seen, "the language dialog did not open");
             mainWindowVisible = main;

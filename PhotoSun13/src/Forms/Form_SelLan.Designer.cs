@@ -16,7 +16,7 @@ namespace PhotoSun_13.Forms
             System.ComponentModel.ComponentResourceManager res = new System.ComponentModel.ComponentResourceManager(typeof(Form_SelLan));
 			this.label1 = new global::System.Windows.Forms.Label();
 			this.comboBox1 = new global::System.Windows.Forms.ComboBox();
-			this.buttonum_Revert = new global::PhotoSun_13.Buttonum();
+			this.buttonum_OK = new global::PhotoSun_13.Buttonum();
 			this.pictureBox1 = new global::System.Windows.Forms.PictureBox();
 			((global::System.ComponentModel.ISupportInitialize)this.pictureBox1).BeginInit();
 			base.SuspendLayout();
@@ -44,14 +44,14 @@ namespace PhotoSun_13.Forms
 			this.comboBox1.Name = "comboBox1";
 			this.comboBox1.Size = new global::System.Drawing.Size(354, 21);
 			this.comboBox1.TabIndex = 1;
-			this.buttonum_Revert.DialogResult = global::System.Windows.Forms.DialogResult.None;
-			this.buttonum_Revert.Location = new global::System.Drawing.Point(285, 97);
-			this.buttonum_Revert.Models = global::PhotoSun_13.Model.Blue;
-			this.buttonum_Revert.Name = "buttonum_Revert";
-			this.buttonum_Revert.Size = new global::System.Drawing.Size(84, 23);
-			this.buttonum_Revert.TabIndex = 60;
-			this.buttonum_Revert.Text = "OK";
-			this.buttonum_Revert.MouseClick += new global::System.Windows.Forms.MouseEventHandler(this.buttonum_Revert_MouseClick);
+			this.buttonum_OK.DialogResult = global::System.Windows.Forms.DialogResult.None;
+			this.buttonum_OK.Location = new global::System.Drawing.Point(285, 97);
+			this.buttonum_OK.Models = global::PhotoSun_13.Model.Blue;
+			this.buttonum_OK.Name = "buttonum_OK";
+			this.buttonum_OK.Size = new global::System.Drawing.Size(84, 23);
+			this.buttonum_OK.TabIndex = 60;
+			this.buttonum_OK.Text = "OK";
+			this.buttonum_OK.MouseClick += new global::System.Windows.Forms.MouseEventHandler(this.buttonum_OK_MouseClick);
 			this.pictureBox1.BackColor = global::System.Drawing.Color.Transparent;
 			this.pictureBox1.Cursor = global::System.Windows.Forms.Cursors.Default;
 			this.pictureBox1.Image = ((global::System.Drawing.Image)(res.GetObject("pictureBox1.Image")));
@@ -65,7 +65,7 @@ namespace PhotoSun_13.Forms
 			base.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = global::System.Drawing.Color.Gray;
 			base.ClientSize = new global::System.Drawing.Size(374, 125);
-			base.Controls.Add(this.buttonum_Revert);
+			base.Controls.Add(this.buttonum_OK);
 			base.Controls.Add(this.pictureBox1);
 			base.Controls.Add(this.comboBox1);
 			base.Controls.Add(this.label1);
@@ -85,7 +85,7 @@ namespace PhotoSun_13.Forms
 		}
 		private global::System.Windows.Forms.Label label1;
 		private global::System.Windows.Forms.ComboBox comboBox1;
-		private global::PhotoSun_13.Buttonum buttonum_Revert;
+		private global::PhotoSun_13.Buttonum buttonum_OK;
 		private global::System.Windows.Forms.PictureBox pictureBox1;
 		private global::System.ComponentModel.IContainer components = null;
 	}

@@ -21,7 +21,7 @@ namespace PhotoSun_13.Forms
 			this.comboBox1.SelectedIndex = 0;
 			this.select = false;
 		}
-		private void buttonum_Revert_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		private void buttonum_OK_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
 		{
 			// Maps the shown name to a culture name. Any other text leaves Language as it was, but
 			// it is still saved.
