@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using PhotoSun_13.Properties;
 namespace PhotoSun_13.Forms
 {
-	public partial class Form_SelLan : global::System.Windows.Forms.Form
+	public partial class Form_SelLan : Form
 	{
 		public Form_SelLan()
 		{
@@ -11,17 +11,17 @@ namespace PhotoSun_13.Forms
 			// The material theme uses a blue backdrop, otherwise gray.
 			if (Preferences.Default.material)
 			{
-				this.BackColor = global::System.Drawing.Color.FromArgb(48, 63, 159);
+				this.BackColor = Color.FromArgb(48, 63, 159);
 			}
 			else
 			{
-				this.BackColor = global::System.Drawing.Color.Gray;
+				this.BackColor = Color.Gray;
 			}
 			// English is preselected, and select stays false until OK is pressed.
 			this.comboBox1.SelectedIndex = 0;
 			this.select = false;
 		}
-		private void buttonum_OK_MouseClick(object sender, global::System.Windows.Forms.MouseEventArgs e)
+		private void buttonum_OK_MouseClick(object sender, MouseEventArgs e)
 		{
 			// Maps the shown name to a culture name. Any other text leaves Language as it was, but
 			// it is still saved.
@@ -47,9 +47,9 @@ namespace PhotoSun_13.Forms
 			}
 			Preferences.Default.Save();
 			this.select = true;
-			base.Close();
+			this.Close();
 		}
-		private void Form_SelLan_FormClosing(object sender, global::System.Windows.Forms.FormClosingEventArgs e)
+		private void Form_SelLan_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Closing without OK resets the language to en-US.
 			if (!this.select)
