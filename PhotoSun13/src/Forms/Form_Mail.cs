@@ -25,9 +25,8 @@ namespace PhotoSun_13
             this.BackColor = Preferences.Default.material ? Color.FromArgb(48, 63, 159) : Color.Gray;
             frmS = frm;
             Bitmap small = new Bitmap(frmS.srcBitmap, 100, 100);
-            foreach (mailpreview m in new[] { mailpreview1, mailpreview2, mailpreview3 })
+            foreach (mailpreview tile in new[] { mailpreview1, mailpreview2, mailpreview3 })
             {
-                mailpreview tile = m;
                 tile.Image = small;
                 // The inner picture box takes the clicks over its own area.
                 tile.MouseClick += delegate { Choose(tile); };
