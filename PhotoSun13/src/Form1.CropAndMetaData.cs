@@ -267,16 +267,16 @@ namespace PhotoSun_13
 
 			// Image slots 0-3 are the corners, 4 is shared by the left and right middles, and 5 by
 			// the top and bottom middles. The list needs at least six images.
-			if (ımageList1.Images[0] != null)
+			if (imageList1.Images[0] != null)
 			{
-				g.DrawImage(ımageList1.Images[0], GetRect(PosSizableRect.LeftUp));
-				g.DrawImage(ımageList1.Images[1], GetRect(PosSizableRect.LeftBottom));
-				g.DrawImage(ımageList1.Images[2], GetRect(PosSizableRect.RightUp));
-				g.DrawImage(ımageList1.Images[3], GetRect(PosSizableRect.RightBottom));
-				g.DrawImage(ımageList1.Images[4], GetRect(PosSizableRect.LeftMiddle));
-				g.DrawImage(ımageList1.Images[4], GetRect(PosSizableRect.RightMiddle));
-				g.DrawImage(ımageList1.Images[5], GetRect(PosSizableRect.UpMiddle));
-				g.DrawImage(ımageList1.Images[5], GetRect(PosSizableRect.BottomMiddle));
+				g.DrawImage(imageList1.Images[0], GetRect(PosSizableRect.LeftUp));
+				g.DrawImage(imageList1.Images[1], GetRect(PosSizableRect.LeftBottom));
+				g.DrawImage(imageList1.Images[2], GetRect(PosSizableRect.RightUp));
+				g.DrawImage(imageList1.Images[3], GetRect(PosSizableRect.RightBottom));
+				g.DrawImage(imageList1.Images[4], GetRect(PosSizableRect.LeftMiddle));
+				g.DrawImage(imageList1.Images[4], GetRect(PosSizableRect.RightMiddle));
+				g.DrawImage(imageList1.Images[5], GetRect(PosSizableRect.UpMiddle));
+				g.DrawImage(imageList1.Images[5], GetRect(PosSizableRect.BottomMiddle));
 			}
 		}
 

@@ -326,7 +326,7 @@ namespace PhotoSun_13
         public ToolBarButton toolBarButton15;
         private Buttonum buttonum1;
         private Panel panel12;
-        private ImageList ımageList1;
+        private ImageList imageList1;
         public PictureBox pictureBox3;
         private Buttonum buttonum3;
         private Buttonum buttonum2;
