@@ -853,7 +853,7 @@ namespace PhotoSun_13
             }
         }
 
-        #region İwinjmaıge_ADJUST
+        #region Image_ADJUST
         /// <summary>
         /// Opens the modal adjust dialog on a fresh Form_Adjust each time.
         /// </summary>
@@ -886,7 +886,7 @@ namespace PhotoSun_13
             }
         }
         #endregion
-        #region İwinjmaıge_EFECT
+        #region Image_EFECT
         /// <summary>
         /// Shows the effect dialog modally, owned by this form.
         /// </summary>
@@ -914,7 +914,7 @@ namespace PhotoSun_13
             }
         }
         #endregion
-        #region İwinjmaıge_PRİNT
+        #region Image_PRINT
         /// <summary>
         /// Print shows the current bitmap object itself and a copy of the path list. Failures are
         /// ignored.
@@ -943,7 +943,7 @@ namespace PhotoSun_13
             }
         }
         #endregion
-        #region İwinjmaıge_RESİZE
+        #region Image_RESIZE
 
         /// <summary>
         /// Returns a new bitmap sized from the two text boxes, with the original drawn scaled into
