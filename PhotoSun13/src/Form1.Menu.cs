@@ -43,7 +43,7 @@ namespace PhotoSun_13
                 btm = new Bitmap(srcBitmap);
                 // After a load or save this thumbnail image is the same object as srcBitmap, so it
                 // must be disposed too before the path can be written.
-                flowLayoutPanelMain.PictureThumbs[msay].Image.Dispose();
+                flowLayoutPanelMain.PictureThumbs[activeThumbIndex].Image.Dispose();
                 // srcBitmap was loaded with Image.FromFile from this same path and is also the
                 // thumbnail's image, and GDI+ keeps such a file locked while the image lives. The
                 // pixels are copied into btm first so both holders can be disposed and the file
@@ -115,15 +115,15 @@ namespace PhotoSun_13
                     srcBitmap = btm;
                     cancel = true;
                     previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
-                    flowLayoutPanelMain.PictureThumbs[msay].Image = srcBitmap;
+                    flowLayoutPanelMain.PictureThumbs[activeThumbIndex].Image = srcBitmap;
                     throw;
                 }
                 // Reloaded from disk so the view shows what the encoder wrote. This locks the file
                 // again until the next Save disposes it.
                 srcBitmap = (Bitmap)Image.FromFile(fli.FullName);
                 previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
-                flowLayoutPanelMain.PictureThumbs[msay].Image = srcBitmap;
-                flowLayoutPanelMain.PictureThumbs[msay].Invalidate();
+                flowLayoutPanelMain.PictureThumbs[activeThumbIndex].Image = srcBitmap;
+                flowLayoutPanelMain.PictureThumbs[activeThumbIndex].Invalidate();
                 if (openFolder)
                 {
                     OpenFolder();

@@ -54,7 +54,7 @@ namespace PhotoSun_13
         #endregion
         #region Open_Folder
         /// <summary>
-        /// Rebuilds srt_List from the folder in dri and shows the entry at msay. Any exception
+        /// Rebuilds srt_List from the folder in dri and shows the entry at activeThumbIndex. Any exception
         /// leaves the form as it was, with no message.
         /// </summary>
         void OpenFolder()
@@ -103,10 +103,10 @@ namespace PhotoSun_13
                 }
 
 
-                // msay has to index into srt_List. If the list is empty or msay is too large, this
+                // activeThumbIndex has to index into srt_List. If the list is empty or activeThumbIndex is too large, this
                 // throws, and the catch below ends the method before the buttons are enabled.
-                srcBitmap = (Bitmap)Image.FromFile(this.srt_List[this.msay]);
-                fli = new FileInfo(this.srt_List[this.msay]);
+                srcBitmap = (Bitmap)Image.FromFile(this.srt_List[this.activeThumbIndex]);
+                fli = new FileInfo(this.srt_List[this.activeThumbIndex]);
                 History_BackSystem(Res_manager.GetString("openimage", Res_Lang));
                 SelectMode();
 

@@ -96,7 +96,7 @@ namespace PhotoSun_13
 
                     previewPicture1.Picture = (System.Drawing.Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
                     SelectMode();
-                    msay = 0;
+                    activeThumbIndex = 0;
                     });
                 }
                 catch

@@ -47,7 +47,7 @@ namespace PhotoSun_13
 
         public bool changeAlert = false;
 
-        public int msay = 0;
+        public int activeThumbIndex = 0;
         //過去
         public Bitmap srcBitmap;
         public Bitmap RedEyes;
@@ -712,9 +712,9 @@ namespace PhotoSun_13
                     // This repaints the image area with the newly loaded srcBitmap.
                     this.pictureBox3.Invalidate();
 
-                    // msay is the position of the active thumb among the panel's controls, or -1
+                    // activeThumbIndex is the position of the active thumb among the panel's controls, or -1
                     // if it is not found there.
-                    msay = flowLayoutPanelMain.Controls.IndexOf(m_ActiveImageViewer);
+                    activeThumbIndex = flowLayoutPanelMain.Controls.IndexOf(m_ActiveImageViewer);
 
                     string Ad = fli.Name;
                     // Names longer than 35 characters keep the first 16 and last 16 characters
