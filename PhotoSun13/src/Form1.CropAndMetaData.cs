@@ -483,22 +483,22 @@ namespace PhotoSun_13
 			// shows as "1024 Byte".
 			if (dSize <= 1024)
 			{
-				emmo = (dSize).ToString() + " Byte";
+				fileSizeText = (dSize).ToString() + " Byte";
 			}
 			else if (dSize < 1024 * 1024)
 			{
-				emmo = ((dSize) / 1024).ToString() + " KB";
+				fileSizeText = ((dSize) / 1024).ToString() + " KB";
 			}
 			else if (dSize < 1024 * 1024 * 1024)
 			{
-				emmo = ((dSize) / (1024 * 1024)).ToString() + " MB";
+				fileSizeText = ((dSize) / (1024 * 1024)).ToString() + " MB";
 			}
 			else if (dSize < 1024 * 1024 * 1024 * (long)1024)
 			{
-				emmo = ((dSize) / (1024 * 1024 * 1024)).ToString() + " GB";
+				fileSizeText = ((dSize) / (1024 * 1024 * 1024)).ToString() + " GB";
 			}
 
-			return emmo;
+			return fileSizeText;
 		}
 
 		private void specialButton1_MouseClick(object sender, MouseEventArgs e)
@@ -682,7 +682,7 @@ namespace PhotoSun_13
 				#region "GPS"
 
 				// Cleared first, so a picture without GPS shows none of the last picture's.
-				latitude = latitudeRef = longitude = longitudeRef = fon = GPS_VersionID = satellites = altitude = differential = null;
+				latitude = latitudeRef = longitude = longitudeRef = gpsPosition = GPS_VersionID = satellites = altitude = differential = null;
 				try
 				{
 					// Any missing GPS value ends this block, so later values such as version,
@@ -731,7 +731,7 @@ namespace PhotoSun_13
 
 					// Joins the signed latitude and longitude parts. For example, "+47", "36",
 					// "12" and "-122", "19", "5" give "+47 36 12,-122 19 5".
-					fon = lat + " " + lat2 + " " + lat3 + "," + lon + " " + lon2 + " " + lon3;
+					gpsPosition = lat + " " + lat2 + " " + lat3 + "," + lon + " " + lon2 + " " + lon3;
 
 
 

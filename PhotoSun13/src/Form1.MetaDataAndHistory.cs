@@ -27,7 +27,7 @@ namespace PhotoSun_13
         {
             if (e.Button == MouseButtons.Left)
             {
-                gps_F = new Form_GPSInfo(fon);
+                gps_F = new Form_GPSInfo(gpsPosition);
                 gps_F.label1.Text = latitude + " " + latitudeRef;
                 gps_F.label2.Text = longitude + " " + longitudeRef;
                 gps_F.label3.Text = GPS_VersionID;

@@ -140,11 +140,11 @@ namespace PhotoSun_13
         Bitmap btm, btm_Back;
 
         #region MetaData
-        string emmo;
+        string fileSizeText;
         Form_MetaData frm_Met;
 
         string latitudeRef, longitudeRef, GPS_VersionID, satellites, altitude, differential, latitude,
-           lat, lat1, lat2, lat3, longitude, lon, lon1, lon2, lon3, fon;
+           lat, lat1, lat2, lat3, longitude, lon, lon1, lon2, lon3, gpsPosition;
         Form_GPSInfo gps_F;
         private IShellProperty prop;
         string rating, dateTaken, author, tags, title, comment, cameraManu, cameraMod, subject, lensManu, lensModel, flashManu, flashModel, cameraSerial, copyright;
