@@ -501,7 +501,7 @@ namespace PhotoSun_13
 			return fileSizeText;
 		}
 
-		private void specialButton1_MouseClick(object sender, MouseEventArgs e)
+		private void buttonum1_MouseClick(object sender, MouseEventArgs e)
 		{
 			try
 			{
