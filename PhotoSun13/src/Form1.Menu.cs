@@ -251,12 +251,12 @@ namespace PhotoSun_13
             SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, wallpaper, 0x01 | 0x02);
         }
 
-        private void tileToolStripMenuItem_Click(object sender, EventArgs e)
+        private void tiledToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Set(fliW.FullName, Form1.Style.Tiled);
         }
 
-        private void strectToolStripMenuItem_Click(object sender, EventArgs e)
+        private void centeredToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Set(fliW.FullName, Form1.Style.Centered);
         }
