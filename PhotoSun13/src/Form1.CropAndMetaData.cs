@@ -156,7 +156,7 @@ namespace PhotoSun_13
 		void Cancel_PanelCrop()
 		{
 			cropRect = false;
-			straigten = false;
+			straighten = false;
 			toolBarButton14.selectable = false;
 			toolBarButton14.Invalidate();
 			toolBarButton6.selectable = false;
@@ -225,7 +225,7 @@ namespace PhotoSun_13
 				{
 				}
 				previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
-				straigten = false;
+				straighten = false;
 				cropRect = false;
 				toolBarButton14.selectable = false;
 				toolBarButton14.Invalidate();

@@ -606,7 +606,7 @@ namespace PhotoSun_13
                 
                 // The button toggles: the first press enters straighten mode and the second
                 // cancels it.
-                if (!straigten)
+                if (!straighten)
                 {
                     Cancel_PanelCrop();
                     mIsClick = false;
@@ -628,7 +628,7 @@ namespace PhotoSun_13
                     // fit above.
                     rect = new Rectangle((int)Brec.X, (int)Brec.Y, (int)Brec.Width, (int)Brec.Height);
                     recS = Rectangle.Truncate(Brec);
-                    straigten = true;
+                    straighten = true;
                     cropRect = true;
                     buttonum2.Text = Res_manager.GetString("straighten", Res_Lang);
 
@@ -662,7 +662,7 @@ namespace PhotoSun_13
        
         private void StraightImage(bool Draw_Rect)
         {
-            if (straigten)
+            if (straighten)
             {
                 // Always rotates the clone taken when straighten mode began, so moving the slider
                 // back and forth never piles rotations on top of each other.

@@ -764,7 +764,7 @@ namespace PhotoSun_13
             }
 
             // Keypad zoom works only outside straighten mode, with an image loaded and pzoom set.
-            if (!straigten)
+            if (!straighten)
             {
                     if (srcBitmap != null)
                     {

@@ -247,7 +247,7 @@ namespace PhotoSun_13
         }
         private void pictureBox3_MouseWheel(object sender, MouseEventArgs e)
         {
-            if (!straigten)
+            if (!straighten)
             {
                 if (srcBitmap != null)
                 {
@@ -329,7 +329,7 @@ namespace PhotoSun_13
                     e.Graphics.DrawImage(srcBitmap, Brec, Mrec, System.Drawing.GraphicsUnit.Pixel);
                     actualPixelsToolStripMenuItem.Enabled = true;
                     fitOnScreenToolStripMenuItem.Enabled = true;
-                    if (straigten)
+                    if (straighten)
                     {
                         // The straightening grid has five lines each way, at 1/10, 3/10, 5/10,
                         // 7/10 and 9/10 of the image, each three pixels wide: light, dark, light.

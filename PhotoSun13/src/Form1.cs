@@ -174,7 +174,7 @@ namespace PhotoSun_13
         bool cancel = false;  //Viewerが前に開かれていても更新できるように！！
         Forms.Form_AddText frm_Text;
 
-        bool straigten = false;
+        bool straighten = false;
 
         Bitmap img;
         Rectangle recS;
