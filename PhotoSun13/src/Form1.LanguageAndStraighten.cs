@@ -64,7 +64,7 @@ namespace PhotoSun_13
             centeredToolStripMenuItem.Text = Res_manager.GetString("centered",Res_Lang);
             stretchedToolStripMenuItem1.Text = Res_manager.GetString("stretched",Res_Lang);
             
-            exitToolStripMenuItem2.Text = Res_manager.GetString("send",Res_Lang);
+            sendToolStripMenuItem.Text = Res_manager.GetString("send",Res_Lang);
             emailToolStripMenuItem.Text = Res_manager.GetString("mail",Res_Lang);
             
             exitToolStripMenuItem1.Text = Res_manager.GetString("exit",Res_Lang);

@@ -133,7 +133,7 @@ namespace PhotoSun_13
                 saveToolStripMenuItem1.Enabled = true;
                 printToolStripMenuItem1.Enabled = true;
                 wallPaperToolStripMenuItem.Enabled = true;
-                exitToolStripMenuItem2.Enabled = true;
+                sendToolStripMenuItem.Enabled = true;
                 rotateToolStripMenuItem.Enabled = true;
                 flipToolStripMenuItem.Enabled = true;
                 resizeToolStripMenuItem.Enabled = true;
@@ -416,7 +416,7 @@ namespace PhotoSun_13
                 saveToolStripMenuItem1.Enabled = true;
                 printToolStripMenuItem1.Enabled = true;
                 wallPaperToolStripMenuItem.Enabled = true;
-                exitToolStripMenuItem2.Enabled = true;
+                sendToolStripMenuItem.Enabled = true;
                 rotateToolStripMenuItem.Enabled = true;
                 flipToolStripMenuItem.Enabled = true;
                 resizeToolStripMenuItem.Enabled = true;
@@ -590,7 +590,7 @@ namespace PhotoSun_13
                         saveToolStripMenuItem1.Enabled = true;
                         printToolStripMenuItem1.Enabled = true;
                         wallPaperToolStripMenuItem.Enabled = true;
-                        exitToolStripMenuItem2.Enabled = true;
+                        sendToolStripMenuItem.Enabled = true;
                         rotateToolStripMenuItem.Enabled = true;
                         flipToolStripMenuItem.Enabled = true;
                         resizeToolStripMenuItem.Enabled = true;
@@ -753,7 +753,7 @@ namespace PhotoSun_13
                     saveToolStripMenuItem1.Enabled = true;
                     printToolStripMenuItem1.Enabled = true;
                     wallPaperToolStripMenuItem.Enabled = true;
-                    exitToolStripMenuItem2.Enabled = true;
+                    sendToolStripMenuItem.Enabled = true;
                     rotateToolStripMenuItem.Enabled = true;
                     flipToolStripMenuItem.Enabled = true;
                     resizeToolStripMenuItem.Enabled = true;

@@ -177,7 +177,7 @@ namespace PhotoSun_13
                     saveToolStripMenuItem1.Enabled = true;
                     printToolStripMenuItem1.Enabled = true;
                     wallPaperToolStripMenuItem.Enabled = true;
-                    exitToolStripMenuItem2.Enabled = true;
+                    sendToolStripMenuItem.Enabled = true;
                     rotateToolStripMenuItem.Enabled = true;
                     flipToolStripMenuItem.Enabled = true;
                     resizeToolStripMenuItem.Enabled = true;

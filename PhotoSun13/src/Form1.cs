@@ -228,7 +228,7 @@ namespace PhotoSun_13
         private ToolStripMenuItem stretchedToolStripMenuItem1;
         private ToolStripSeparator toolStripMenuItem8;
 
-        private ToolStripMenuItem exitToolStripMenuItem2;
+        private ToolStripMenuItem sendToolStripMenuItem;
         public ToolStripMenuItem undoToolStripMenuItem;
         private ToolStripMenuItem windowToolStripMenuItem;
         private ToolStripMenuItem helpToolStripMenuItem;
