@@ -333,7 +333,7 @@ namespace PhotoSun_13
         private PictureBox pictureBox9;
         private PictureBox pictureBox10;
         private ToolStripSeparator toolStripMenuItem20;
-        private ToolStripSeparator donatePlaeseToolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator3;
         private ToolStripMenuItem donatePleaseToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem10;
         private ToolStripMenuItem checkUpdateToolStripMenuItem;
