@@ -38,7 +38,7 @@ namespace PhotoSun_13
 					History_BackSystem(Res_manager.GetString("resize", Res_Lang));
 					historyIndex = 0;
 					undoToolStripMenuItem.Enabled = true;
-					printoToolStripMenuItem1.Enabled = true;
+					printToolStripMenuItem2.Enabled = true;
 					historyListBox1.SelectedIndex = 0;
 					changeAlert = true;
 				}

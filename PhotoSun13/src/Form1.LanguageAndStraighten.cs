@@ -107,8 +107,8 @@ namespace PhotoSun_13
             zoomToolStripMenuItem.Text = Res_manager.GetString("zoomin", Res_Lang) + " +";
             zoomToolStripMenuItem2.Text = Res_manager.GetString("zoomout", Res_Lang) + " -";
 
-            printoToolStripMenuItem1.Text = Res_manager.GetString("print", Res_Lang);
-            saveastoToolStripMenuItem1.Text = Res_manager.GetString("saveas", Res_Lang);
+            printToolStripMenuItem2.Text = Res_manager.GetString("print", Res_Lang);
+            saveAsToolStripMenuItem2.Text = Res_manager.GetString("saveas", Res_Lang);
 
             rotateToolStripMenuItem1.Text = Res_manager.GetString("rotate", Res_Lang);
             flipToolStripMenuItem1.Text = Res_manager.GetString("flip", Res_Lang);

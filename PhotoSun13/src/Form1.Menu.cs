@@ -149,9 +149,9 @@ namespace PhotoSun_13
                 // share the enabled state of undo and redo, as in their handlers.
                 historyIndex = 0;
                 undoToolStripMenuItem.Enabled = false;
-                printoToolStripMenuItem1.Enabled = false;
+                printToolStripMenuItem2.Enabled = false;
                 redoToolStripMenuItem.Enabled = false;
-                saveastoToolStripMenuItem1.Enabled = false;
+                saveAsToolStripMenuItem2.Enabled = false;
                 changeAlert = false;
             }
             catch (Exception g) { MessageBox.Show(this, g.Message, "PhotoSun 14", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -391,7 +391,7 @@ namespace PhotoSun_13
                     if (historyIndex < historyListBox1.Items.Count - 2)
                     {
                         undoToolStripMenuItem.Enabled = true;
-                        printoToolStripMenuItem1.Enabled = true;
+                        printToolStripMenuItem2.Enabled = true;
                         historyIndex++;
                         // History snapshots are files named by position from the oldest, so row
                         // historyIndex maps to file Count - 1 - historyIndex. With 4 entries, undo
@@ -407,15 +407,15 @@ namespace PhotoSun_13
                         if (historyIndex > 0)
                         {
                             redoToolStripMenuItem.Enabled = true;
-                            saveastoToolStripMenuItem1.Enabled = true;
+                            saveAsToolStripMenuItem2.Enabled = true;
                         }
                     }
                     else
                     {
                         undoToolStripMenuItem.Enabled = false;
-                        printoToolStripMenuItem1.Enabled = false;
+                        printToolStripMenuItem2.Enabled = false;
                         redoToolStripMenuItem.Enabled = true;
-                        saveastoToolStripMenuItem1.Enabled = true;
+                        saveAsToolStripMenuItem2.Enabled = true;
                         historyIndex++;
                         Bitmap btm = (Bitmap)Bitmap.FromFile(System.Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + (historyListBox1.Items.Count - 1 - historyIndex).ToString() + fli.Extension);
                         srcBitmap = new Bitmap(btm);
@@ -447,7 +447,7 @@ namespace PhotoSun_13
                     if (historyIndex > 1)
                     {
                         redoToolStripMenuItem.Enabled = true;
-                        saveastoToolStripMenuItem1.Enabled = true;
+                        saveAsToolStripMenuItem2.Enabled = true;
                         historyIndex--;
                         Bitmap btm = (Bitmap)Bitmap.FromFile(System.Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + (historyListBox1.Items.Count - 1 - historyIndex).ToString() + fli.Extension);
                         srcBitmap = new Bitmap(btm);
@@ -458,15 +458,15 @@ namespace PhotoSun_13
                         if (historyIndex < historyListBox1.Items.Count - 1)
                         {
                             undoToolStripMenuItem.Enabled = true;
-                            printoToolStripMenuItem1.Enabled = true;
+                            printToolStripMenuItem2.Enabled = true;
                         }
                     }
                     else
                     {
                         redoToolStripMenuItem.Enabled = false;
-                        saveastoToolStripMenuItem1.Enabled = false;
+                        saveAsToolStripMenuItem2.Enabled = false;
                         undoToolStripMenuItem.Enabled = true;
-                        printoToolStripMenuItem1.Enabled = true;
+                        printToolStripMenuItem2.Enabled = true;
                         historyIndex--;
                         Bitmap btm = (Bitmap)Bitmap.FromFile(System.Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + (historyListBox1.Items.Count - 1 - historyIndex).ToString() + fli.Extension);
                         srcBitmap = new Bitmap(btm);

@@ -474,9 +474,9 @@ namespace PhotoSun_13
                             else
                             {
                                 undoToolStripMenuItem.Enabled = true;
-                                printoToolStripMenuItem1.Enabled = true;
+                                printToolStripMenuItem2.Enabled = true;
                                 redoToolStripMenuItem.Enabled = true;
-                                saveastoToolStripMenuItem1.Enabled = true;
+                                saveAsToolStripMenuItem2.Enabled = true;
                             }
                         }
                 }

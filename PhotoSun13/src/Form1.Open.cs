@@ -143,8 +143,8 @@ namespace PhotoSun_13
                 effectToolStripMenuItem.Enabled = true;
                 zoomToolStripMenuItem.Enabled = true;
                 zoomToolStripMenuItem2.Enabled = true;
-                saveastoToolStripMenuItem1.Enabled = true;
-                printoToolStripMenuItem1.Enabled = true;
+                saveAsToolStripMenuItem2.Enabled = true;
+                printToolStripMenuItem2.Enabled = true;
                 rotateToolStripMenuItem1.Enabled = true;
                 flipToolStripMenuItem1.Enabled = true;
                 wallpaperToolStripMenuItem1.Enabled = true;
@@ -426,8 +426,8 @@ namespace PhotoSun_13
                 effectToolStripMenuItem.Enabled = true;
                 zoomToolStripMenuItem.Enabled = true;
                 zoomToolStripMenuItem2.Enabled = true;
-                saveastoToolStripMenuItem1.Enabled = true;
-                printoToolStripMenuItem1.Enabled = true;
+                saveAsToolStripMenuItem2.Enabled = true;
+                printToolStripMenuItem2.Enabled = true;
                 rotateToolStripMenuItem1.Enabled = true;
                 flipToolStripMenuItem1.Enabled = true;
                 wallpaperToolStripMenuItem1.Enabled = true;
@@ -600,8 +600,8 @@ namespace PhotoSun_13
                         effectToolStripMenuItem.Enabled = true;
                         zoomToolStripMenuItem.Enabled = true;
                         zoomToolStripMenuItem2.Enabled = true;
-                        saveastoToolStripMenuItem1.Enabled = true;
-                        printoToolStripMenuItem1.Enabled = true;
+                        saveAsToolStripMenuItem2.Enabled = true;
+                        printToolStripMenuItem2.Enabled = true;
                         rotateToolStripMenuItem1.Enabled = true;
                         flipToolStripMenuItem1.Enabled = true;
                         wallpaperToolStripMenuItem1.Enabled = true;
@@ -763,8 +763,8 @@ namespace PhotoSun_13
                     effectToolStripMenuItem.Enabled = true;
                     zoomToolStripMenuItem.Enabled = true;
                     zoomToolStripMenuItem2.Enabled = true;
-                    saveastoToolStripMenuItem1.Enabled = true;
-                    printoToolStripMenuItem1.Enabled = true;
+                    saveAsToolStripMenuItem2.Enabled = true;
+                    printToolStripMenuItem2.Enabled = true;
                     rotateToolStripMenuItem1.Enabled = true;
                     flipToolStripMenuItem1.Enabled = true;
                     wallpaperToolStripMenuItem1.Enabled = true;

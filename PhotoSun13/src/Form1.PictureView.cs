@@ -187,8 +187,8 @@ namespace PhotoSun_13
                     effectToolStripMenuItem.Enabled = true;
                     zoomToolStripMenuItem.Enabled = true;
                     zoomToolStripMenuItem2.Enabled = true;
-                    saveastoToolStripMenuItem1.Enabled = true;
-                    printoToolStripMenuItem1.Enabled = true;
+                    saveAsToolStripMenuItem2.Enabled = true;
+                    printToolStripMenuItem2.Enabled = true;
                     rotateToolStripMenuItem1.Enabled = true;
                     flipToolStripMenuItem1.Enabled = true;
                     wallpaperToolStripMenuItem1.Enabled = true;
@@ -845,7 +845,7 @@ namespace PhotoSun_13
                         historyIndex = 0;
                         undoToolStripMenuItem.Enabled = true;
 
-                        printoToolStripMenuItem1.Enabled = true;
+                        printToolStripMenuItem2.Enabled = true;
                         historyListBox1.SelectedIndex = 0;
 
                         changeAlert = true;

@@ -354,9 +354,9 @@ namespace PhotoSun_13
         private ToolStripMenuItem actualPixelsToolStripMenuItem;
         private ToolStripMenuItem fitOnScreenToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator2;
-        private ToolStripMenuItem printoToolStripMenuItem1;
+        private ToolStripMenuItem printToolStripMenuItem2;
         private ToolStripSeparator toolStripMenuItem19;
-        private ToolStripMenuItem saveastoToolStripMenuItem1;
+        private ToolStripMenuItem saveAsToolStripMenuItem2;
         private ToolStripSeparator toolStripMenuItem15;
         private ToolStripMenuItem rotateToolStripMenuItem1;
         private ToolStripSeparator toolStripMenuItem17;
