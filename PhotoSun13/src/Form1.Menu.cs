@@ -134,14 +134,14 @@ namespace PhotoSun_13
                 }
                 // Names longer than 35 characters keep the first and last 16. A 50-character name
                 // becomes 16 + 3 + 16 = 35 characters.
-                string FileSize = fli.Name;
-                if (FileSize.Length > 35)
+                string filename = fli.Name;
+                if (filename.Length > 35)
                 {
-                    string FirstName = FileSize.Substring(0, 16) + "...";
-                    string LastName = FileSize.Substring(FileSize.Length - 16, 16);
-                    FileSize = FirstName + LastName;
+                    string FirstName = filename.Substring(0, 16) + "...";
+                    string LastName = filename.Substring(filename.Length - 16, 16);
+                    filename = FirstName + LastName;
                 }
-                label4.Text = FileSize;
+                label4.Text = filename;
                 label5.Text = SizeF(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
                 label6.Text = fli.CreationTime.ToShortDateString();
                 btm.Dispose();
