@@ -548,9 +548,9 @@ namespace PhotoSun_13
         {
             if (selectList == true)
             {
-                for (int dosyavarmi = historyListBox1.Items.Count - historyListBox1.SelectedIndex; dosyavarmi <= historyListBox1.Items.Count; dosyavarmi++)
+                for (int fileNumber = historyListBox1.Items.Count - historyListBox1.SelectedIndex; fileNumber <= historyListBox1.Items.Count; fileNumber++)
                 {
-                    File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + dosyavarmi.ToString() + fli.Extension);
+                    File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + fileNumber.ToString() + fli.Extension);
                 }
 
                 // The selected entry is file Count - 1 - SelectedIndex, so the next step takes the
@@ -627,9 +627,9 @@ namespace PhotoSun_13
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {                         
                     if (!sfd.FileName.ToLower().EndsWith(".jpeg") && !sfd.FileName.ToLower().EndsWith(".exif"))
-                        this.jpegEncoder = GetImageEncoder(sfd.FileName.Substring(sfd.FileName.LastIndexOf(".") + 1, 3));
+                        this.imageEncoder = GetImageEncoder(sfd.FileName.Substring(sfd.FileName.LastIndexOf(".") + 1, 3));
                     else
-                        this.jpegEncoder = GetImageEncoder(sfd.FileName.Substring(sfd.FileName.LastIndexOf(".") + 1, 4));
+                        this.imageEncoder = GetImageEncoder(sfd.FileName.Substring(sfd.FileName.LastIndexOf(".") + 1, 4));
                     // The second save path below uses these parameters.
                     EncoderParameters myEncoderParameters = new EncoderParameters(1);
                     myEncoderParameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, 0L);
@@ -650,7 +650,7 @@ namespace PhotoSun_13
                         }
                         else
                         {
-                            sourse.Save(sfd.FileName, jpegEncoder, myEncoderParameters);
+                            sourse.Save(sfd.FileName, imageEncoder, myEncoderParameters);
                         }
                     }
                     catch (Exception ex)

@@ -134,7 +134,7 @@ namespace PhotoSun_13
         bool history;
         Rectangle rc, rc1;
 
-        ImageCodecInfo jpegEncoder;
+        ImageCodecInfo imageEncoder;
 
         SaveFileDialog sfd;
         Bitmap btm, btm_Back;
