@@ -246,9 +246,9 @@ namespace PhotoSun_13
                 Key.SetValue(@"TileWallpaper", 1.ToString());
             }
             Key.Close();
-            // 0x01 | 0x02 are SPIF_UPDATEINIFILE and SPIF_SENDCHANGE, so the change is persisted
+            // With SPIF_UPDATEINIFILE and SPIF_SENDWININICHANGE the change is persisted
             // and broadcast. The style values are written before this call, which reads them.
-            SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, wallpaper, 0x01 | 0x02);
+            SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, wallpaper, SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE);
         }
 
         private void tiledToolStripMenuItem_Click(object sender, EventArgs e)
