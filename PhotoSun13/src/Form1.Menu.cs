@@ -114,14 +114,14 @@ namespace PhotoSun_13
                     // close or open that asked for this save, and the outer catch shows the error.
                     srcBitmap = btm;
                     cancel = true;
-                    previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                    previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
                     flowLayoutPanelMain.PictureThumbs[activeThumbIndex].Image = srcBitmap;
                     throw;
                 }
                 // Reloaded from disk so the view shows what the encoder wrote. This locks the file
                 // again until the next Save disposes it.
                 srcBitmap = (Bitmap)Image.FromFile(fli.FullName);
-                previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
                 flowLayoutPanelMain.PictureThumbs[activeThumbIndex].Image = srcBitmap;
                 flowLayoutPanelMain.PictureThumbs[activeThumbIndex].Invalidate();
                 if (openFolder)
@@ -534,7 +534,7 @@ namespace PhotoSun_13
             {
                 // The history entry is added only after srcBitmap holds the flipped image.
                 srcBitmap = new Bitmap(FlipImage(srcBitmap, true, false));
-                previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
                 History_BackSystem(Res_manager.GetString("flipH", Res_Lang));
                 InvalidateBitmap();
                 previewPicture1.Invalidate();
@@ -547,7 +547,7 @@ namespace PhotoSun_13
             if (srcBitmap != null)
             {
                 srcBitmap = FlipImage(srcBitmap, false, true);
-                previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
                 History_BackSystem(Res_manager.GetString("flipV", Res_Lang));
                 InvalidateBitmap();
                 previewPicture1.Invalidate();

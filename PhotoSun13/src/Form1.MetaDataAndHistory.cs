@@ -342,7 +342,7 @@ namespace PhotoSun_13
                 // Same index-to-file mapping as the history list: the selected entry i loads file
                 // (Count - 1 - i).
                 srcBitmap = (Bitmap)Image.FromFile(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + ((historyListBox1.Items.Count - 1) - historyListBox1.SelectedIndex).ToString() + fli.Extension);
-                previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
                 MessageBox.Show(Res_manager.GetString("allmetadatasaved", Res_Lang), "PhotoSun 14", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception ex)
@@ -352,7 +352,7 @@ namespace PhotoSun_13
                 // above.
                 fli = new FileInfo(frm_Met.label37.Text);
                 srcBitmap = (Bitmap)Image.FromFile(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + ((historyListBox1.Items.Count - 1) - historyListBox1.SelectedIndex).ToString() + fli.Extension);
-                previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
             }
         }
 
@@ -677,7 +677,7 @@ namespace PhotoSun_13
                         srcBitmap_Adjust.Dispose();
                     fli = new FileInfo(sfd.FileName);
                     srcBitmap = (Bitmap)Image.FromFile(fli.FullName);
-                    previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                    previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
                     AddImage(sfd.FileName);
                     // Every thumbnail except the last is deactivated, and the last is marked
                     // active.

@@ -116,7 +116,7 @@ namespace PhotoSun_13
                 {
                     previewPicture1.Picture.Dispose();
                 }
-                previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
 
                 toolBarButton3.Enabled = true;
                 toolBarButton4.Enabled = true;
@@ -393,7 +393,7 @@ namespace PhotoSun_13
                 // was recorded, history_Count is 1 and this opens "...\PhotoSun 14\0" plus the
                 // extension, for example "0.jpg".
                 srcBitmap = (Bitmap)Image.FromFile(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + (history_Count - 1).ToString() + fli.Extension);
-                previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
 
                 // srt_List is filled only after the history copy has been read, so it holds
                 // exactly this one path.
@@ -568,7 +568,7 @@ namespace PhotoSun_13
                         // Reads the picture back from history slot history_Count - 1, as in
                         // OpenImage.
                         srcBitmap = (Bitmap)Image.FromFile(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + (history_Count - 1).ToString() + fli.Extension);
-                        previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                        previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
 
                         srt_List.Add(opn.FileName);
 
@@ -732,7 +732,7 @@ namespace PhotoSun_13
 
                     srcBitmap.Dispose();
                     srcBitmap = (Bitmap)Image.FromFile(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Templates) + "\\PhotoSun 14\\" + (history_Count - 1).ToString() + fli.Extension);
-                    previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                    previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
 
                     srt_List.Add(FileName);
 
@@ -903,7 +903,7 @@ namespace PhotoSun_13
             // the form at (100, 50), a client area of 1000x700 and a dialog of 300x400, it lands
             // at (770, 200).
             frm_E.Location = new Point(this.Location.X + ClientRectangle.Width - frm_E.ClientRectangle.Width - 30, this.Location.Y + (ClientRectangle.Height / 2 - frm_E.ClientRectangle.Height / 2));
-            frm_E.ShowDialog((IWin32Window)this);
+            frm_E.ShowDialog(this);
         }
         private void toolBarButton11_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -927,7 +927,7 @@ namespace PhotoSun_13
                 {
                     Cancel_PanelCrop();
                     frm_P = new Form_Print();
-                    frm_P.pictureBox1.Image = (System.Drawing.Image)srcBitmap;
+                    frm_P.pictureBox1.Image = srcBitmap;
                     frm_P.btm_List.AddRange(this.srt_List);
                     frm_P.ShowDialog();
 
@@ -957,7 +957,7 @@ namespace PhotoSun_13
             int ToHeight = Math.Max(1, Math.Min(
                 5000, int.Parse(rsz.textBox2.Text)));
             Bitmap bitmap = new Bitmap(ToWidth, ToHeight);
-            Graphics Graph = Graphics.FromImage((Image)bitmap);
+            Graphics Graph = Graphics.FromImage(bitmap);
             // Modes are matched against the localized resource strings. If nothing matches, the
             // Graphics default mode stays in effect. A missing selection throws.
             if (rsz.comboBox1.SelectedItem.ToString() == Res_manager.GetString("bicubic", Res_Lang))
@@ -986,7 +986,7 @@ namespace PhotoSun_13
                     System.Drawing.Drawing2D.InterpolationMode.Low;
             }
             Graph.DrawImage(orginal,
-                0, 0, System.Convert.ToInt32(ToWidth), System.Convert.ToInt32(ToHeight));
+                0, 0, ToWidth, ToHeight);
             Graph.Dispose();
 
             return bitmap;

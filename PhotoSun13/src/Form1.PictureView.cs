@@ -73,7 +73,7 @@ namespace PhotoSun_13
                             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + @"\PhotoSun 14");
 
                         }
-                        btm_Back = new System.Drawing.Bitmap((System.Drawing.Image)srcBitmap);
+                        btm_Back = new System.Drawing.Bitmap(srcBitmap);
 
                         // Entries are named by their count plus the source extension, so the first
                         // one is 0 followed by fli.Extension, the name read back below. The count
@@ -94,7 +94,7 @@ namespace PhotoSun_13
                     srcBitmap = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(Environment.GetFolderPath(Environment.SpecialFolder.Templates) + @"\PhotoSun 14\" + (history_Count - 1) + fli.Extension) ;
                     picked.Dispose();
 
-                    previewPicture1.Picture = (System.Drawing.Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                    previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
                     SelectMode();
                     activeThumbIndex = 0;
                     });
@@ -492,7 +492,7 @@ namespace PhotoSun_13
 
                     if (e.X < Brec.X)
                     {
-                        SetMouseMove((float)(Mrec.X), (e.Y - Brec.Y) / Zfactor + Mrec.Y);
+                        SetMouseMove(Mrec.X, (e.Y - Brec.Y) / Zfactor + Mrec.Y);
                     }
                     if (e.Y < Brec.Y)
                     {
@@ -516,13 +516,13 @@ namespace PhotoSun_13
                     {
                         ptCurrent.X = e.X;
                         ptCurrent.Y = (int)Brec.Y;
-                        SetMouseMove((e.X - Brec.X) / Zfactor + Mrec.X, (float)(Mrec.Y));
+                        SetMouseMove((e.X - Brec.X) / Zfactor + Mrec.X, Mrec.Y);
                     }
                     if (e.X < Brec.X && e.Y > Brec.Y)
                     {
                         ptCurrent.X = (int)Brec.X;
                         ptCurrent.Y = e.Y;
-                        SetMouseMove((float)(Mrec.X), (e.Y - Brec.Y) / Zfactor + Mrec.Y);
+                        SetMouseMove(Mrec.X, (e.Y - Brec.Y) / Zfactor + Mrec.Y);
                     }
                     if (e.X > Brec.Right && e.Y < Brec.Bottom)
                     {
@@ -535,25 +535,25 @@ namespace PhotoSun_13
                     {
                         ptCurrent.X = (int)Brec.X;
                         ptCurrent.Y = e.Y;
-                        SetMouseMove((float)(Mrec.X), (e.Y - Brec.Y) / Zfactor + Mrec.Y);
+                        SetMouseMove(Mrec.X, (e.Y - Brec.Y) / Zfactor + Mrec.Y);
                     }
                     if (e.X < Brec.X && e.Y > Brec.Bottom)
                     {
                         ptCurrent.X = (int)Brec.X;
                         ptCurrent.Y = (int)Brec.Bottom;
-                        SetMouseMove((float)(Mrec.X), (Brec.Bottom - Brec.Y) / Zfactor + Mrec.Y);
+                        SetMouseMove(Mrec.X, (Brec.Bottom - Brec.Y) / Zfactor + Mrec.Y);
                     }
                     if (e.X < Brec.X && e.Y < Brec.Y)
                     {
                         ptCurrent.X = (int)Brec.X;
                         ptCurrent.Y = (int)Brec.Y;
-                        SetMouseMove((float)(Mrec.X), (float)(Mrec.Y));
+                        SetMouseMove(Mrec.X, Mrec.Y);
                     }
                     if (e.X > Brec.Right && e.Y < Brec.Y)
                     {
                         ptCurrent.X = (int)Brec.Right;
                         ptCurrent.Y = (int)Brec.Y;
-                        SetMouseMove((Brec.Right - Brec.X) / Zfactor + Mrec.X, (float)(Mrec.Y));
+                        SetMouseMove((Brec.Right - Brec.X) / Zfactor + Mrec.X, Mrec.Y);
                     }
                     if (e.X > Brec.Right && e.Y > Brec.Bottom)
                     {
@@ -1081,7 +1081,7 @@ namespace PhotoSun_13
                         // so the pixel under the cursor stays put. With ZoomX 0, as the paint
                         // handler passes, the divisor is infinite and Mrec.X does not move. The
                         // 0.001 keeps a zero-width box from producing 0/0.
-                        Mrec.X = Convert.ToSingle(Mrec.X + ((pictureBox3.ClientRectangle.Width / oldZfactor) - (pictureBox3.ClientRectangle.Width / Zfactor)) / ((System.Convert.ToInt32(pictureBox3.ClientRectangle.Width) + 0.001f) / ZoomX));
+                        Mrec.X = Convert.ToSingle(Mrec.X + ((pictureBox3.ClientRectangle.Width / oldZfactor) - (pictureBox3.ClientRectangle.Width / Zfactor)) / ((pictureBox3.ClientRectangle.Width + 0.001f) / ZoomX));
 
                         Mrec.Width = pictureBox3.ClientRectangle.Width / Zfactor;
 

@@ -705,7 +705,7 @@ namespace PhotoSun_13
                     // The preview is rebuilt from the reloaded history copy, and its height is
                     // sized to the preview control. The old preview image was disposed earlier in
                     // this handler.
-                    previewPicture1.Picture = (Bitmap)Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
+                    previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
 
                     SelectMode();
 
