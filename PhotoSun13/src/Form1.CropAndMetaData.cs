@@ -203,7 +203,7 @@ namespace PhotoSun_13
 						// origin, divide by Zfactor, then add the Mrec offset. For example, rect.X
 						// 300, Brec.X 100, Zfactor 0.5 and Mrec.X 0 give source X 400, and a width
 						// of 200 becomes 400.
-						srcBitmap = srcBitmap.Clone(new System.Drawing.RectangleF(((rect.X - Brec.X) / Zfactor) + Mrec.X, ((rect.Y - Brec.Y) / Zfactor) + Mrec.Y, ((rect.Width / Zfactor)), (rect.Height / Zfactor)), srcBitmap.PixelFormat);
+						srcBitmap = srcBitmap.Clone(new System.Drawing.RectangleF(((rect.X - Brec.X) / Zfactor) + Mrec.X, ((rect.Y - Brec.Y) / Zfactor) + Mrec.Y, (rect.Width / Zfactor), (rect.Height / Zfactor)), srcBitmap.PixelFormat);
 					}
 					catch
 					{
@@ -212,7 +212,7 @@ namespace PhotoSun_13
 							// Bitmap.Clone throws OutOfMemoryException when the rectangle reaches
 							// outside the bitmap, so the copy is retried one screen pixel further
 							// in. If both attempts throw, srcBitmap keeps its previous content.
-							srcBitmap = srcBitmap.Clone(new System.Drawing.RectangleF(((rect.X + 1 - Brec.X) / Zfactor) + Mrec.X, ((rect.Y + 1 - Brec.Y) / Zfactor) + Mrec.Y, ((rect.Width / Zfactor)), (rect.Height / Zfactor)), srcBitmap.PixelFormat);
+							srcBitmap = srcBitmap.Clone(new System.Drawing.RectangleF(((rect.X + 1 - Brec.X) / Zfactor) + Mrec.X, ((rect.Y + 1 - Brec.Y) / Zfactor) + Mrec.Y, (rect.Width / Zfactor), (rect.Height / Zfactor)), srcBitmap.PixelFormat);
 						}
 
 
@@ -483,19 +483,19 @@ namespace PhotoSun_13
 			// shows as "1024 Byte".
 			if (dSize <= 1024)
 			{
-				fileSizeText = (dSize).ToString() + " Byte";
+				fileSizeText = dSize.ToString() + " Byte";
 			}
 			else if (dSize < 1024 * 1024)
 			{
-				fileSizeText = ((dSize) / 1024).ToString() + " KB";
+				fileSizeText = (dSize / 1024).ToString() + " KB";
 			}
 			else if (dSize < 1024 * 1024 * 1024)
 			{
-				fileSizeText = ((dSize) / (1024 * 1024)).ToString() + " MB";
+				fileSizeText = (dSize / (1024 * 1024)).ToString() + " MB";
 			}
 			else if (dSize < 1024 * 1024 * 1024 * (long)1024)
 			{
-				fileSizeText = ((dSize) / (1024 * 1024 * 1024)).ToString() + " GB";
+				fileSizeText = (dSize / (1024 * 1024 * 1024)).ToString() + " GB";
 			}
 
 			return fileSizeText;

@@ -410,7 +410,7 @@ namespace PhotoSun_13
             // Only the first dropped item is used, and a file is passed to the image opener.
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                Array data = ((Array)e.Data.GetData(DataFormats.FileDrop));
+                Array data = (Array)e.Data.GetData(DataFormats.FileDrop);
                 if (data != null && !Directory.Exists(data.GetValue(0).ToString()))
                 {
                 
@@ -580,7 +580,7 @@ namespace PhotoSun_13
 
                     
 
-                    srcBitmap = (AddText.TextOverlay(srcBitmap, frm_Text.textBox1.Text, fonts, frm_Text.label1.BackColor, frm_Text.label7.BackColor, frm_Text.mailpreview1.Selects, frm_Text.mailpreview2.Selects, frm_Text.mailpreview3.Selects, frm_Text.mailpreview4.Selects, frm_Text.textLocationSelect1.AnchorEdges, 1, frm_Text.trackBarS1.Value));
+                    srcBitmap = AddText.TextOverlay(srcBitmap, frm_Text.textBox1.Text, fonts, frm_Text.label1.BackColor, frm_Text.label7.BackColor, frm_Text.mailpreview1.Selects, frm_Text.mailpreview2.Selects, frm_Text.mailpreview3.Selects, frm_Text.mailpreview4.Selects, frm_Text.textLocationSelect1.AnchorEdges, 1, frm_Text.trackBarS1.Value);
                     
 
                    

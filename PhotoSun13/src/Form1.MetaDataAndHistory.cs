@@ -695,8 +695,8 @@ namespace PhotoSun_13
                     // 16 + 3 + 16 = 35 characters.
                     if (text.Length > 35)
                     {
-                        string text2 = (text.Substring(0, 16) + "...");
-                        string text3 = (text.Substring(text.Length - 16, 16));
+                        string text2 = text.Substring(0, 16) + "...";
+                        string text3 = text.Substring(text.Length - 16, 16);
                         text = text2 + text3;
                     }
                     label4.Text = text;
