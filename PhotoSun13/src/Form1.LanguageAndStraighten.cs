@@ -415,8 +415,7 @@ namespace PhotoSun_13
                 {
                 
                     pictureBox3.Cursor = Cursors.WaitCursor;
-                    string imageFile = data.GetValue(0).ToString();
-                    fli = new FileInfo(imageFile);
+                    fli = new FileInfo(data.GetValue(0).ToString());
                     
 
                     OpenImageDragDrop(fli.FullName);
@@ -529,9 +528,7 @@ namespace PhotoSun_13
         {
             // Returns a scale factor, not a size: the smaller of the two ratios, so the whole
             // image fits. Example: 1000x500 in 800x600 gives min(0.8, 1.2) = 0.8.
-            var f = Math.Min((float)desiredImageWidth / currentImageWidth, (float)desiredImageHeight / currentImageHeight);
-
-            return f;
+            return Math.Min((float)desiredImageWidth / currentImageWidth, (float)desiredImageHeight / currentImageHeight);
         }
 
         private void donatePleaseToolStripMenuItem_Click(object sender, EventArgs e)
@@ -781,12 +778,9 @@ namespace PhotoSun_13
                 hr = (h * Cos_a - w * Sin_a) / Cos_2a;
             }
             
-            Size sz;
-
             // The casts truncate toward zero, so the crop can be up to one pixel smaller than the
             // exact value on each axis.
-            sz = new Size((int)wr, (int)hr);
-            return sz;
+            return new Size((int)wr, (int)hr);
             
 
         }

@@ -61,8 +61,7 @@ namespace PhotoSun_13
                             btm.Save(fli.FullName, ImageFormat.Jpeg);
                             try
                             {
-                                ShellObject sh = ShellObject.FromParsingName(fli.FullName);
-                                SaveAddProperties(sh);
+                                SaveAddProperties(ShellObject.FromParsingName(fli.FullName));
                             }
                             catch (Exception bb) { MessageBox.Show(bb.Message); }
                             break;
@@ -70,8 +69,7 @@ namespace PhotoSun_13
                             btm.Save(fli.FullName, ImageFormat.Jpeg);
                             try
                             {
-                                ShellObject sh = ShellObject.FromParsingName(fli.FullName);
-                                SaveAddProperties(sh);
+                                SaveAddProperties(ShellObject.FromParsingName(fli.FullName));
                             }
                             catch (Exception bb) { MessageBox.Show(bb.Message); }
                             break;

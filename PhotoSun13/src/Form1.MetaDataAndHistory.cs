@@ -336,8 +336,7 @@ namespace PhotoSun_13
                     RedEyes.Dispose();
                 if (srcBitmap_Adjust != null)
                     srcBitmap_Adjust.Dispose();
-                ShellObject so1 = ShellObject.FromParsingName(frm_Met.label37.Text);
-                this.SaveProperties(so1);
+                this.SaveProperties(ShellObject.FromParsingName(frm_Met.label37.Text));
                 fli = new FileInfo(frm_Met.label37.Text);               
                 // Same index-to-file mapping as the history list: the selected entry i loads file
                 // (Count - 1 - i).
@@ -645,8 +644,7 @@ namespace PhotoSun_13
                         if (sfd.FilterIndex == 1 || sfd.FilterIndex == 2)
                         {
                             sourse.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
-                            ShellObject so1 = ShellObject.FromParsingName(sfd.FileName);
-                            this.SaveAddProperties(so1);
+                            this.SaveAddProperties(ShellObject.FromParsingName(sfd.FileName));
                         }
                         else
                         {
