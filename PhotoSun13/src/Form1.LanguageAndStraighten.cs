@@ -86,7 +86,7 @@ namespace PhotoSun_13
             showToolbarToolStripMenuItem.Text = Res_manager.GetString("showtoolbar", Res_Lang);
             previewPanelToolStripMenuItem.Text = Res_manager.GetString("previewpanel",Res_Lang);
             historyPanelToolStripMenuItem.Text = Res_manager.GetString("historypanel",Res_Lang);
-            ımageFilePanelToolStripMenuItem.Text = Res_manager.GetString("filenavigationpanel",Res_Lang);
+            imageFilePanelToolStripMenuItem.Text = Res_manager.GetString("filenavigationpanel",Res_Lang);
             screenModeToolStripMenuItem.Text = Res_manager.GetString("screenmode",Res_Lang);
             normalToolStripMenuItem.Text = Res_manager.GetString("normal",Res_Lang);
             fullScreenWithMenubarToolStripMenuItem.Text = Res_manager.GetString("fullscreenmenu",Res_Lang);

@@ -283,7 +283,7 @@ namespace PhotoSun_13
                     catch
                     { }
                     openFolder = true;
-                    if (ımageFilePanelToolStripMenuItem.Checked)
+                    if (imageFilePanelToolStripMenuItem.Checked)
                     {
                         // 109 is the image file panel's open height, the same value its menu
                         // toggle uses.
@@ -661,17 +661,17 @@ namespace PhotoSun_13
             }
         }
 
-        private void ımageFilePanelToolStripMenuItem_Click(object sender, EventArgs e)
+        private void imageFilePanelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!ımageFilePanelToolStripMenuItem.Checked)
+            if (!imageFilePanelToolStripMenuItem.Checked)
             {
                 panel3.Size = new Size(panel3.Size.Width, 109);
-                ımageFilePanelToolStripMenuItem.Checked = true;
+                imageFilePanelToolStripMenuItem.Checked = true;
             }
             else
             {
                 panel3.Size = new Size(panel3.Size.Width, 0);
-                ımageFilePanelToolStripMenuItem.Checked = false;
+                imageFilePanelToolStripMenuItem.Checked = false;
             }
         }
 

@@ -204,7 +204,7 @@ namespace PhotoSun_13
 
                         // The thumbnail strip is 109 pixels high when its menu item is checked.
                         // Otherwise it collapses to zero height.
-                        if (ımageFilePanelToolStripMenuItem.Checked)
+                        if (imageFilePanelToolStripMenuItem.Checked)
                         {
                             panel3.Size = new System.Drawing.Size(panel3.ClientRectangle.Width, 109);
                         }
@@ -263,7 +263,7 @@ namespace PhotoSun_13
 
                 openFolder = true;
 
-                if (ımageFilePanelToolStripMenuItem.Checked)
+                if (imageFilePanelToolStripMenuItem.Checked)
                 {
                     panel3.Size = new System.Drawing.Size(panel3.ClientRectangle.Width, 109);
                 }
@@ -346,7 +346,7 @@ namespace PhotoSun_13
                 }
 
 
-                if (ımageFilePanelToolStripMenuItem.Checked)
+                if (imageFilePanelToolStripMenuItem.Checked)
                 {
                     panel3.Size = new System.Drawing.Size(panel3.ClientRectangle.Width, 109);
                 }
@@ -529,7 +529,7 @@ namespace PhotoSun_13
                         }
                         #endregion
 
-                        if (ımageFilePanelToolStripMenuItem.Checked)
+                        if (imageFilePanelToolStripMenuItem.Checked)
                         {
                             panel3.Size = new System.Drawing.Size(panel3.ClientRectangle.Width, 109);
                         }
@@ -695,7 +695,7 @@ namespace PhotoSun_13
                     }
 
 
-                    if (ımageFilePanelToolStripMenuItem.Checked)
+                    if (imageFilePanelToolStripMenuItem.Checked)
                     {
                         panel3.Size = new System.Drawing.Size(panel3.ClientRectangle.Width, 109);
                     }

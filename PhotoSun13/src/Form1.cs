@@ -262,7 +262,7 @@ namespace PhotoSun_13
         private ToolStripMenuItem fullScreenToolStripMenuItem;
         public ToolStripMenuItem showMenuToolStripMenuItem;
         public ToolStripMenuItem previewPanelToolStripMenuItem;
-        public ToolStripMenuItem ımageFilePanelToolStripMenuItem;
+        public ToolStripMenuItem imageFilePanelToolStripMenuItem;
         public ToolStripMenuItem historyPanelToolStripMenuItem;
         public ToolStripMenuItem showToolbarToolStripMenuItem;
         public Panel panel1;
@@ -562,12 +562,12 @@ namespace PhotoSun_13
             {
                 // A height of 109 shows the thumbnail strip and 0 collapses it.
                 panel3.Size = new System.Drawing.Size(panel3.Size.Width, 109);
-                ımageFilePanelToolStripMenuItem.Checked = true;
+                imageFilePanelToolStripMenuItem.Checked = true;
             }
             else
             {
                 panel3.Size = new System.Drawing.Size(panel3.Size.Width, 0);
-                ımageFilePanelToolStripMenuItem.Checked = false;
+                imageFilePanelToolStripMenuItem.Checked = false;
             }
         }
 

@@ -569,9 +569,9 @@ namespace Tests.Form1Jobs
                 Assert.True(form.panel5.Visible);
                 Gui.Menu(form, "historyPanelToolStripMenuItem").PerformClick();
                 Assert.False(form.panel5.Visible);
-                Gui.Menu(form, "ımageFilePanelToolStripMenuItem").PerformClick();
+                Gui.Menu(form, "imageFilePanelToolStripMenuItem").PerformClick();
                 Assert.Equal(0, form.panel3.Height);
-                Gui.Menu(form, "ımageFilePanelToolStripMenuItem").PerformClick();
+                Gui.Menu(form, "imageFilePanelToolStripMenuItem").PerformClick();
                 Gui.Menu(form, "historyPanelToolStripMenuItem").PerformClick();
                 Gui.Menu(form, "showMenuToolStripMenuItem").PerformClick();
                 Assert.Equal(109, form.panel3.Height);

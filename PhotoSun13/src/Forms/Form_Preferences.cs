@@ -49,7 +49,7 @@ namespace PhotoSun_13
             Apply(frm1.showToolbarToolStripMenuItem, checkToolbar.Checked);
             Apply(frm1.previewPanelToolStripMenuItem, checkPreview.Checked);
             Apply(frm1.historyPanelToolStripMenuItem, checkHistory.Checked);
-            Apply(frm1.ımageFilePanelToolStripMenuItem, checkFiles.Checked);
+            Apply(frm1.imageFilePanelToolStripMenuItem, checkFiles.Checked);
             Close();
         }
 
