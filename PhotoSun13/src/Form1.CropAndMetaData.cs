@@ -104,10 +104,10 @@ namespace PhotoSun_13
 			previewPicture1.Picture = srcBitmap;
 			pictureBox3.Invalidate();
 			History_BackSystem(Res_manager.GetString("rotate", Res_Lang));
-			toolBarButton8.selectable = false;
+			toolBarButton8.selected = false;
 			toolBarButton8.Invalidate();
 			redeyes = false;
-			toolBarButton14.selectable = false;
+			toolBarButton14.selected = false;
 			toolBarButton14.Invalidate();
 			pictureBox3.Cursor = Cursors.Default;
 			changeAlert = true;
@@ -126,7 +126,7 @@ namespace PhotoSun_13
 
 		private void toolBarButton14_MouseClick(object sender, MouseEventArgs e)
 		{
-			if (toolBarButton14.selectable == false)
+			if (toolBarButton14.selected == false)
 			{
 				Cancel_PanelCrop();
 				mIsClick = false;
@@ -148,7 +148,7 @@ namespace PhotoSun_13
 				InvalidateBitmap();
 			}
 			panel13.Visible = false;
-			toolBarButton8.selectable = false;
+			toolBarButton8.selected = false;
 			toolBarButton8.Invalidate();
 			redeyes = false;
 		}
@@ -157,9 +157,9 @@ namespace PhotoSun_13
 		{
 			cropRect = false;
 			straighten = false;
-			toolBarButton14.selectable = false;
+			toolBarButton14.selected = false;
 			toolBarButton14.Invalidate();
-			toolBarButton6.selectable = false;
+			toolBarButton6.selected = false;
 			toolBarButton6.Invalidate();
 			InvalidateBitmap();
 			panel_Crop.Visible = false;
@@ -227,9 +227,9 @@ namespace PhotoSun_13
 				previewPicture1.Picture = Util.CreateThumbnail(srcBitmap, previewPicture1.Height);
 				straighten = false;
 				cropRect = false;
-				toolBarButton14.selectable = false;
+				toolBarButton14.selected = false;
 				toolBarButton14.Invalidate();
-				toolBarButton6.selectable = false;
+				toolBarButton6.selected = false;
 				toolBarButton6.Invalidate();
 
 				InvalidateBitmap();

@@ -643,14 +643,14 @@ namespace PhotoSun_13
                 {
                     Cancel_PanelCrop();
                     panel13.Visible = false;
-                    toolBarButton6.selectable = true;
+                    toolBarButton6.selected = true;
                     toolBarButton6.Invalidate();
                     buttonum2.Text = Res_manager.GetString("crop", Res_Lang);
                     
                      InvalidateBitmap();
                 }
                 // Red-eye mode is switched off whenever straighten mode is entered or left.
-                toolBarButton8.selectable = false;
+                toolBarButton8.selected = false;
                 toolBarButton8.Invalidate();
                 redeyes = false;
             }

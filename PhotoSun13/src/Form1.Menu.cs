@@ -154,10 +154,10 @@ namespace PhotoSun_13
             }
             catch (Exception g) { MessageBox.Show(this, g.Message, "PhotoSun 14", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             // This runs even when saving failed, so a save always leaves red-eye and crop modes.
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
             pictureBox3.Cursor = Cursors.Default;
 
@@ -173,10 +173,10 @@ namespace PhotoSun_13
                 frmFL = new Form_FaceBookLogin(AppId, ExtendedPermissions);
                 // The login form receives the file path through this label.
                 frmFL.label10.Text = fli.FullName;
-                toolBarButton8.selectable = false;
+                toolBarButton8.selected = false;
                 toolBarButton8.Invalidate();
                 redeyes = false;
-                toolBarButton14.selectable = false;
+                toolBarButton14.selected = false;
                 toolBarButton14.Invalidate();
                 pictureBox3.Cursor = Cursors.Default;
                 frmFL.ShowDialog();
@@ -188,10 +188,10 @@ namespace PhotoSun_13
         {
             Cancel_PanelCrop();
             frm_Slide = new Form_SlideSel(this);
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
             pictureBox3.Cursor = Cursors.Default;
             frm_Slide.ShowDialog();
@@ -199,10 +199,10 @@ namespace PhotoSun_13
 
         private void toolBarButton15_MouseClick(object sender, MouseEventArgs e)
         {
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
             pictureBox3.Cursor = Cursors.Default;
             PhotoSun_13.Forms.Form_Help fh = new PhotoSun_13.Forms.Form_Help();
@@ -320,10 +320,10 @@ namespace PhotoSun_13
         {
             try
             {
-                toolBarButton8.selectable = false;
+                toolBarButton8.selected = false;
                 toolBarButton8.Invalidate();
                 redeyes = false;
-                toolBarButton14.selectable = false;
+                toolBarButton14.selected = false;
                 toolBarButton14.Invalidate();
                 frm_P = new Form_Print();
                 frm_P.pictureBox1.Image = srcBitmap;
@@ -563,10 +563,10 @@ namespace PhotoSun_13
             rsz.textBox1.Text = srcBitmap.Width.ToString();
             rsz.textBox2.Text = srcBitmap.Height.ToString();
             rsz.specialButton1.MouseClick += new MouseEventHandler(spc_ResizeButton);
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
             pictureBox3.Cursor = Cursors.Default;
             changeAlert = true;
@@ -577,21 +577,21 @@ namespace PhotoSun_13
         {
             // Crop and red-eye are exclusive modes. Turning one on turns the other off, and both
             // use a cross cursor.
-            toolBarButton14.selectable = true;
+            toolBarButton14.selected = true;
             toolBarButton14.Invalidate();
             pictureBox3.Cursor = Cursors.Cross;
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
         }
 
         private void redEyesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            toolBarButton8.selectable = true;
+            toolBarButton8.selected = true;
             toolBarButton8.Invalidate();
             redeyes = true;
             pictureBox3.Cursor = Cursors.Cross;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
         }
 

@@ -365,7 +365,7 @@ namespace PhotoSun_13
             if (e.Button == MouseButtons.Left)
             {
                 Cancel_PanelCrop();
-                if (!toolBarButton8.selectable)
+                if (!toolBarButton8.selected)
                 {
                     redeyes = true;
                     pictureBox3.Cursor = Cursors.Cross;
@@ -375,7 +375,7 @@ namespace PhotoSun_13
                     redeyes = false;
                     pictureBox3.Cursor = Cursors.Default;
                 }
-                toolBarButton14.selectable = false;
+                toolBarButton14.selected = false;
                 toolBarButton14.Invalidate();
             }
         }
@@ -387,10 +387,10 @@ namespace PhotoSun_13
         {
             Cancel_PanelCrop();
             frm_Mail = new Form_Mail(this);
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
             pictureBox3.Cursor = Cursors.Default;
             frm_Mail.ShowDialog();

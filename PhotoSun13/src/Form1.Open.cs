@@ -66,12 +66,12 @@ namespace PhotoSun_13
                 // The list is refilled from scratch, so a folder opened twice does not hold
                 // duplicate paths.
                 srt_List.Clear();
-                toolBarButton8.selectable = false;
+                toolBarButton8.selected = false;
                 toolBarButton8.Invalidate();
-                // Leaves red-eye mode and clears the selectable state of both tool buttons before
+                // Leaves red-eye mode and clears the selected state of both tool buttons before
                 // the picture changes.
                 redeyes = false;
-                toolBarButton14.selectable = false;
+                toolBarButton14.selected = false;
                 toolBarButton14.Invalidate();
                 pictureBox3.Cursor = System.Windows.Forms.Cursors.Default;
 
@@ -294,10 +294,10 @@ namespace PhotoSun_13
         /// <param name="FileName"></param>
         private void OpenImage(string FileName)
         {
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
             this.ChangeAlert(false);
 
@@ -463,10 +463,10 @@ namespace PhotoSun_13
         /// </summary>
         private void openImageFile()
         {
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
 
 
@@ -643,10 +643,10 @@ namespace PhotoSun_13
             {
                 Cancel_PanelCrop();
             }
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
             this.ChangeAlert(false);
 
@@ -859,10 +859,10 @@ namespace PhotoSun_13
         /// </summary>
         private void AdjustForm()
         {
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
             pictureBox3.Cursor = System.Windows.Forms.Cursors.Default;
             frm_A = new Form_Adjust(this);
@@ -892,10 +892,10 @@ namespace PhotoSun_13
         /// </summary>
         private void EffectForm()
         {
-            toolBarButton8.selectable = false;
+            toolBarButton8.selected = false;
             toolBarButton8.Invalidate();
             redeyes = false;
-            toolBarButton14.selectable = false;
+            toolBarButton14.selected = false;
             toolBarButton14.Invalidate();
             pictureBox3.Cursor = System.Windows.Forms.Cursors.Default;
             frm_E = new Form_Effect(this);
@@ -931,10 +931,10 @@ namespace PhotoSun_13
                     frm_P.btm_List.AddRange(this.srt_List);
                     frm_P.ShowDialog();
 
-                    toolBarButton8.selectable = false;
+                    toolBarButton8.selected = false;
                     toolBarButton8.Invalidate();
                     redeyes = false;
-                    toolBarButton14.selectable = false;
+                    toolBarButton14.selected = false;
                     toolBarButton14.Invalidate();
                     pictureBox3.Cursor = System.Windows.Forms.Cursors.Default;
                 }
@@ -1028,10 +1028,10 @@ namespace PhotoSun_13
                     rsz.specialButton1.MouseClick +=
                         new MouseEventHandler(spc_ResizeButton);
 
-                    toolBarButton8.selectable = false;
+                    toolBarButton8.selected = false;
                     toolBarButton8.Invalidate();
                     redeyes = false;
-                    toolBarButton14.selectable = false;
+                    toolBarButton14.selected = false;
                     toolBarButton14.Invalidate();
                     pictureBox3.Cursor = System.Windows.Forms.Cursors.Default;
                     // Reset after the initial width and height were written, so the flag starts

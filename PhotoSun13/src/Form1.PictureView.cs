@@ -858,7 +858,7 @@ namespace PhotoSun_13
                 // button is deselected and panning is enabled again.
                 move = true;
                 bHaveMouse = false;
-                toolBarButton8.selectable = false;
+                toolBarButton8.selected = false;
                 toolBarButton8.Invalidate();
                 redeyes = false;
                 pictureBox3.Cursor = System.Windows.Forms.Cursors.Default;

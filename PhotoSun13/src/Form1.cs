@@ -616,11 +616,11 @@ namespace PhotoSun_13
                 {
                     // A new selection leaves red-eye mode and deselects both tool buttons, so no
                     // edit mode carries over to the next image.
-                    toolBarButton8.selectable = false;
+                    toolBarButton8.selected = false;
                     toolBarButton8.Invalidate();
                     redeyes = false;
 
-                    toolBarButton14.selectable = false;
+                    toolBarButton14.selected = false;
                     toolBarButton14.Invalidate();
 
                     pictureBox3.Cursor = Cursors.Default;

@@ -12,15 +12,15 @@ namespace PhotoSun_13
     /// </summary>
     public class ToolBarButton : Label
     {
-        private bool select;
+        private bool selectable;
         System.Drawing.SolidBrush brsM;
         private string stext = "";
         private System.Drawing.Image sImage = null;
         private bool enter;
         /// <summary>
-        /// Public field. The selection fill is drawn only when this and Selecto are both true.
+        /// Public field. The selection fill is drawn only when this and Selectable are both true.
         /// </summary>
-        public  bool selectable = false;
+        public  bool selected = false;
         private bool down;
         private System.ComponentModel.IContainer components = null;
 
@@ -54,20 +54,20 @@ namespace PhotoSun_13
             }
             set
             {
-                // Setting the image does not repaint, unlike TextS and Selecto; the new icon
+                // Setting the image does not repaint, unlike TextS and Selectable; the new icon
                 // appears at the next paint.
                 sImage = value;
             }
         }
-        public bool Selecto
+        public bool Selectable
         {
             get
             {
-                return select;
+                return selectable;
             }
             set
             {
-                select = value;
+                selectable = value;
                 this.Invalidate();
             }
         }
@@ -210,9 +210,9 @@ namespace PhotoSun_13
                 }
                 // Drawn after hover and press, so a button that is both selected and selectable
                 // shows its selection colour even under the mouse.
-                if (select == true)
+                if (selectable == true)
                 {
-                    if (selectable == true)
+                    if (selected == true)
                     {
                         if (Preferences.Default.material)
                         {
@@ -303,18 +303,18 @@ namespace PhotoSun_13
 
         private void ToolBarButton_MouseUp(object sender, MouseEventArgs e)
         {
-            // While Selecto is set, each release toggles selectable, so alternate clicks show and
+            // While Selectable is set, each release toggles selected, so alternate clicks show and
             // hide the selection fill; the press flag is left as it is. A release of any mouse
             // button reaches here.
-            if (select)
+            if (selectable)
             {
-                if (selectable)
+                if (selected)
                 {
-                    selectable = false;
+                    selected = false;
                 }
                 else
                 {
-                    selectable = true;
+                    selected = true;
                 }
             }
             else

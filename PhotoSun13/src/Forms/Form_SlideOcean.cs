@@ -579,7 +579,7 @@ namespace PhotoSun_13.Forms
             this.toolBarButton3.ImageS = ((System.Drawing.Image)(resources.GetObject("toolBarButton3.ImageS")));
             this.toolBarButton3.Location = new System.Drawing.Point(181, 6);
             this.toolBarButton3.Name = "toolBarButton3";
-            this.toolBarButton3.Selecto = false;
+            this.toolBarButton3.Selectable = false;
             this.toolBarButton3.Size = new System.Drawing.Size(61, 58);
             this.toolBarButton3.TabIndex = 2;
             this.toolBarButton3.TextS = "OYNAT";
@@ -594,7 +594,7 @@ namespace PhotoSun_13.Forms
             this.toolBarButton2.ImageS = ((System.Drawing.Image)(resources.GetObject("toolBarButton2.ImageS")));
             this.toolBarButton2.Location = new System.Drawing.Point(98, 6);
             this.toolBarButton2.Name = "toolBarButton2";
-            this.toolBarButton2.Selecto = false;
+            this.toolBarButton2.Selectable = false;
             this.toolBarButton2.Size = new System.Drawing.Size(61, 58);
             this.toolBarButton2.TabIndex = 1;
             this.toolBarButton2.TextS = "DURDUR";
@@ -609,7 +609,7 @@ namespace PhotoSun_13.Forms
             this.toolBarButton1.ImageS = ((System.Drawing.Image)(resources.GetObject("toolBarButton1.ImageS")));
             this.toolBarButton1.Location = new System.Drawing.Point(12, 6);
             this.toolBarButton1.Name = "toolBarButton1";
-            this.toolBarButton1.Selecto = false;
+            this.toolBarButton1.Selectable = false;
             this.toolBarButton1.Size = new System.Drawing.Size(61, 58);
             this.toolBarButton1.TabIndex = 0;
             this.toolBarButton1.TextS = "KAPAT";
