@@ -57,7 +57,7 @@ namespace PhotoSun_13
             saveToolStripMenuItem1.Text = Res_manager.GetString("save",Res_Lang);
             saveAsToolStripMenuItem1.Text = Res_manager.GetString("saveas",Res_Lang);
             printToolStripMenuItem1.Text = Res_manager.GetString("print",Res_Lang);
-            printPreviewToolStripMenuItem1.Text = Res_manager.GetString("printer",Res_Lang);
+            printerToolStripMenuItem.Text = Res_manager.GetString("printer",Res_Lang);
             
             wallPaperToolStripMenuItem.Text = Res_manager.GetString("wall",Res_Lang);
             tiledToolStripMenuItem.Text = Res_manager.GetString("tiled",Res_Lang);
@@ -80,7 +80,7 @@ namespace PhotoSun_13
             redEyesToolStripMenuItem.Text = Res_manager.GetString("redeye",Res_Lang);
             adjustToolStripMenuItem.Text = Res_manager.GetString("adjust",Res_Lang);
             effectToolStripMenuItem.Text = Res_manager.GetString("effect",Res_Lang);
-            propertiesToolStripMenuItem.Text = Res_manager.GetString("preferences",Res_Lang);
+            preferencesToolStripMenuItem.Text = Res_manager.GetString("preferences",Res_Lang);
             panelToolStripMenuItem.Text = Res_manager.GetString("panels",Res_Lang);
             showMenuToolStripMenuItem.Text = Res_manager.GetString("showmenu",Res_Lang);
             showToolbarToolStripMenuItem.Text = Res_manager.GetString("showtoolbar", Res_Lang);

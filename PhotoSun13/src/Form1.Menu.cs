@@ -334,7 +334,7 @@ namespace PhotoSun_13
             { }
         }
 
-        private void printPreviewToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void printerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -739,7 +739,7 @@ namespace PhotoSun_13
             fm.ShowDialog();
         }
 
-        private void propertiesToolStripMenuItem_Click(object sender, EventArgs e)
+        private void preferencesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form_Preferences pf = new Form_Preferences(this);
             pf.ShowDialog();

@@ -219,7 +219,7 @@ namespace PhotoSun_13
         private ToolStripMenuItem saveAsToolStripMenuItem1;
         private ToolStripSeparator toolStripMenuItem6;
         private ToolStripMenuItem printToolStripMenuItem1;
-        private ToolStripMenuItem printPreviewToolStripMenuItem1;
+        private ToolStripMenuItem printerToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem7;
 
         private ToolStripMenuItem wallPaperToolStripMenuItem;
@@ -251,7 +251,7 @@ namespace PhotoSun_13
         private ToolStripMenuItem adjustToolStripMenuItem;
         private ToolStripMenuItem effectToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem11;
-        private ToolStripMenuItem propertiesToolStripMenuItem;
+        private ToolStripMenuItem preferencesToolStripMenuItem;
         private ToolStripMenuItem photoSun2010HelpToolStripMenuItem;
         private ToolStripMenuItem aboutPhotoSun2010ToolStripMenuItem;
         private ToolStripMenuItem panelToolStripMenuItem;

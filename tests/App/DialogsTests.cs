@@ -117,7 +117,7 @@ namespace Tests.App
                 {
                     Assert.False(form.panel8.Visible);
                     bool shown = true;
-                    Gui.Answer<Form_Preferences>(f => { shown = f.checkHistory.Checked; f.Close(); }, () => Gui.Menu(form, "propertiesToolStripMenuItem").PerformClick());
+                    Gui.Answer<Form_Preferences>(f => { shown = f.checkHistory.Checked; f.Close(); }, () => Gui.Menu(form, "preferencesToolStripMenuItem").PerformClick());
                     Assert.False(shown);
                 }
             }

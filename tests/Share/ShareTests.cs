@@ -87,7 +87,7 @@ namespace Tests.Share
                         chosen = printers.Text;
                         boxes.OfType<NumericUpDown>().Single().Value = 3;
                         Gui.Press(f, "OK");
-                    }, () => Gui.Menu(form, "printPreviewToolStripMenuItem1").PerformClick());
+                    }, () => Gui.Menu(form, "printerToolStripMenuItem").PerformClick());
                     Gui.Answer<Form_Print>(f => { copies = f.printDocument1.PrinterSettings.Copies; printer = f.comboBox1.Text; f.Close(); },
                         () => Gui.Menu(form, "printToolStripMenuItem1").PerformClick());
                 }
