@@ -475,7 +475,7 @@ namespace PhotoSun_13
 			}
 		}
 
-		public string SizeF(System.IO.FileInfo fileInfo)
+		public string FileSize(System.IO.FileInfo fileInfo)
 		{
 			long dSize = fli.Length;
 
@@ -509,7 +509,7 @@ namespace PhotoSun_13
 				// A name without a dot makes Remove throw, and the outer handler reports it.
 				frm_Met.label1.Text = fli.Name.Remove(fli.Name.LastIndexOf("."));
 				frm_Met.label6.Text = srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
-				frm_Met.label7.Text = SizeF(fli);
+				frm_Met.label7.Text = FileSize(fli);
 
 				#region "Metadata"
 

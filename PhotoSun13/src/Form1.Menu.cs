@@ -140,7 +140,7 @@ namespace PhotoSun_13
                     filename = FirstName + LastName;
                 }
                 label4.Text = filename;
-                label5.Text = SizeF(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
+                label5.Text = FileSize(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
                 label6.Text = fli.CreationTime.ToShortDateString();
                 btm.Dispose();
                 // Undo and redo restart from the freshly saved file. The print and save-as items

@@ -698,7 +698,7 @@ namespace PhotoSun_13
                         text = text2 + text3;
                     }
                     label4.Text = text;
-                    label5.Text = SizeF(fli) + "  " + srcBitmap.Width + "x" + srcBitmap.Height;
+                    label5.Text = FileSize(fli) + "  " + srcBitmap.Width + "x" + srcBitmap.Height;
                     label6.Text = fli.CreationTime.ToShortDateString();
                     sourse.Dispose();
                     // The new file is the baseline, so there are no unsaved changes.

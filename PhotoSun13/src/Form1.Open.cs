@@ -447,7 +447,7 @@ namespace PhotoSun_13
                 }
 
                 label4.Text = filename;
-                label5.Text = this.SizeF(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
+                label5.Text = this.FileSize(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
                 label6.Text = fli.CreationTime.ToShortDateString();
                 openFolder = false;
                 this.InfoMetaData(fli.FullName);
@@ -620,7 +620,7 @@ namespace PhotoSun_13
                         }
 
                         label4.Text = filename;
-                        label5.Text = this.SizeF(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
+                        label5.Text = this.FileSize(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
                         label6.Text = fli.CreationTime.ToShortDateString();
                         openFolder = false;
                         this.InfoMetaData(fli.FullName);
@@ -781,7 +781,7 @@ namespace PhotoSun_13
                     }
 
                     label4.Text = filename;
-                    label5.Text = this.SizeF(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
+                    label5.Text = this.FileSize(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
                     label6.Text = fli.CreationTime.ToShortDateString();
                     openFolder = false;
                     this.InfoMetaData(fli.FullName);

@@ -153,7 +153,7 @@ namespace PhotoSun_13
                      
 
                     this.label4.Text = n;
-                    this.label5.Text =SizeF(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
+                    this.label5.Text =FileSize(fli) + "  " + srcBitmap.Width.ToString() + "x" + srcBitmap.Height.ToString();
                     this.label6.Text = fli.CreationTime.ToShortDateString();
                     pictureBox3.Invalidate();
 

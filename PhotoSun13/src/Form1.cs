@@ -728,7 +728,7 @@ namespace PhotoSun_13
                     }
 
                     label4.Text = Ad; //ファイル名
-                    label5.Text = SizeF(fli) + "  " + srcBitmap.Width + "x" + srcBitmap.Height; //サイズ、大きさ
+                    label5.Text = FileSize(fli) + "  " + srcBitmap.Width + "x" + srcBitmap.Height; //サイズ、大きさ
                     // This is the file system creation time of the file, not a date read from the
                     // image metadata.
                     label6.Text = fli.CreationTime.ToShortDateString(); //作成日時
