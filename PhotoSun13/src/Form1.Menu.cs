@@ -327,7 +327,7 @@ namespace PhotoSun_13
                 toolBarButton14.Invalidate();
                 frm_P = new Form_Print();
                 frm_P.pictureBox1.Image = srcBitmap;
-                frm_P.btm_List.AddRange(srt_List);
+                frm_P.path_List.AddRange(srt_List);
                 frm_P.ShowDialog();
             }
             catch

@@ -928,7 +928,7 @@ namespace PhotoSun_13
                     Cancel_PanelCrop();
                     frm_P = new Form_Print();
                     frm_P.pictureBox1.Image = srcBitmap;
-                    frm_P.btm_List.AddRange(this.srt_List);
+                    frm_P.path_List.AddRange(this.srt_List);
                     frm_P.ShowDialog();
 
                     toolBarButton8.selected = false;

@@ -59,7 +59,7 @@ namespace Tests.Share
             string dir = Gui.NewFolder();
             using (Form_Print f = new Form_Print())
             {
-                f.btm_List.AddRange(new[] { Gui.Picture(dir, "a.png", 40, 20, Color.Red), Gui.Picture(dir, "b.png", 40, 20, Color.Blue) });
+                f.path_List.AddRange(new[] { Gui.Picture(dir, "a.png", 40, 20, Color.Red), Gui.Picture(dir, "b.png", 40, 20, Color.Blue) });
                 Gui.Find<CheckBox>(f, "checkBox1").Checked = true;
                 List<Bitmap> pages = PrintPages(f.printDocument1);
                 Assert.Equal(2, pages.Count);

@@ -8,12 +8,12 @@ using PhotoSun_13.Properties;
 namespace PhotoSun_13
 {
     /// <summary>
-    /// Prints the picture Form1 puts in pictureBox1, or every picture of btm_List (the opened
+    /// Prints the picture Form1 puts in pictureBox1, or every picture of path_List (the opened
     /// folder's files), one to a page, fitted to the page's margins.
     /// </summary>
     public partial class Form_Print : Form
     {
-        public List<string> btm_List = new List<string>();
+        public List<string> path_List = new List<string>();
         private int page;
 
         /// <summary>
@@ -49,9 +49,9 @@ namespace PhotoSun_13
 
         private void Form_Print_Load(object sender, EventArgs e)
         {
-            // btm_List is filled after the constructor; the folder option needs two pictures or more.
-            checkBox1.Text += " (" + btm_List.Count + ")";
-            checkBox1.Enabled = btm_List.Count > 1;
+            // path_List is filled after the constructor; the folder option needs two pictures or more.
+            checkBox1.Text += " (" + path_List.Count + ")";
+            checkBox1.Enabled = path_List.Count > 1;
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -103,14 +103,14 @@ namespace PhotoSun_13
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             bool all = checkBox1.Checked;
-            Image img = all ? Image.FromFile(btm_List[page]) : pictureBox1.Image;
+            Image img = all ? Image.FromFile(path_List[page]) : pictureBox1.Image;
             Rectangle m = e.MarginBounds;
             float f = Math.Min((float)m.Width / img.Width, (float)m.Height / img.Height);
             int w = (int)(img.Width * f), h = (int)(img.Height * f);
             e.Graphics.DrawImage(img, m.X + (m.Width - w) / 2, m.Y + (m.Height - h) / 2, w, h);
             if (all) img.Dispose();
             page++;
-            e.HasMorePages = all && page < btm_List.Count;
+            e.HasMorePages = all && page < path_List.Count;
         }
     }
 }
