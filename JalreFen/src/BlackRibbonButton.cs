@@ -396,7 +396,7 @@ namespace JalreFen
                     Color.FromArgb(205, 211, 218), // lineColor2
                     Color.FromArgb(86, 96, 109), // lineColor3
                     this.ForeColor, // text
-                    Color.White // grow
+                    Color.White // glow
                     );
             }
         }
@@ -425,7 +425,7 @@ namespace JalreFen
         /// gradients again, the glow clipped to the lower half, the image, then the text. Each
         /// layer covers parts of the one before.
         /// </summary>
-        private void PaintControl(Graphics g, Color mainColor1, Color mainColor2, Color mainColor3, Color mainColor4, Color lineColor1, Color lineColor2, Color lineColor3, Color textColor, Color GrowColor)
+        private void PaintControl(Graphics g, Color mainColor1, Color mainColor2, Color mainColor3, Color mainColor4, Color lineColor1, Color lineColor2, Color lineColor3, Color textColor, Color GlowColor)
         {
 
             g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -486,7 +486,7 @@ namespace JalreFen
                 g.SetClip(p2, CombineMode.Intersect);
 
                 // Calculate a bottom gradient background zone
-                Color endColor1 = GrowColor;
+                Color endColor1 = GlowColor;
 
 
                 // The glow ellipse is centred on the bottom-middle of rect: x - 0.35w + 1.7w/2 = x
@@ -496,7 +496,7 @@ namespace JalreFen
                 using (GraphicsPath pBack = CreateBottomRadialPath(rect))
                 using (PathGradientBrush bBackBrush = new PathGradientBrush(pBack))
                 {
-                    // The glow fades from opaque GrowColor at the centre to fully transparent at
+                    // The glow fades from opaque GlowColor at the centre to fully transparent at
                     // the ellipse edge.
                     int transparence = 255;
                     RectangleF rectF = pBack.GetBounds();
@@ -804,7 +804,7 @@ namespace JalreFen
                 Color.FromArgb(205, 211, 218), // lineColor2
                 Color.FromArgb(86, 96, 109), // lineColor3
                 this.ForeColor, // text
-                Color.White // grow
+                Color.White // glow
                 );
         }
 
@@ -820,7 +820,7 @@ namespace JalreFen
                 Color.FromArgb(52, 52, 52), // lineColor2
                   Color.FromArgb(170, 170, 170), // lineColor3
                   this.ForeColor, //Text
-                  Color.White // Grow
+                  Color.White // glow
                   );
         }
 
@@ -836,7 +836,7 @@ namespace JalreFen
                 Color.FromArgb(0, 0, 0), // LINECOLOR2
                 Color.FromArgb(92, 69, 64), // LINECOLOR3
                 this.ForeColor, // Text
-                Color.White // Gro
+                Color.White // glow
                 );
         }
 
