@@ -278,6 +278,7 @@ namespace PhotoSun_13
 
                 m_Controller.AddFolder(FolderName);
 
+                this.srt_List.Clear();
                 foreach (FileInfo picture in dri.GetFiles())
                 {
 

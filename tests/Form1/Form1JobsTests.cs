@@ -138,6 +138,8 @@ namespace Tests.Form1Jobs
                 Gui.Answer(IsDialog, f => f.Close(), () => Drop(form, dir));
                 Gui.PumpUntil(() => form.flowLayoutPanelMain.Controls.Count == 3);
                 Assert.Equal(3, form.flowLayoutPanelMain.Controls.Count);
+                Assert.Equal(3, form.srt_List.Count);
+                Assert.All(files, f => Assert.Contains(f, form.srt_List));
 
                 // Dropped text is no file: nothing opens.
                 Gui.Call(form, "pictureBox3_DragDrop", form.pictureBox3, new DragEventArgs(new DataObject(DataFormats.Text, "words"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
